@@ -1,0 +1,16 @@
+namespace selvalin.DATASET
+{
+    public class Ds_Order
+    {
+
+
+        #region "테이블"
+
+        private class productDataTable
+        {
+        }
+
+        #endregion
+    }
+
+}

@@ -1,0 +1,6 @@
+using Newtonsoft.Json;
+using System.Windows.Forms;
+
+namespace selvalin
+{
+}
