@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DB_Class;
-using selvalin.Common;
 using selvalin.UC;
 
 #endregion

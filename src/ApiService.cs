@@ -4,7 +4,6 @@ using System;
 using System.Management;
 using System.Net;
 using System.Windows.Forms;
-using cltCommon;
 using selvalin;
 using NetFwTypeLib;
 using System.IO;

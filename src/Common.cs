@@ -8,8 +8,6 @@ using System.Drawing;
 
 using System.Collections.Concurrent;
 
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -6,13 +6,8 @@ using System.Windows.Forms;
 using System.Management;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraSplashScreen;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraPivotGrid;
 
 namespace selvalin {
     public partial class DBCONN {

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using MySql.Data.MySqlClient;
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;

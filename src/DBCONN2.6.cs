@@ -5,10 +5,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Card;
 
 namespace selvalin
 {

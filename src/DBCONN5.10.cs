@@ -5,7 +5,6 @@ using System.Data.OleDb;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DevExpress.XtraCharts;
 namespace selvalin
 {
     public partial class DBCONN5//각 화면 별 DB 조회만 별로도 클래스 생성하여 수정화면에 포함하지 않도록 제조

@@ -9,34 +9,21 @@ using DevExpress.XtraScheduler;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 
-using DevExpress.XtraCharts.Wizard;
 
-using DevExpress.XtraCharts;
 
-using DevExpress.XtraPivotGrid;
 using System.Management;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Registrator;
 
-using DevExpress.XtraGrid.Preview;
-using DevExpress.XtraCharts.Native;
 
-using DevExpress.XtraCharts.Design; 
 using MySql.Data.MySqlClient;
- using DevExpress.XtraScheduler.Outlook;
 using System.Xml.XPath;
-using CrossCert;
-using WindowsFormsApplication1;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraPivotGrid.Printing.Native;
 
 using Newtonsoft.Json.Linq;
 
 
 using _Excel = Microsoft.Office.Interop.Excel;
-using ExcelExport = DevExpress.XtraPrinting.ExcelExport;
 using System.Data.Common;
 
 namespace selvalin

@@ -14,16 +14,11 @@ using Newtonsoft.Json.Linq;
 using System.Data;
 using MySql.Data.MySqlClient;
 
-using DevExpress.XtraExport;
-using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 

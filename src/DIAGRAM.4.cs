@@ -7,7 +7,6 @@ using System.Data;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using DevExpress.XtraPivotGrid;
 
 namespace selvalin
 {

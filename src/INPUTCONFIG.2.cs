@@ -3,17 +3,9 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Popup;
-using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.Forms;
-using easycore2015;
-using easycoreTell2012;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 

@@ -6,7 +6,6 @@ using System.Media;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using easypanme2015.DAO;
 using System.Linq;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;

@@ -9,12 +9,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
 
-using OFFICE2015.XLS;
 
 using myconn = MySql.Data.MySqlClient;
 using DevExpress.XtraTab;
 using System.Diagnostics;
-using sollerex.Com;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 

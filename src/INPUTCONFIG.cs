@@ -8,15 +8,11 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
-using DevExpress.XtraScheduler.Xml;
 using System.Runtime.InteropServices;
 using MySql.Data;
 using MySql.Data.MySqlClient;
-using ESTIMATE_HELP;
-using FirewallIF;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ms_RestAPI.V1;
 
 namespace selvalin
 {

@@ -10,9 +10,7 @@ using System.Web;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -24,12 +22,10 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using NetFwTypeLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MySql.Data.MySqlClient;
-using DevExpress.XtraPivotGrid;
 
 using System.Drawing.Printing;
 

@@ -8,13 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Columns;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
-using DevExpress.PivotGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 

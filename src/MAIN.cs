@@ -24,9 +24,7 @@ using DevExpress.XtraGrid.Columns;
 
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
-using selvalin.ITEM;
 using selvalin.CLASS;
-using selvalin.DB;
 
 using MySql.Data.MySqlClient;
 

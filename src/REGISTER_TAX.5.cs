@@ -10,10 +10,8 @@ namespace selvalin {
 	using System.Data.SqlTypes;
 	using System.Diagnostics;
 	using System.Linq;
-	using DevExpress.Utils.Zip;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Repository;
-	using DevExpress.XtraExport;
 	using MySql.Data.MySqlClient;
 	using Newtonsoft.Json;
 	using Newtonsoft.Json.Linq;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 
 
 namespace selvalin

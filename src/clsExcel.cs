@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using System.IO;
 
 namespace selvalin

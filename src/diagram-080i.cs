@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using off;
 using selvalin;
 using System;
 using System.Data;

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using System.Drawing.Printing;
 using System.Data.OleDb ;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraScheduler;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using easyfiler.DAC;
 
 namespace selvalin
 {
