@@ -52,7 +52,8 @@ namespace selvalin
             TAX,
             TRAN,
             ORDER,
-            SALARY
+            SALARY,
+            API_TYPE_JSON
         }
 
         /// <summary>

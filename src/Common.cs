@@ -22,7 +22,7 @@ using System.Windows.Forms.VisualStyles;
 
 namespace selvalin
 {
-  public class DBCONN_Helper
+  public partial class DBCONN_Helper
   {
     private static DBCONN _mdbconn;
     public static DBCONN mdbconn

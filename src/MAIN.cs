@@ -25,6 +25,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors;
 using selvalin.CLASS;
+using selvalin.DATASET;
 
 using MySql.Data.MySqlClient;
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace selvalin
 {
-    public partial class Print_tax_new : DevExpress.XtraEditors.XtraForm
+    public partial class Print_tax : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Returns true only when the dialog was confirmed and Print was called; cancelling resets

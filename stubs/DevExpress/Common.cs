@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress UI suite (shared styling holders): plain properties that keep what the
 // program sets. Written from the program's callers; not DevExpress code.
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
@@ -32,12 +33,37 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
+        /// <summary>The horizontal alignment, as TextOptions.HAlignment.</summary>
+        public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } set { TextOptions.HAlignment = value; } }
+
+        /// <summary>Gives a control the font, colours and alignment this appearance switches on.</summary>
+        internal void ApplyTo(Control c, bool fontAndAlignment)
+        {
+            if (Options.UseBackColor && !BackColor.IsEmpty) c.BackColor = BackColor;
+            if (!fontAndAlignment) return;
+            if (Options.UseFont && Font != null) c.Font = Font;
+            if (Options.UseForeColor && !ForeColor.IsEmpty) c.ForeColor = ForeColor;
+            HorizontalAlignment h = TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
+                : TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+            if (TextOptions.HAlignment == HorzAlignment.Default) return;
+            var tb = c as TextBox; if (tb != null) tb.TextAlign = h;
+            var lb = c as Label;
+            if (lb != null)
+            {
+                int col = h == HorizontalAlignment.Right ? 2 : h == HorizontalAlignment.Center ? 1 : 0;
+                int row = TextOptions.VAlignment == VertAlignment.Top ? 0 : 1;
+                lb.TextAlign = (ContentAlignment)(1 << (row * 4 + col));
+            }
+        }
     }
 
     public partial class FormatInfo
     {
-        public string FormatString { get; set; }
-        public FormatType FormatType { get; set; }
+        FormatType formatType; string formatString;
+        public string FormatString { get { return formatString; } set { formatString = value; Changed?.Invoke(); } }
+        public FormatType FormatType { get { return formatType; } set { formatType = value; Changed?.Invoke(); } }
+        /// <summary>Raised when the format changes, so an editor can show its value again.</summary>
+        internal System.Action Changed;
         /// <summary>Formats a value with FormatString, as the grid and editors show it.</summary>
         public string Format(object value)
         {
@@ -46,8 +72,12 @@ namespace DevExpress.Utils
             var f = value as System.IFormattable;
             if (f == null) return value.ToString();
             string fs = FormatString;
-            if (fs.StartsWith("{") && fs.EndsWith("}")) return string.Format(fs, value);
-            return f.ToString(fs, null);
+            try
+            {
+                if (fs.StartsWith("{") && fs.EndsWith("}")) return string.Format(fs, value);
+                return f.ToString(fs, null);
+            }
+            catch (System.FormatException) { return value.ToString(); }
         }
     }
 }

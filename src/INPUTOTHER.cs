@@ -1,0 +1,350 @@
+#region
+
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+
+#endregion
+
+namespace selvalin
+{
+    /// <summary>
+    /// 수금전표 / 지급전표 / 입출금전표: collections, payments and other income or expenses.
+    /// MULTISEARCH finds this window by its Name "INPUTOTHER".
+    /// </summary>
+    public class INPUTOTHER : XtraForm
+    {
+        private IContainer components = null;
+
+        private GroupControl groupControl1;
+        private LabelControl label_date;
+        private DateEdit Datetime_date;
+        private LabelControl Label_office;
+        private TextEdit Textbox_office;
+        private SimpleButton Button_office;
+        private LabelControl label_memo;
+        private TextEdit Textbox_memo;
+        private DevExpress.XtraGrid.GridControl gridMain;
+        private DevExpress.XtraGrid.Views.Grid.GridView gviewMain;
+        private SimpleButton Button_new;
+        private SimpleButton Button_save;
+        private SimpleButton Button_close;
+
+        private DBCONN Dbconn;
+        private MAIN Main;
+        private string id;
+        private string type;
+        private string group = "전표";
+        public string serial;
+
+        /// <summary>
+        /// type is "수금전표", "지급전표" or "입출금전표".
+        /// </summary>
+        public INPUTOTHER(string type, MAIN main, string id, DBCONN Dbconn)
+        {
+            InitializeComponent();
+            this.type = type;
+            this.Main = main;
+            this.id = id;
+            this.Dbconn = Dbconn;
+            Label_office.Visible = type != "입출금전표";
+            Textbox_office.Visible = type != "입출금전표";
+            Button_office.Visible = type != "입출금전표";
+            default_setting();
+        }
+
+        /// <summary>
+        /// Dbconn.can_open returns true when this user's level blocks the window, so true there
+        /// means the window must not open.
+        /// </summary>
+        public bool can_open()
+        {
+            try
+            {
+                if (Dbconn.can_open(id, group, type.Replace("전표", "")))
+                {
+                    MessageBox.Show("사용 권한이 없습니다. \n관리자에게 문의해주십시요.", "사용권한 제한", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Empties the slip for a new entry dated today.
+        /// </summary>
+        private void default_setting()
+        {
+            Datetime_date.DateTime = DateTime.Today;
+            Textbox_office.Text = "";
+            Textbox_memo.Text = "";
+            gridMain.DataSource = null;
+        }
+
+        /// <summary>
+        /// Loads the saved slip keyindex for fixing.
+        /// </summary>
+        public void update_setting(long keyindex)
+        {
+            throw new NotImplementedException("slips: " + type + " 불러오기");
+        }
+
+        /// <summary>
+        /// Opens a ledger report through MAIN; MULTISEARCH calls it when this window owns it.
+        /// </summary>
+        public void diagram_show(string names, string date, string text, string data1)
+        {
+            Main.diagram_show_link(names, date, text, data1);
+        }
+
+        private void search_office()
+        {
+            throw new NotImplementedException("slips: " + type + " 거래처 선택");
+        }
+
+        private void save_input()
+        {
+            throw new NotImplementedException("slips: " + type + " 저장");
+        }
+
+        private void Button_office_Click(object sender, EventArgs e)
+        {
+            search_office();
+        }
+
+        private void Button_save_Click(object sender, EventArgs e)
+        {
+            save_input();
+        }
+
+        private void Button_new_Click(object sender, EventArgs e)
+        {
+            default_setting();
+        }
+
+        private void Button_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void INPUTOTHER_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+                Close();
+        }
+
+        /// <summary>
+        /// MAIN keeps the handles of its open windows; this one leaves the list when it closes.
+        /// </summary>
+        private void INPUTOTHER_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Main.form_close(this.Handle);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.label_date = new DevExpress.XtraEditors.LabelControl();
+            this.Datetime_date = new DevExpress.XtraEditors.DateEdit();
+            this.Label_office = new DevExpress.XtraEditors.LabelControl();
+            this.Textbox_office = new DevExpress.XtraEditors.TextEdit();
+            this.Button_office = new DevExpress.XtraEditors.SimpleButton();
+            this.label_memo = new DevExpress.XtraEditors.LabelControl();
+            this.Textbox_memo = new DevExpress.XtraEditors.TextEdit();
+            this.gridMain = new DevExpress.XtraGrid.GridControl();
+            this.gviewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.Button_new = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_save = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_close = new DevExpress.XtraEditors.SimpleButton();
+            this.groupControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // groupControl1
+            // 
+            this.groupControl1.Controls.Add(this.label_date);
+            this.groupControl1.Controls.Add(this.Datetime_date);
+            this.groupControl1.Controls.Add(this.Label_office);
+            this.groupControl1.Controls.Add(this.Textbox_office);
+            this.groupControl1.Controls.Add(this.Button_office);
+            this.groupControl1.Controls.Add(this.label_memo);
+            this.groupControl1.Controls.Add(this.Textbox_memo);
+            this.groupControl1.ShowCaption = false;
+            this.groupControl1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.groupControl1.Location = new Point(8, 8);
+            this.groupControl1.Name = "groupControl1";
+            this.groupControl1.Size = new Size(684, 62);
+            this.groupControl1.TabIndex = 0;
+            // 
+            // label_date
+            // 
+            this.label_date.Appearance.Font = new Font("굴림", 9F);
+            this.label_date.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
+            this.label_date.Location = new Point(6, 11);
+            this.label_date.Name = "label_date";
+            this.label_date.Size = new Size(60, 12);
+            this.label_date.TabIndex = 0;
+            this.label_date.Text = "일자:";
+            // 
+            // Datetime_date
+            // 
+            this.Datetime_date.EditValue = null;
+            this.Datetime_date.Properties.Appearance.Font = new Font("굴림", 9F);
+            this.Datetime_date.Properties.Appearance.Options.UseFont = true;
+            this.Datetime_date.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton(ButtonPredefines.Combo)});
+            this.Datetime_date.Location = new Point(72, 8);
+            this.Datetime_date.Name = "Datetime_date";
+            this.Datetime_date.Size = new Size(110, 20);
+            this.Datetime_date.TabIndex = 1;
+            // 
+            // Label_office
+            // 
+            this.Label_office.Appearance.Font = new Font("굴림", 9F);
+            this.Label_office.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
+            this.Label_office.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            this.Label_office.AutoSizeMode = LabelAutoSizeMode.None;
+            this.Label_office.Location = new Point(188, 11);
+            this.Label_office.Name = "Label_office";
+            this.Label_office.Size = new Size(60, 12);
+            this.Label_office.TabIndex = 2;
+            this.Label_office.Text = "거래처:";
+            // 
+            // Textbox_office
+            // 
+            this.Textbox_office.Properties.Appearance.Font = new Font("굴림", 9F);
+            this.Textbox_office.Properties.Appearance.Options.UseFont = true;
+            this.Textbox_office.Properties.ReadOnly = true;
+            this.Textbox_office.Location = new Point(254, 9);
+            this.Textbox_office.Name = "Textbox_office";
+            this.Textbox_office.Size = new Size(200, 18);
+            this.Textbox_office.TabIndex = 3;
+            // 
+            // Button_office
+            // 
+            this.Button_office.Appearance.Font = new Font("굴림", 9F);
+            this.Button_office.Appearance.Options.UseFont = true;
+            this.Button_office.Location = new Point(458, 6);
+            this.Button_office.Name = "Button_office";
+            this.Button_office.Size = new Size(60, 23);
+            this.Button_office.TabIndex = 4;
+            this.Button_office.Text = "찾 기";
+            this.Button_office.Click += new EventHandler(this.Button_office_Click);
+            // 
+            // label_memo
+            // 
+            this.label_memo.Appearance.Font = new Font("굴림", 9F);
+            this.label_memo.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            this.label_memo.AutoSizeMode = LabelAutoSizeMode.None;
+            this.label_memo.Location = new Point(6, 37);
+            this.label_memo.Name = "label_memo";
+            this.label_memo.Size = new Size(60, 12);
+            this.label_memo.TabIndex = 5;
+            this.label_memo.Text = "적요:";
+            // 
+            // Textbox_memo
+            // 
+            this.Textbox_memo.Properties.Appearance.Font = new Font("굴림", 9F);
+            this.Textbox_memo.Properties.Appearance.Options.UseFont = true;
+            this.Textbox_memo.Properties.MaxLength = 100;
+            this.Textbox_memo.Location = new Point(72, 34);
+            this.Textbox_memo.Name = "Textbox_memo";
+            this.Textbox_memo.Size = new Size(594, 18);
+            this.Textbox_memo.TabIndex = 6;
+            // 
+            // gridMain
+            // 
+            this.gridMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.gridMain.Location = new Point(8, 78);
+            this.gridMain.MainView = this.gviewMain;
+            this.gridMain.Name = "gridMain";
+            this.gridMain.Size = new Size(684, 322);
+            this.gridMain.TabIndex = 1;
+            this.gridMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+                this.gviewMain});
+            // 
+            // gviewMain
+            // 
+            this.gviewMain.GridControl = this.gridMain;
+            this.gviewMain.Name = "gviewMain";
+            this.gviewMain.OptionsBehavior.Editable = true;
+            this.gviewMain.OptionsView.ShowGroupPanel = false;
+            // 
+            // Button_new
+            // 
+            this.Button_new.Appearance.Font = new Font("굴림", 9F);
+            this.Button_new.Appearance.Options.UseFont = true;
+            this.Button_new.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.Button_new.Location = new Point(455, 408);
+            this.Button_new.Name = "Button_new";
+            this.Button_new.Size = new Size(75, 25);
+            this.Button_new.TabIndex = 2;
+            this.Button_new.Text = "신 규";
+            this.Button_new.Click += new EventHandler(this.Button_new_Click);
+            // 
+            // Button_save
+            // 
+            this.Button_save.Appearance.Font = new Font("굴림", 9F);
+            this.Button_save.Appearance.Options.UseFont = true;
+            this.Button_save.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.Button_save.Location = new Point(536, 408);
+            this.Button_save.Name = "Button_save";
+            this.Button_save.Size = new Size(75, 25);
+            this.Button_save.TabIndex = 3;
+            this.Button_save.Text = "저 장";
+            this.Button_save.Click += new EventHandler(this.Button_save_Click);
+            // 
+            // Button_close
+            // 
+            this.Button_close.Appearance.Font = new Font("굴림", 9F);
+            this.Button_close.Appearance.Options.UseFont = true;
+            this.Button_close.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.Button_close.Location = new Point(617, 408);
+            this.Button_close.Name = "Button_close";
+            this.Button_close.Size = new Size(75, 25);
+            this.Button_close.TabIndex = 4;
+            this.Button_close.Text = "닫 기";
+            this.Button_close.Click += new EventHandler(this.Button_close_Click);
+            // 
+            // INPUTOTHER
+            // 
+            this.Appearance.Font = new Font("굴림", 9F);
+            this.Appearance.Options.UseFont = true;
+            this.ClientSize = new Size(700, 440);
+            this.Controls.Add(this.groupControl1);
+            this.Controls.Add(this.gridMain);
+            this.Controls.Add(this.Button_new);
+            this.Controls.Add(this.Button_save);
+            this.Controls.Add(this.Button_close);
+            this.FormBorderStyle = FormBorderStyle.Sizable;
+            this.KeyPreview = true;
+            this.LookAndFeel.SkinName = "VS2010";
+            this.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.Name = "INPUTOTHER";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "입출금전표";
+            this.KeyDown += new KeyEventHandler(this.INPUTOTHER_KeyDown);
+            this.FormClosing += new FormClosingEventHandler(this.INPUTOTHER_FormClosing);
+            this.groupControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

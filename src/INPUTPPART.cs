@@ -1,0 +1,277 @@
+#region
+
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+#endregion
+
+namespace selvalin
+{
+    /// <summary>
+    /// 분류등록: enters or fixes one product category (table Category, with its margin rows) through
+    /// DBCONN.Db_basic_cate2 and Db_ppart_input. Opened from INPUTBASIC.
+    /// </summary>
+    public class INPUTPPART : DevExpress.XtraEditors.XtraForm
+    {
+        private DBCONN Dbconn;
+        /// <summary>
+        /// 0 for a new row; update_setting sets the record number being fixed.
+        /// </summary>
+        private long number = 0;
+        private bool saved;
+
+        public INPUTPPART(DBCONN Dbconn)
+        {
+            InitializeComponent();
+            this.Dbconn = Dbconn;
+            DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Loads row number for a fix; a number that matches no row leaves the fields empty.
+        /// </summary>
+        public void update_setting(long number)
+        {
+            try
+            {
+                this.number = number;
+                foreach (DataRow dr in Dbconn.Db_basic_cate2("").Rows)
+                {
+                    if (dr["num"].ToString() == number.ToString())
+                    {
+                        txt_code.Text = dr["ccode"].ToString();
+                        txt_name.Text = dr["cname"].ToString();
+                        break;
+                    }
+                }
+                Button_conadd.Visible = false;
+                Text = "상품분류 수정";
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        private bool save_data()
+        {
+            // A name of only spaces counts as empty.
+            if (txt_name.Text.Trim() == "")
+            {
+                MessageBox.Show("분류명은 필수 사항입니다. 입력 후 저장버튼을 클릭하세요.", "경고");
+                txt_name.Focus();
+                return false;
+            }
+            if (!Dbconn.Db_ppart_input(txt_code.Text.Trim(), txt_name.Text.Trim(), number))
+                return false;
+            saved = true;
+            return true;
+        }
+
+        private void control_clear()
+        {
+            txt_code.Text = txt_name.Text = "";
+            txt_code.Focus();
+        }
+
+        private void Button_conadd_Click(object sender, EventArgs e)
+        {
+            if (save_data())
+                control_clear();
+        }
+
+        private void Button_add_Click(object sender, EventArgs e)
+        {
+            if (save_data())
+            {
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+        }
+
+        private void Button_exit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void INPUTPPART_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // A row stored through 저장후추가 makes the caller reload its list even when the window
+            // is closed with 취소 or Escape afterwards.
+            if (saved || DialogResult == DialogResult.OK)
+                DialogResult = DialogResult.OK;
+            else
+                DialogResult = DialogResult.Cancel;
+        }
+
+        #region 단축키
+
+        private void INPUTPPART_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Alt) return;
+            if (e.KeyCode == Keys.Escape)
+            {
+                Close();
+            }
+            else if (e.KeyCode == Keys.Enter && !(ActiveControl is MemoEdit) && !(ActiveControl is SimpleButton))
+            {
+                // Enter moves to the next field, as in the other entry windows.
+                SelectNextControl(ActiveControl, true, true, true, true);
+                e.Handled = true;
+            }
+        }
+
+        #endregion
+
+        #region 디자이너 코드
+        private DevExpress.XtraEditors.LabelControl lbl_code;
+        private DevExpress.XtraEditors.TextEdit txt_code;
+        private DevExpress.XtraEditors.LabelControl lbl_name;
+        private DevExpress.XtraEditors.TextEdit txt_name;
+        private selvalin.UC.ucTitleLbl ucTitleLbl1;
+        private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.SimpleButton Button_conadd;
+        private DevExpress.XtraEditors.SimpleButton Button_add;
+        private DevExpress.XtraEditors.SimpleButton Button_exit;
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lbl_code = new DevExpress.XtraEditors.LabelControl();
+            this.txt_code = new DevExpress.XtraEditors.TextEdit();
+            this.lbl_name = new DevExpress.XtraEditors.LabelControl();
+            this.txt_name = new DevExpress.XtraEditors.TextEdit();
+            this.ucTitleLbl1 = new selvalin.UC.ucTitleLbl();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.Button_conadd = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_add = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_exit = new DevExpress.XtraEditors.SimpleButton();
+            this.groupControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lbl_code
+            // 
+            this.lbl_code.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lbl_code.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lbl_code.Location = new System.Drawing.Point(6, 9);
+            this.lbl_code.Name = "lbl_code";
+            this.lbl_code.Size = new System.Drawing.Size(68, 12);
+            this.lbl_code.TabIndex = 101;
+            this.lbl_code.Text = "분류코드:";
+            // 
+            // txt_code
+            // 
+            this.txt_code.Location = new System.Drawing.Point(78, 6);
+            this.txt_code.Name = "txt_code";
+            this.txt_code.Properties.MaxLength = 20;
+            this.txt_code.Size = new System.Drawing.Size(172, 20);
+            this.txt_code.TabIndex = 0;
+            // 
+            // lbl_name
+            // 
+            this.lbl_name.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(102)))), ((int)(((byte)(204)))));
+            this.lbl_name.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lbl_name.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lbl_name.Location = new System.Drawing.Point(256, 9);
+            this.lbl_name.Name = "lbl_name";
+            this.lbl_name.Size = new System.Drawing.Size(68, 12);
+            this.lbl_name.TabIndex = 103;
+            this.lbl_name.Text = "분류명:";
+            // 
+            // txt_name
+            // 
+            this.txt_name.Location = new System.Drawing.Point(328, 6);
+            this.txt_name.Name = "txt_name";
+            this.txt_name.Properties.MaxLength = 50;
+            this.txt_name.Size = new System.Drawing.Size(172, 20);
+            this.txt_name.TabIndex = 1;
+            // 
+            // ucTitleLbl1
+            // 
+            this.ucTitleLbl1.Bind_Text = "상품분류정보";
+            this.ucTitleLbl1.Location = new System.Drawing.Point(8, 8);
+            this.ucTitleLbl1.Name = "ucTitleLbl1";
+            this.ucTitleLbl1.Size = new System.Drawing.Size(200, 12);
+            this.ucTitleLbl1.TabIndex = 200;
+            // 
+            // groupControl1
+            // 
+            this.groupControl1.Controls.Add(this.lbl_code);
+            this.groupControl1.Controls.Add(this.txt_code);
+            this.groupControl1.Controls.Add(this.lbl_name);
+            this.groupControl1.Controls.Add(this.txt_name);
+            this.groupControl1.Location = new System.Drawing.Point(8, 24);
+            this.groupControl1.Name = "groupControl1";
+            this.groupControl1.ShowCaption = false;
+            this.groupControl1.Size = new System.Drawing.Size(506, 34);
+            this.groupControl1.TabIndex = 0;
+            // 
+            // Button_conadd
+            // 
+            this.Button_conadd.Location = new System.Drawing.Point(277, 66);
+            this.Button_conadd.Name = "Button_conadd";
+            this.Button_conadd.Size = new System.Drawing.Size(75, 25);
+            this.Button_conadd.TabIndex = 50;
+            this.Button_conadd.Text = "저장후추가";
+            this.Button_conadd.Click += new System.EventHandler(this.Button_conadd_Click);
+            // 
+            // Button_add
+            // 
+            this.Button_add.Location = new System.Drawing.Point(358, 66);
+            this.Button_add.Name = "Button_add";
+            this.Button_add.Size = new System.Drawing.Size(75, 25);
+            this.Button_add.TabIndex = 51;
+            this.Button_add.Text = "저 장";
+            this.Button_add.Click += new System.EventHandler(this.Button_add_Click);
+            // 
+            // Button_exit
+            // 
+            this.Button_exit.Location = new System.Drawing.Point(439, 66);
+            this.Button_exit.Name = "Button_exit";
+            this.Button_exit.Size = new System.Drawing.Size(75, 25);
+            this.Button_exit.TabIndex = 52;
+            this.Button_exit.Text = "취 소";
+            this.Button_exit.Click += new System.EventHandler(this.Button_exit_Click);
+            // 
+            // INPUTPPART
+            // 
+            this.Appearance.Font = new System.Drawing.Font("굴림", 9F);
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(522, 99);
+            this.Controls.Add(this.groupControl1);
+            this.Controls.Add(this.ucTitleLbl1);
+            this.Controls.Add(this.Button_conadd);
+            this.Controls.Add(this.Button_add);
+            this.Controls.Add(this.Button_exit);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
+            this.LookAndFeel.SkinName = "VS2010";
+            this.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "INPUTPPART";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "상품분류 등록";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.INPUTPPART_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.INPUTPPART_KeyDown);
+            this.groupControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}
