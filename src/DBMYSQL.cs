@@ -153,25 +153,25 @@ namespace selvalin
                         "?computer_name," +
                         "?serial_key," +
                         "?serial_count)";
-                    comm.Parameters.Add("?company_name", s_temp_admin[0]);
-                    comm.Parameters.Add("?president", s_temp_admin[1]);
+                    comm.Parameters.AddWithValue("?company_name", s_temp_admin[0]);
+                    comm.Parameters.AddWithValue("?president", s_temp_admin[1]);
                     // Hyphens are stripped from the registration number before upload, so for
                     // example 123-45-67890 is stored as 1234567890.
-                    comm.Parameters.Add("?serial", s_temp_admin[2].Replace("-", ""));
-                    comm.Parameters.Add("?cate1", s_temp_admin[3]);
-                    comm.Parameters.Add("?cate2", s_temp_admin[4]);
-                    comm.Parameters.Add("?phone", s_temp_admin[5]);
-                    comm.Parameters.Add("?fax", s_temp_admin[6]);
-                    comm.Parameters.Add("?email", s_temp_admin[7]);
-                    comm.Parameters.Add("?zipcode", s_temp_admin[8]);
-                    comm.Parameters.Add("?address1", s_temp_admin[9]);
-                    comm.Parameters.Add("?address2", s_temp_admin[10]);
-                    comm.Parameters.Add("?web_id", s_temp_admin[11]);
-                    comm.Parameters.Add("?mac_address", s_temp_admin[12]);
-                    comm.Parameters.Add("?ip", s_temp_admin[13]);
-                    comm.Parameters.Add("?computer_name", s_temp_admin[14]);
-                    comm.Parameters.Add("?serial_key", s_temp_admin[15]);
-                    comm.Parameters.Add("?serial_count", s_temp_admin[16]);
+                    comm.Parameters.AddWithValue("?serial", s_temp_admin[2].Replace("-", ""));
+                    comm.Parameters.AddWithValue("?cate1", s_temp_admin[3]);
+                    comm.Parameters.AddWithValue("?cate2", s_temp_admin[4]);
+                    comm.Parameters.AddWithValue("?phone", s_temp_admin[5]);
+                    comm.Parameters.AddWithValue("?fax", s_temp_admin[6]);
+                    comm.Parameters.AddWithValue("?email", s_temp_admin[7]);
+                    comm.Parameters.AddWithValue("?zipcode", s_temp_admin[8]);
+                    comm.Parameters.AddWithValue("?address1", s_temp_admin[9]);
+                    comm.Parameters.AddWithValue("?address2", s_temp_admin[10]);
+                    comm.Parameters.AddWithValue("?web_id", s_temp_admin[11]);
+                    comm.Parameters.AddWithValue("?mac_address", s_temp_admin[12]);
+                    comm.Parameters.AddWithValue("?ip", s_temp_admin[13]);
+                    comm.Parameters.AddWithValue("?computer_name", s_temp_admin[14]);
+                    comm.Parameters.AddWithValue("?serial_key", s_temp_admin[15]);
+                    comm.Parameters.AddWithValue("?serial_count", s_temp_admin[16]);
 
                     // Every call with a valid admin row inserts a new row; nothing here checks for
                     // an existing record.
@@ -214,20 +214,20 @@ namespace selvalin
                         {
                             comm.Parameters.Clear();
                             dr = dts.Rows[i];
-                            comm.Parameters.Add("?serial_number", db_serial[0].Replace("-", ""));
-                            comm.Parameters.Add("?uid", db_serial[1]);
+                            comm.Parameters.AddWithValue("?serial_number", db_serial[0].Replace("-", ""));
+                            comm.Parameters.AddWithValue("?uid", db_serial[1]);
                             // Every value is sent as a string, including prices, so the server
                             // columns do the conversion.
-                            comm.Parameters.Add("?pnum", dr["num"].ToString());
-                            comm.Parameters.Add("?pcode", dr["pcode"].ToString());
-                            comm.Parameters.Add("?pname", dr["pname"].ToString());
-                            comm.Parameters.Add("?pstandard", dr["pstandard"].ToString());
-                            comm.Parameters.Add("?pdstandard", dr["pdstandard"].ToString());
-                            comm.Parameters.Add("?punit", dr["punit"].ToString());
-                            comm.Parameters.Add("?pstock_price", dr["pstock_price"].ToString());
-                            comm.Parameters.Add("?psale_price", dr["psale_price"].ToString());
-                            comm.Parameters.Add("?pretail_price", dr["pretail_price"].ToString());
-                            comm.Parameters.Add("?last_price", dr["last_price"].ToString());
+                            comm.Parameters.AddWithValue("?pnum", dr["num"].ToString());
+                            comm.Parameters.AddWithValue("?pcode", dr["pcode"].ToString());
+                            comm.Parameters.AddWithValue("?pname", dr["pname"].ToString());
+                            comm.Parameters.AddWithValue("?pstandard", dr["pstandard"].ToString());
+                            comm.Parameters.AddWithValue("?pdstandard", dr["pdstandard"].ToString());
+                            comm.Parameters.AddWithValue("?punit", dr["punit"].ToString());
+                            comm.Parameters.AddWithValue("?pstock_price", dr["pstock_price"].ToString());
+                            comm.Parameters.AddWithValue("?psale_price", dr["psale_price"].ToString());
+                            comm.Parameters.AddWithValue("?pretail_price", dr["pretail_price"].ToString());
+                            comm.Parameters.AddWithValue("?last_price", dr["last_price"].ToString());
 
                             comm.CommandText = "INSERT INTO User_Products(";
                             comm.CommandText += " serial_number,  uid,  pnum,  pcode,  pname,  pstandard,  pdstandard,  punit,  pstock_price,  psale_price,  pretail_price,  last_price, reg_date ) VALUES(";

@@ -327,7 +327,7 @@ namespace selvalin
             groupBox8.EndInit();
             groupBox8.ResumeLayout(false);
             groupBox8.PerformLayout();
-            btnDataSaveInfo.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(btnDataSaveInfo)).EndInit();
             Textbox_office_web_id.Properties.EndInit();
             groupBox9.EndInit();
             groupBox9.ResumeLayout(false);
@@ -379,7 +379,7 @@ namespace selvalin
             groupBox4.EndInit();
             groupBox4.ResumeLayout(false);
             groupBox4.PerformLayout();
-            Picture_stamp.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(Picture_stamp)).EndInit();
             groupBox5.EndInit();
             groupBox5.ResumeLayout(false);
             groupBox6.EndInit();

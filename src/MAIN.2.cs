@@ -8,7 +8,6 @@ namespace selvalin
 {
     public partial class MAIN : RibbonForm
     {
-        private System.ComponentModel.IContainer components;
 
         [STAThread]
         static void Main(string[] args)

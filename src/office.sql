@@ -62,7 +62,7 @@ INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '�
 INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '지급어음', '출금어음', 1, 4, 5);
 INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '받을어음', '자체어음', 1, 3, 5);
 INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '카드채권', '카드', 2, 2, 4);
-INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '카드채무', '카드', 1, 5, 4);
+INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '카드채무', '카드', 1, 4, 4);
 
 CREATE TABLE Appear (keyindex counter PRIMARY KEY, adate datetime, atype long);
 CREATE TABLE Appear_ord (num counter PRIMARY KEY, a_date datetime, a_type long);

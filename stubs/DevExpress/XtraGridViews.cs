@@ -1933,6 +1933,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public int VisibleIndex { get; set; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public GridBandOptions OptionsBand { get; } = new GridBandOptions();
         public GridBandColumnCollection Columns { get; private set; }
         public GridBandCollection Children { get; private set; }
         public bool HasChildren { get { return Children.Count > 0; } }
@@ -1945,6 +1946,17 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         internal BandedGridView OwnerView { get { return ParentBand != null ? ParentBand.OwnerView : View; } }
         internal void Changed() { var v = OwnerView; if (v != null) v.LayoutChanged(); }
+    }
+
+    public class GridBandOptions
+    {
+        public bool AllowMove { get; set; } = true;
+        public bool AllowPress { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowHotTrack { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class GridBandColumnCollection : IEnumerable<BandedGridColumn>

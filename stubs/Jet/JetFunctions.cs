@@ -211,7 +211,14 @@ namespace System.Data.OleDb
             if (v == null || v is DBNull) return false;
             if (v is DateTime) { d = (DateTime)v; return true; }
             string s = v as string;
-            if (s != null) return TryParseDate(s, out d);
+            if (s != null)
+            {
+                if (TryParseDate(s, out d)) return true;
+                // numeric text is a date serial, as CDate("1") is 1899-12-31
+                double serial;
+                if (!double.TryParse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out serial)) return false;
+                v = serial;
+            }
             if (v is long || v is double || v is int || v is decimal || v is float || v is short)
             {
                 double x = Convert.ToDouble(v, CultureInfo.InvariantCulture);

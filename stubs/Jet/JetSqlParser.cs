@@ -703,8 +703,10 @@ namespace System.Data.OleDb
                     ExpectOp(")");
                     return new JExists { Sel = s };
                 }
-                if (Reserved.Contains(up)) throw Error();
-                if (Peek(1).Kind == JetTok.Op && Peek(1).Text == "(")
+                bool call = Peek(1).Kind == JetTok.Op && Peek(1).Text == "(";
+                // LEFT and RIGHT are join words, and the functions Left() and Right() as well
+                if (Reserved.Contains(up) && !(call && (up == "LEFT" || up == "RIGHT"))) throw Error();
+                if (call)
                 {
                     JFunc f = new JFunc { Name = t.Text };
                     p += 2;

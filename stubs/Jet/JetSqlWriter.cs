@@ -564,12 +564,9 @@ namespace System.Data.OleDb
                 string x = Expr(be.X, sc, out xt);
                 string lo = Expr(be.Lo, sc, out lt);
                 string hi = Expr(be.Hi, sc, out ht);
-                if (xt == JetType.DateTime)
-                {
-                    if (lt != JetType.DateTime) lo = "jet_datev(" + lo + ")";
-                    if (ht != JetType.DateTime) hi = "jet_datev(" + hi + ")";
-                }
-                else if (lt == JetType.DateTime && ht == JetType.DateTime) x = "jet_datev(" + x + ")";
+                lo = Compared(lo, be.Lo, lt, xt);
+                hi = Compared(hi, be.Hi, ht, xt);
+                if (lt == JetType.DateTime && ht == JetType.DateTime) x = Compared(x, be.X, xt, JetType.DateTime);
                 t = JetType.YesNo;
                 return "(" + x + (be.Not ? " NOT" : "") + " BETWEEN " + lo + " AND " + hi + ")";
             }
@@ -590,7 +587,7 @@ namespace System.Data.OleDb
                         if (i > 0) sb.Append(", ");
                         JetType it;
                         string v = Expr(jin.List[i], sc, out it);
-                        sb.Append(xt == JetType.DateTime && it != JetType.DateTime ? "jet_datev(" + v + ")" : v);
+                        sb.Append(Compared(v, jin.List[i], it, xt));
                     }
                 t = JetType.YesNo;
                 return sb.Append("))").ToString();
@@ -620,6 +617,17 @@ namespace System.Data.OleDb
             throw JetErrors.Syntax("Syntax error in query expression.");
         }
 
+        /// <summary>One side of a comparison, seen from the type of the other side: Jet compares a
+        /// Date/Time with a date and a number with a number, so text (a literal or a parameter, which the
+        /// program mostly binds as text) is converted first. Fields keep SQLite's own column affinity.</summary>
+        static string Compared(string sql, JExpr e, JetType own, JetType other)
+        {
+            if (other == JetType.DateTime && own != JetType.DateTime) return "jet_datev(" + sql + ")";
+            if (JetValue.IsNumeric(other) && !JetValue.IsNumeric(own) && (e is JParam || (e is JLit && ((JLit)e).Value is string)))
+                return "jet_num(" + sql + ", '')";
+            return sql;
+        }
+
         string Binary(JBin b, Scope sc, out JetType t)
         {
             JetType lt, rt;
@@ -632,8 +640,8 @@ namespace System.Data.OleDb
                     t = JetType.YesNo;
                     return "(" + l + " " + b.Op + " " + r + ")";
                 case "=": case "<>": case "<": case ">": case "<=": case ">=":
-                    if (lt == JetType.DateTime && rt != JetType.DateTime) r = "jet_datev(" + r + ")";
-                    else if (rt == JetType.DateTime && lt != JetType.DateTime) l = "jet_datev(" + l + ")";
+                    r = Compared(r, b.R, rt, lt);
+                    l = Compared(l, b.L, lt, rt);
                     t = JetType.YesNo;
                     return "(" + l + " " + b.Op + " " + r + ")";
                 case "LIKE":

@@ -28,7 +28,7 @@ namespace System.Data.OleDb
     {
         string connectionString = "";
         ConnectionState state = ConnectionState.Closed;
-        internal JetDatabase Database_;
+        JetDatabase engine;
 
         public OleDbConnection() { }
         public OleDbConnection(string connectionString) { this.connectionString = connectionString ?? ""; }
@@ -84,7 +84,7 @@ namespace System.Data.OleDb
                 throw new OleDbException("Could not find installable ISAM.", null);   // Excel and other ISAMs are not here
             if (!s.TryGetValue("data source", out source) || source.Length == 0)
                 throw new OleDbException("Could not find file ''.", null);
-            Database_ = JetDatabase.Open(source);
+            engine = JetDatabase.Open(source);
             state = ConnectionState.Open;
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
@@ -92,8 +92,8 @@ namespace System.Data.OleDb
         public override void Close()
         {
             if (state == ConnectionState.Closed) return;
-            if (Database_ != null) Database_.Dispose();
-            Database_ = null;
+            if (engine != null) engine.Dispose();
+            engine = null;
             state = ConnectionState.Closed;
             OnStateChange(new StateChangeEventArgs(ConnectionState.Open, ConnectionState.Closed));
         }
@@ -117,17 +117,17 @@ namespace System.Data.OleDb
         public override DataTable GetSchema(string collectionName)
         {
             if (state != ConnectionState.Open) throw new InvalidOperationException("Invalid operation. The connection is closed.");
-            if (string.Equals(collectionName, "Columns", StringComparison.OrdinalIgnoreCase)) return Database_.ColumnsSchema();
+            if (string.Equals(collectionName, "Columns", StringComparison.OrdinalIgnoreCase)) return engine.ColumnsSchema();
             throw new ArgumentException("The requested collection (" + collectionName + ") is not defined.");
         }
 
         public object Clone() { return new OleDbConnection(connectionString); }
 
-        internal JetDatabase Open_(string what)
+        internal JetDatabase Engine(string what)
         {
-            if (state != ConnectionState.Open || Database_ == null)
+            if (state != ConnectionState.Open || engine == null)
                 throw new InvalidOperationException(what + " requires an open and available Connection. The connection's current state is closed.");
-            return Database_;
+            return engine;
         }
     }
 
@@ -275,7 +275,7 @@ namespace System.Data.OleDb
         JetDatabase Ready(string what)
         {
             if (connection == null) throw new InvalidOperationException(what + ": Connection property has not been initialized.");
-            JetDatabase db = connection.Open_(what);
+            JetDatabase db = connection.Engine(what);
             if (commandText.Trim().Length == 0) throw new InvalidOperationException(what + ": CommandText property has not been initialized");
             if (CommandType != CommandType.Text) throw new NotSupportedException("Only CommandType.Text is used with this database.");
             return db;
