@@ -221,7 +221,11 @@ namespace selvalin
         /// </summary>
         private void put_line()
         {
-            throw new NotImplementedException("전표(slips): ADDPRODUCT 품목을 INPUTTRADE 전표에 넣기");
+            DataTable info = Dbconn.Db_load_productinfo(p_num);
+            if (info.Rows.Count == 0) return;
+            DataRow dr = info.Rows[0];
+            owner.put_product(new string[] { p_num, dr["제품코드"].ToString(), dr["제품명"].ToString(), dr["규격"].ToString(), dr["상세규격"].ToString(), dr["단위"].ToString(),
+                sp_unit.Value.ToString(), sp_price.Value.ToString(), check ? data[5] ?? "" : "", txt_memo.Text, cmb_price_type.Text }, check ? Convert.ToInt32(data[7]) : -1);
         }
 
         private void Button_exit_Click(object sender, EventArgs e)

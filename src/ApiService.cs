@@ -12,7 +12,7 @@ namespace selvalin
 {
     public class ApiService
     {
-        public string strAPIURL = "http://api.sales-service.example/service";
+        public string strAPIURL = System.Configuration.ConfigurationManager.AppSettings["ApiUrl"] ?? "http://api.sales-service.example/service";
         public enum RequestMethod
         {
             GET,

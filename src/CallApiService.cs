@@ -96,7 +96,7 @@ namespace selvalin
             return "";
         }
 
-        public static string strHomeUrl = "https://www.sollerex.example/";
+        public static string strHomeUrl = System.Configuration.ConfigurationManager.AppSettings["HomeUrl"] ?? "https://www.sollerex.example/";
         public static string strUserToken = "";
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace selvalin
                 Dbconn = dbconn;
                 // Pooling is off, so the physical connection opened here stays tied to this
                 // instance until disconnect closes it.
-                string sql = "SERVER=203.0.113.1;Database=easy_current_data;Uid=<DB_USER>;Pwd=<DB_PASSWORD>;Pooling=false;";
+                string sql = System.Configuration.ConfigurationManager.AppSettings["CurrentDataConnection"] ?? "SERVER=203.0.113.1;Database=easy_current_data;Uid=<DB_USER>;Pwd=<DB_PASSWORD>;Pooling=false;";
                 conn = new MySqlConnection(sql);
                 comm = new MySqlCommand();
                 adapter = new MySqlDataAdapter();

@@ -34,7 +34,7 @@ namespace selvalin
         {
             try
             {
-                string sql = "SERVER=203.0.113.2;Database=daou_fax;Uid=<DB_USER>;Pwd=<DB_PASSWORD>;allow user variables=true;charset=utf8;";   
+                string sql = System.Configuration.ConfigurationManager.AppSettings["SmsDaouConnection"] ?? "SERVER=203.0.113.2;Database=daou_fax;Uid=<DB_USER>;Pwd=<DB_PASSWORD>;allow user variables=true;charset=utf8;";   
                 conn = new MySqlConnection();
                 com = new MySqlCommand();
                 conn.ConnectionString = sql;

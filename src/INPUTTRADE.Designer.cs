@@ -140,30 +140,30 @@ namespace selvalin
             // 
             // Label_date
             // 
-            this.Label_date.Location = new System.Drawing.Point(8, 11);
+            this.Label_date.Location = new System.Drawing.Point(6, 9);
             this.Label_date.Name = "Label_date";
-            this.Label_date.Text = "일    자";
+            this.Label_date.Text = "일  자";
             // 
             // dateTimePicker1
             // 
-            this.dateTimePicker1.Location = new System.Drawing.Point(70, 8);
+            this.dateTimePicker1.Location = new System.Drawing.Point(58, 6);
             this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new System.Drawing.Size(120, 20);
+            this.dateTimePicker1.Size = new System.Drawing.Size(100, 20);
             this.dateTimePicker1.TabIndex = 0;
             this.dateTimePicker1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dateTimePicker1_KeyUp);
             // 
             // Label_obacode
             // 
-            this.Label_obacode.Location = new System.Drawing.Point(205, 11);
+            this.Label_obacode.Location = new System.Drawing.Point(166, 9);
             this.Label_obacode.Name = "Label_obacode";
             this.Label_obacode.Text = "거래처바코드";
             // 
             // Textbox_obacode
             // 
             this.Textbox_obacode.ImeMode = System.Windows.Forms.ImeMode.Alpha;
-            this.Textbox_obacode.Location = new System.Drawing.Point(285, 8);
+            this.Textbox_obacode.Location = new System.Drawing.Point(240, 6);
             this.Textbox_obacode.Name = "Textbox_obacode";
-            this.Textbox_obacode.Size = new System.Drawing.Size(130, 20);
+            this.Textbox_obacode.Size = new System.Drawing.Size(110, 20);
             this.Textbox_obacode.TabIndex = 1;
             this.Textbox_obacode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Textbox_obacode_KeyDown);
             this.Textbox_obacode.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_obacode_KeyUp);
@@ -171,9 +171,9 @@ namespace selvalin
             // Link_relation
             // 
             this.Link_relation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.Link_relation.Location = new System.Drawing.Point(812, 11);
+            this.Link_relation.Location = new System.Drawing.Point(604, 9);
             this.Link_relation.Name = "Link_relation";
-            this.Link_relation.Size = new System.Drawing.Size(80, 15);
+            this.Link_relation.Size = new System.Drawing.Size(76, 15);
             this.Link_relation.TabIndex = 40;
             this.Link_relation.TabStop = true;
             this.Link_relation.Text = "관련항목>>";
@@ -181,24 +181,24 @@ namespace selvalin
             // 
             // Label_office
             // 
-            this.Label_office.Location = new System.Drawing.Point(8, 37);
+            this.Label_office.Location = new System.Drawing.Point(6, 35);
             this.Label_office.Name = "Label_office";
-            this.Label_office.Text = "거 래 처";
+            this.Label_office.Text = "거래처";
             // 
             // Textbox_office
             // 
-            this.Textbox_office.Location = new System.Drawing.Point(70, 34);
+            this.Textbox_office.Location = new System.Drawing.Point(58, 32);
             this.Textbox_office.Name = "Textbox_office";
-            this.Textbox_office.Size = new System.Drawing.Size(200, 20);
+            this.Textbox_office.Size = new System.Drawing.Size(160, 20);
             this.Textbox_office.TabIndex = 2;
             this.Textbox_office.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_office_KeyUp);
             this.Textbox_office.Leave += new System.EventHandler(this.Textbox_office_Leave);
             // 
             // Button_search_office
             // 
-            this.Button_search_office.Location = new System.Drawing.Point(272, 33);
+            this.Button_search_office.Location = new System.Drawing.Point(220, 31);
             this.Button_search_office.Name = "Button_search_office";
-            this.Button_search_office.Size = new System.Drawing.Size(44, 22);
+            this.Button_search_office.Size = new System.Drawing.Size(40, 22);
             this.Button_search_office.TabIndex = 3;
             this.Button_search_office.TabStop = false;
             this.Button_search_office.Text = "검색";
@@ -208,9 +208,9 @@ namespace selvalin
             // Listbox_office
             // 
             this.Listbox_office.ItemHeight = 12;
-            this.Listbox_office.Location = new System.Drawing.Point(70, 55);
+            this.Listbox_office.Location = new System.Drawing.Point(58, 53);
             this.Listbox_office.Name = "Listbox_office";
-            this.Listbox_office.Size = new System.Drawing.Size(200, 124);
+            this.Listbox_office.Size = new System.Drawing.Size(160, 124);
             this.Listbox_office.TabIndex = 41;
             this.Listbox_office.TabStop = false;
             this.Listbox_office.Visible = false;
@@ -221,24 +221,24 @@ namespace selvalin
             // 
             // Label_user
             // 
-            this.Label_user.Location = new System.Drawing.Point(326, 37);
+            this.Label_user.Location = new System.Drawing.Point(266, 35);
             this.Label_user.Name = "Label_user";
-            this.Label_user.Text = "담 당 자";
+            this.Label_user.Text = "담당자";
             // 
             // Textbox_user
             // 
-            this.Textbox_user.Location = new System.Drawing.Point(380, 34);
+            this.Textbox_user.Location = new System.Drawing.Point(316, 32);
             this.Textbox_user.Name = "Textbox_user";
-            this.Textbox_user.Size = new System.Drawing.Size(110, 20);
+            this.Textbox_user.Size = new System.Drawing.Size(90, 20);
             this.Textbox_user.TabIndex = 4;
             this.Textbox_user.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_user_KeyUp);
             this.Textbox_user.Leave += new System.EventHandler(this.Textbox_user_Leave);
             // 
             // Button_search_user
             // 
-            this.Button_search_user.Location = new System.Drawing.Point(492, 33);
+            this.Button_search_user.Location = new System.Drawing.Point(408, 31);
             this.Button_search_user.Name = "Button_search_user";
-            this.Button_search_user.Size = new System.Drawing.Size(44, 22);
+            this.Button_search_user.Size = new System.Drawing.Size(40, 22);
             this.Button_search_user.TabIndex = 5;
             this.Button_search_user.TabStop = false;
             this.Button_search_user.Text = "검색";
@@ -248,9 +248,9 @@ namespace selvalin
             // Listbox_user
             // 
             this.Listbox_user.ItemHeight = 12;
-            this.Listbox_user.Location = new System.Drawing.Point(380, 55);
+            this.Listbox_user.Location = new System.Drawing.Point(316, 53);
             this.Listbox_user.Name = "Listbox_user";
-            this.Listbox_user.Size = new System.Drawing.Size(150, 124);
+            this.Listbox_user.Size = new System.Drawing.Size(130, 124);
             this.Listbox_user.TabIndex = 42;
             this.Listbox_user.TabStop = false;
             this.Listbox_user.Visible = false;
@@ -261,13 +261,13 @@ namespace selvalin
             // 
             // Label_bamount
             // 
-            this.Label_bamount.Location = new System.Drawing.Point(548, 37);
+            this.Label_bamount.Location = new System.Drawing.Point(454, 35);
             this.Label_bamount.Name = "Label_bamount";
             this.Label_bamount.Text = "부가세";
             // 
             // Combobox_bamount
             // 
-            this.Combobox_bamount.Location = new System.Drawing.Point(592, 34);
+            this.Combobox_bamount.Location = new System.Drawing.Point(494, 32);
             this.Combobox_bamount.Name = "Combobox_bamount";
             this.Combobox_bamount.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -278,23 +278,23 @@ namespace selvalin
             "영세율적용",
             "부가세없음"});
             this.Combobox_bamount.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.Combobox_bamount.Size = new System.Drawing.Size(110, 20);
+            this.Combobox_bamount.Size = new System.Drawing.Size(96, 20);
             this.Combobox_bamount.TabIndex = 6;
             this.Combobox_bamount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Combobox_bamount_KeyUp);
             this.Combobox_bamount.SelectedIndexChanged += new System.EventHandler(this.tax_option_Changed);
             // 
             // Label_baamount
             // 
-            this.Label_baamount.Location = new System.Drawing.Point(710, 37);
+            this.Label_baamount.Location = new System.Drawing.Point(596, 35);
             this.Label_baamount.Name = "Label_baamount";
-            this.Label_baamount.Text = "세율(%)";
+            this.Label_baamount.Text = "세율";
             // 
             // Textbox_baamount
             // 
-            this.Textbox_baamount.Location = new System.Drawing.Point(760, 34);
+            this.Textbox_baamount.Location = new System.Drawing.Point(626, 32);
             this.Textbox_baamount.Name = "Textbox_baamount";
             this.Textbox_baamount.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.Textbox_baamount.Size = new System.Drawing.Size(40, 20);
+            this.Textbox_baamount.Size = new System.Drawing.Size(36, 20);
             this.Textbox_baamount.TabIndex = 7;
             this.Textbox_baamount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_baamount_KeyUp);
             this.Textbox_baamount.Leave += new System.EventHandler(this.tax_option_Changed);
@@ -315,98 +315,98 @@ namespace selvalin
             this.groupControl_office.Controls.Add(this.Textbox_adabt);
             this.groupControl_office.Controls.Add(this.Label_ogive);
             this.groupControl_office.Controls.Add(this.Textbox_ogive);
-            this.groupControl_office.Location = new System.Drawing.Point(8, 60);
+            this.groupControl_office.Location = new System.Drawing.Point(6, 56);
             this.groupControl_office.Name = "groupControl_office";
-            this.groupControl_office.Size = new System.Drawing.Size(884, 48);
+            this.groupControl_office.Size = new System.Drawing.Size(672, 44);
             this.groupControl_office.TabIndex = 8;
             this.groupControl_office.TabStop = false;
             this.groupControl_office.Text = "거래처 정보";
             // 
             // Label_olimit_price
             // 
-            this.Label_olimit_price.Location = new System.Drawing.Point(8, 22);
+            this.Label_olimit_price.Location = new System.Drawing.Point(6, 20);
             this.Label_olimit_price.Name = "Label_olimit_price";
             this.Label_olimit_price.Text = "여신한도";
             // 
             // Textbox_olimit_price
             // 
-            this.Textbox_olimit_price.Location = new System.Drawing.Point(62, 19);
+            this.Textbox_olimit_price.Location = new System.Drawing.Point(54, 17);
             this.Textbox_olimit_price.Name = "Textbox_olimit_price";
             this.Textbox_olimit_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_olimit_price.Properties.ReadOnly = true;
-            this.Textbox_olimit_price.Size = new System.Drawing.Size(85, 20);
+            this.Textbox_olimit_price.Size = new System.Drawing.Size(66, 20);
             this.Textbox_olimit_price.TabStop = false;
             // 
             // Label_ophone
             // 
-            this.Label_ophone.Location = new System.Drawing.Point(155, 22);
+            this.Label_ophone.Location = new System.Drawing.Point(126, 20);
             this.Label_ophone.Name = "Label_ophone";
             this.Label_ophone.Text = "전화";
             // 
             // Textbox_ophone
             // 
-            this.Textbox_ophone.Location = new System.Drawing.Point(187, 19);
+            this.Textbox_ophone.Location = new System.Drawing.Point(152, 17);
             this.Textbox_ophone.Name = "Textbox_ophone";
             this.Textbox_ophone.Properties.ReadOnly = true;
-            this.Textbox_ophone.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_ophone.Size = new System.Drawing.Size(80, 20);
             this.Textbox_ophone.TabStop = false;
             // 
             // Label_ofax
             // 
-            this.Label_ofax.Location = new System.Drawing.Point(295, 22);
+            this.Label_ofax.Location = new System.Drawing.Point(238, 20);
             this.Label_ofax.Name = "Label_ofax";
             this.Label_ofax.Text = "팩스";
             // 
             // Textbox_ofax
             // 
-            this.Textbox_ofax.Location = new System.Drawing.Point(327, 19);
+            this.Textbox_ofax.Location = new System.Drawing.Point(264, 17);
             this.Textbox_ofax.Name = "Textbox_ofax";
             this.Textbox_ofax.Properties.ReadOnly = true;
-            this.Textbox_ofax.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_ofax.Size = new System.Drawing.Size(80, 20);
             this.Textbox_ofax.TabStop = false;
             // 
             // Label_ordate
             // 
-            this.Label_ordate.Location = new System.Drawing.Point(435, 22);
+            this.Label_ordate.Location = new System.Drawing.Point(350, 20);
             this.Label_ordate.Name = "Label_ordate";
             this.Label_ordate.Text = "최종거래일";
             // 
             // Textbox_ordate
             // 
-            this.Textbox_ordate.Location = new System.Drawing.Point(500, 19);
+            this.Textbox_ordate.Location = new System.Drawing.Point(412, 17);
             this.Textbox_ordate.Name = "Textbox_ordate";
             this.Textbox_ordate.Properties.ReadOnly = true;
-            this.Textbox_ordate.Size = new System.Drawing.Size(80, 20);
+            this.Textbox_ordate.Size = new System.Drawing.Size(62, 20);
             this.Textbox_ordate.TabStop = false;
             // 
             // Label_adabt
             // 
-            this.Label_adabt.Location = new System.Drawing.Point(590, 22);
+            this.Label_adabt.Location = new System.Drawing.Point(480, 20);
             this.Label_adabt.Name = "Label_adabt";
-            this.Label_adabt.Text = "미수금";
+            this.Label_adabt.Text = "미수";
             // 
             // Textbox_adabt
             // 
-            this.Textbox_adabt.Location = new System.Drawing.Point(632, 19);
+            this.Textbox_adabt.Location = new System.Drawing.Point(506, 17);
             this.Textbox_adabt.Name = "Textbox_adabt";
             this.Textbox_adabt.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_adabt.Properties.ReadOnly = true;
-            this.Textbox_adabt.Size = new System.Drawing.Size(85, 20);
+            this.Textbox_adabt.Size = new System.Drawing.Size(62, 20);
             this.Textbox_adabt.TabStop = false;
             // 
             // Label_ogive
             // 
-            this.Label_ogive.Location = new System.Drawing.Point(725, 22);
+            this.Label_ogive.Location = new System.Drawing.Point(574, 20);
             this.Label_ogive.Name = "Label_ogive";
-            this.Label_ogive.Text = "미지급금";
+            this.Label_ogive.Text = "미지급";
             // 
             // Textbox_ogive
             // 
-            this.Textbox_ogive.Location = new System.Drawing.Point(780, 19);
+            this.Textbox_ogive.Location = new System.Drawing.Point(612, 17);
             this.Textbox_ogive.Name = "Textbox_ogive";
             this.Textbox_ogive.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_ogive.Properties.ReadOnly = true;
-            this.Textbox_ogive.Size = new System.Drawing.Size(85, 20);
+            this.Textbox_ogive.Size = new System.Drawing.Size(56, 20);
             this.Textbox_ogive.TabStop = false;
             // 
             // toolBar2
@@ -419,10 +419,10 @@ namespace selvalin
             this.toolBar2.Divider = false;
             this.toolBar2.Dock = System.Windows.Forms.DockStyle.None;
             this.toolBar2.DropDownArrows = true;
-            this.toolBar2.Location = new System.Drawing.Point(8, 114);
+            this.toolBar2.Location = new System.Drawing.Point(6, 104);
             this.toolBar2.Name = "toolBar2";
             this.toolBar2.ShowToolTips = true;
-            this.toolBar2.Size = new System.Drawing.Size(200, 28);
+            this.toolBar2.Size = new System.Drawing.Size(170, 26);
             this.toolBar2.TabIndex = 9;
             this.toolBar2.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
             this.toolBar2.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar2_ButtonClick);
@@ -450,43 +450,43 @@ namespace selvalin
             // 
             // Label_pbacode
             // 
-            this.Label_pbacode.Location = new System.Drawing.Point(218, 120);
+            this.Label_pbacode.Location = new System.Drawing.Point(180, 110);
             this.Label_pbacode.Name = "Label_pbacode";
             this.Label_pbacode.Text = "상품바코드";
             // 
             // Textbox_pbacode
             // 
             this.Textbox_pbacode.ImeMode = System.Windows.Forms.ImeMode.Alpha;
-            this.Textbox_pbacode.Location = new System.Drawing.Point(290, 117);
+            this.Textbox_pbacode.Location = new System.Drawing.Point(244, 107);
             this.Textbox_pbacode.Name = "Textbox_pbacode";
-            this.Textbox_pbacode.Size = new System.Drawing.Size(130, 20);
+            this.Textbox_pbacode.Size = new System.Drawing.Size(100, 20);
             this.Textbox_pbacode.TabIndex = 10;
             this.Textbox_pbacode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Textbox_pbacode_KeyDown);
             this.Textbox_pbacode.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_pbacode_KeyUp);
             // 
             // Button_addproduct
             // 
-            this.Button_addproduct.Location = new System.Drawing.Point(430, 115);
+            this.Button_addproduct.Location = new System.Drawing.Point(350, 105);
             this.Button_addproduct.Name = "Button_addproduct";
-            this.Button_addproduct.Size = new System.Drawing.Size(90, 24);
+            this.Button_addproduct.Size = new System.Drawing.Size(86, 24);
             this.Button_addproduct.TabIndex = 11;
             this.Button_addproduct.Text = "상품추가(F2)";
             this.Button_addproduct.Click += new System.EventHandler(this.Button_addproduct_Click);
             // 
             // Button_memo
             // 
-            this.Button_memo.Location = new System.Drawing.Point(526, 115);
+            this.Button_memo.Location = new System.Drawing.Point(440, 105);
             this.Button_memo.Name = "Button_memo";
-            this.Button_memo.Size = new System.Drawing.Size(70, 24);
+            this.Button_memo.Size = new System.Drawing.Size(50, 24);
             this.Button_memo.TabIndex = 12;
-            this.Button_memo.Text = "메 모";
+            this.Button_memo.Text = "메모";
             this.Button_memo.Click += new System.EventHandler(this.Button_memo_Click);
             // 
             // Link_discount
             // 
-            this.Link_discount.Location = new System.Drawing.Point(606, 120);
+            this.Link_discount.Location = new System.Drawing.Point(496, 110);
             this.Link_discount.Name = "Link_discount";
-            this.Link_discount.Size = new System.Drawing.Size(60, 15);
+            this.Link_discount.Size = new System.Drawing.Size(56, 15);
             this.Link_discount.TabIndex = 13;
             this.Link_discount.TabStop = true;
             this.Link_discount.Text = "할인입력";
@@ -495,9 +495,9 @@ namespace selvalin
             // simpleButton1
             // 
             this.simpleButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.simpleButton1.Location = new System.Drawing.Point(812, 115);
+            this.simpleButton1.Location = new System.Drawing.Point(604, 105);
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(80, 24);
+            this.simpleButton1.Size = new System.Drawing.Size(74, 24);
             this.simpleButton1.TabIndex = 14;
             this.simpleButton1.TabStop = false;
             this.simpleButton1.Text = "열 초기화";
@@ -509,10 +509,10 @@ namespace selvalin
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.gridMain.ContextMenu = this.Context_grid;
-            this.gridMain.Location = new System.Drawing.Point(8, 146);
+            this.gridMain.Location = new System.Drawing.Point(6, 134);
             this.gridMain.MainView = this.gviewMain;
             this.gridMain.Name = "gridMain";
-            this.gridMain.Size = new System.Drawing.Size(884, 250);
+            this.gridMain.Size = new System.Drawing.Size(672, 150);
             this.gridMain.TabIndex = 15;
             this.gridMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gviewMain});
@@ -722,68 +722,68 @@ namespace selvalin
             // Label_lastprice
             // 
             this.Label_lastprice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Label_lastprice.Location = new System.Drawing.Point(8, 407);
+            this.Label_lastprice.Location = new System.Drawing.Point(6, 293);
             this.Label_lastprice.Name = "Label_lastprice";
             this.Label_lastprice.Text = "최종단가";
             // 
             // Textbox_lastprice
             // 
             this.Textbox_lastprice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Textbox_lastprice.Location = new System.Drawing.Point(62, 404);
+            this.Textbox_lastprice.Location = new System.Drawing.Point(56, 290);
             this.Textbox_lastprice.Name = "Textbox_lastprice";
             this.Textbox_lastprice.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_lastprice.Properties.ReadOnly = true;
-            this.Textbox_lastprice.Size = new System.Drawing.Size(90, 20);
+            this.Textbox_lastprice.Size = new System.Drawing.Size(80, 20);
             this.Textbox_lastprice.TabStop = false;
             // 
             // Label_lastsale
             // 
             this.Label_lastsale.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Label_lastsale.Location = new System.Drawing.Point(165, 407);
+            this.Label_lastsale.Location = new System.Drawing.Point(144, 293);
             this.Label_lastsale.Name = "Label_lastsale";
             this.Label_lastsale.Text = "최종거래일";
             // 
             // Textbox_lastsale
             // 
             this.Textbox_lastsale.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Textbox_lastsale.Location = new System.Drawing.Point(230, 404);
+            this.Textbox_lastsale.Location = new System.Drawing.Point(206, 290);
             this.Textbox_lastsale.Name = "Textbox_lastsale";
             this.Textbox_lastsale.Properties.ReadOnly = true;
-            this.Textbox_lastsale.Size = new System.Drawing.Size(90, 20);
+            this.Textbox_lastsale.Size = new System.Drawing.Size(80, 20);
             this.Textbox_lastsale.TabStop = false;
             // 
             // Label_pright_unit
             // 
             this.Label_pright_unit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Label_pright_unit.Location = new System.Drawing.Point(333, 407);
+            this.Label_pright_unit.Location = new System.Drawing.Point(294, 293);
             this.Label_pright_unit.Name = "Label_pright_unit";
             this.Label_pright_unit.Text = "적정재고";
             // 
             // Textbox_pright_unit
             // 
             this.Textbox_pright_unit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Textbox_pright_unit.Location = new System.Drawing.Point(387, 404);
+            this.Textbox_pright_unit.Location = new System.Drawing.Point(344, 290);
             this.Textbox_pright_unit.Name = "Textbox_pright_unit";
             this.Textbox_pright_unit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_pright_unit.Properties.ReadOnly = true;
-            this.Textbox_pright_unit.Size = new System.Drawing.Size(70, 20);
+            this.Textbox_pright_unit.Size = new System.Drawing.Size(60, 20);
             this.Textbox_pright_unit.TabStop = false;
             // 
             // Label_pnow_unit
             // 
             this.Label_pnow_unit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Label_pnow_unit.Location = new System.Drawing.Point(470, 407);
+            this.Label_pnow_unit.Location = new System.Drawing.Point(412, 293);
             this.Label_pnow_unit.Name = "Label_pnow_unit";
             this.Label_pnow_unit.Text = "현재고";
             // 
             // Textbox_pnow_unit
             // 
             this.Textbox_pnow_unit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Textbox_pnow_unit.Location = new System.Drawing.Point(512, 404);
+            this.Textbox_pnow_unit.Location = new System.Drawing.Point(452, 290);
             this.Textbox_pnow_unit.Name = "Textbox_pnow_unit";
             this.Textbox_pnow_unit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_pnow_unit.Properties.ReadOnly = true;
-            this.Textbox_pnow_unit.Size = new System.Drawing.Size(70, 20);
+            this.Textbox_pnow_unit.Size = new System.Drawing.Size(60, 20);
             this.Textbox_pnow_unit.TabStop = false;
             // 
             // groupControl_money
@@ -807,148 +807,148 @@ namespace selvalin
             this.groupControl_money.Controls.Add(this.Textbox_bright_price);
             this.groupControl_money.Controls.Add(this.Label_bnright_price);
             this.groupControl_money.Controls.Add(this.Textbox_bnright_price);
-            this.groupControl_money.Location = new System.Drawing.Point(8, 430);
+            this.groupControl_money.Location = new System.Drawing.Point(6, 312);
             this.groupControl_money.Name = "groupControl_money";
-            this.groupControl_money.Size = new System.Drawing.Size(560, 132);
+            this.groupControl_money.Size = new System.Drawing.Size(420, 110);
             this.groupControl_money.TabIndex = 16;
             this.groupControl_money.TabStop = false;
             this.groupControl_money.Text = "금액";
             // 
             // Label_bsupply_price
             // 
-            this.Label_bsupply_price.Location = new System.Drawing.Point(10, 25);
+            this.Label_bsupply_price.Location = new System.Drawing.Point(6, 23);
             this.Label_bsupply_price.Name = "Label_bsupply_price";
             this.Label_bsupply_price.Text = "공급가액";
             // 
             // Textbox_bsupply_price
             // 
-            this.Textbox_bsupply_price.Location = new System.Drawing.Point(75, 22);
+            this.Textbox_bsupply_price.Location = new System.Drawing.Point(60, 20);
             this.Textbox_bsupply_price.Name = "Textbox_bsupply_price";
             this.Textbox_bsupply_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_bsupply_price.Properties.ReadOnly = true;
-            this.Textbox_bsupply_price.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_bsupply_price.Size = new System.Drawing.Size(70, 20);
             this.Textbox_bsupply_price.TabStop = false;
             // 
             // Label_amount
             // 
-            this.Label_amount.Location = new System.Drawing.Point(190, 25);
+            this.Label_amount.Location = new System.Drawing.Point(140, 23);
             this.Label_amount.Name = "Label_amount";
             this.Label_amount.Text = "부가세";
             // 
             // Textbox_amount
             // 
-            this.Textbox_amount.Location = new System.Drawing.Point(255, 22);
+            this.Textbox_amount.Location = new System.Drawing.Point(194, 20);
             this.Textbox_amount.Name = "Textbox_amount";
             this.Textbox_amount.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_amount.Properties.ReadOnly = true;
-            this.Textbox_amount.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_amount.Size = new System.Drawing.Size(70, 20);
             this.Textbox_amount.TabStop = false;
             // 
             // Label_bproduct_price
             // 
-            this.Label_bproduct_price.Location = new System.Drawing.Point(370, 25);
+            this.Label_bproduct_price.Location = new System.Drawing.Point(276, 23);
             this.Label_bproduct_price.Name = "Label_bproduct_price";
             this.Label_bproduct_price.Text = "상품합계";
             // 
             // Textbox_bproduct_price
             // 
-            this.Textbox_bproduct_price.Location = new System.Drawing.Point(440, 22);
+            this.Textbox_bproduct_price.Location = new System.Drawing.Point(340, 20);
             this.Textbox_bproduct_price.Name = "Textbox_bproduct_price";
             this.Textbox_bproduct_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_bproduct_price.Properties.ReadOnly = true;
-            this.Textbox_bproduct_price.Size = new System.Drawing.Size(110, 20);
+            this.Textbox_bproduct_price.Size = new System.Drawing.Size(72, 20);
             this.Textbox_bproduct_price.TabStop = false;
             // 
             // Label_sale_price
             // 
-            this.Label_sale_price.Location = new System.Drawing.Point(10, 61);
+            this.Label_sale_price.Location = new System.Drawing.Point(6, 53);
             this.Label_sale_price.Name = "Label_sale_price";
             this.Label_sale_price.Text = "할인액";
             // 
             // Textbox_sale_price
             // 
-            this.Textbox_sale_price.Location = new System.Drawing.Point(75, 58);
+            this.Textbox_sale_price.Location = new System.Drawing.Point(60, 50);
             this.Textbox_sale_price.Name = "Textbox_sale_price";
             this.Textbox_sale_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.Textbox_sale_price.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_sale_price.Size = new System.Drawing.Size(70, 20);
             this.Textbox_sale_price.TabIndex = 17;
             this.Textbox_sale_price.Leave += new System.EventHandler(this.Textbox_price_Leave);
             // 
             // Label_betc_price
             // 
-            this.Label_betc_price.Location = new System.Drawing.Point(190, 61);
+            this.Label_betc_price.Location = new System.Drawing.Point(140, 53);
             this.Label_betc_price.Name = "Label_betc_price";
             this.Label_betc_price.Text = "제비용";
             // 
             // Textbox_betc_price
             // 
-            this.Textbox_betc_price.Location = new System.Drawing.Point(255, 58);
+            this.Textbox_betc_price.Location = new System.Drawing.Point(194, 50);
             this.Textbox_betc_price.Name = "Textbox_betc_price";
             this.Textbox_betc_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.Textbox_betc_price.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_betc_price.Size = new System.Drawing.Size(70, 20);
             this.Textbox_betc_price.TabIndex = 18;
             this.Textbox_betc_price.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_betc_priceKeyUp);
             this.Textbox_betc_price.Leave += new System.EventHandler(this.Textbox_price_Leave);
             // 
             // Label_card_price
             // 
-            this.Label_card_price.Location = new System.Drawing.Point(370, 61);
+            this.Label_card_price.Location = new System.Drawing.Point(276, 53);
             this.Label_card_price.Name = "Label_card_price";
             this.Label_card_price.Text = "카드수수료";
             // 
             // Textbox_card_price
             // 
-            this.Textbox_card_price.Location = new System.Drawing.Point(440, 58);
+            this.Textbox_card_price.Location = new System.Drawing.Point(340, 50);
             this.Textbox_card_price.Name = "Textbox_card_price";
             this.Textbox_card_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.Textbox_card_price.Size = new System.Drawing.Size(110, 20);
+            this.Textbox_card_price.Size = new System.Drawing.Size(72, 20);
             this.Textbox_card_price.TabIndex = 19;
             this.Textbox_card_price.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_card_price_KeyUp);
             this.Textbox_card_price.Leave += new System.EventHandler(this.Textbox_price_Leave);
             // 
             // Label_bprice
             // 
-            this.Label_bprice.Location = new System.Drawing.Point(10, 97);
+            this.Label_bprice.Location = new System.Drawing.Point(6, 83);
             this.Label_bprice.Name = "Label_bprice";
             this.Label_bprice.Text = "합계금액";
             // 
             // Textbox_bprice
             // 
-            this.Textbox_bprice.Location = new System.Drawing.Point(75, 94);
+            this.Textbox_bprice.Location = new System.Drawing.Point(60, 80);
             this.Textbox_bprice.Name = "Textbox_bprice";
             this.Textbox_bprice.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_bprice.Properties.ReadOnly = true;
-            this.Textbox_bprice.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_bprice.Size = new System.Drawing.Size(70, 20);
             this.Textbox_bprice.TabStop = false;
             // 
             // Label_bright_price
             // 
-            this.Label_bright_price.Location = new System.Drawing.Point(190, 97);
+            this.Label_bright_price.Location = new System.Drawing.Point(140, 83);
             this.Label_bright_price.Name = "Label_bright_price";
             this.Label_bright_price.Text = "결제금액";
             // 
             // Textbox_bright_price
             // 
-            this.Textbox_bright_price.Location = new System.Drawing.Point(255, 94);
+            this.Textbox_bright_price.Location = new System.Drawing.Point(194, 80);
             this.Textbox_bright_price.Name = "Textbox_bright_price";
             this.Textbox_bright_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_bright_price.Properties.ReadOnly = true;
-            this.Textbox_bright_price.Size = new System.Drawing.Size(100, 20);
+            this.Textbox_bright_price.Size = new System.Drawing.Size(70, 20);
             this.Textbox_bright_price.TabStop = false;
             // 
             // Label_bnright_price
             // 
-            this.Label_bnright_price.Location = new System.Drawing.Point(370, 97);
+            this.Label_bnright_price.Location = new System.Drawing.Point(276, 83);
             this.Label_bnright_price.Name = "Label_bnright_price";
             this.Label_bnright_price.Text = "미결제액";
             // 
             // Textbox_bnright_price
             // 
-            this.Textbox_bnright_price.Location = new System.Drawing.Point(440, 94);
+            this.Textbox_bnright_price.Location = new System.Drawing.Point(340, 80);
             this.Textbox_bnright_price.Name = "Textbox_bnright_price";
             this.Textbox_bnright_price.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.Textbox_bnright_price.Properties.ReadOnly = true;
-            this.Textbox_bnright_price.Size = new System.Drawing.Size(110, 20);
+            this.Textbox_bnright_price.Size = new System.Drawing.Size(72, 20);
             this.Textbox_bnright_price.TabStop = false;
             // 
             // groupControl_acount
@@ -957,9 +957,9 @@ namespace selvalin
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupControl_acount.Controls.Add(this.Listview_acount);
             this.groupControl_acount.Controls.Add(this.Button_cash);
-            this.groupControl_acount.Location = new System.Drawing.Point(575, 430);
+            this.groupControl_acount.Location = new System.Drawing.Point(432, 312);
             this.groupControl_acount.Name = "groupControl_acount";
-            this.groupControl_acount.Size = new System.Drawing.Size(317, 132);
+            this.groupControl_acount.Size = new System.Drawing.Size(246, 110);
             this.groupControl_acount.TabIndex = 20;
             this.groupControl_acount.TabStop = false;
             this.groupControl_acount.Text = "결제내역 (Delete: 삭제)";
@@ -975,10 +975,10 @@ namespace selvalin
             this.Listview_acount.FullRowSelect = true;
             this.Listview_acount.GridLines = true;
             this.Listview_acount.HideSelection = false;
-            this.Listview_acount.Location = new System.Drawing.Point(8, 20);
+            this.Listview_acount.Location = new System.Drawing.Point(6, 18);
             this.Listview_acount.MultiSelect = false;
             this.Listview_acount.Name = "Listview_acount";
-            this.Listview_acount.Size = new System.Drawing.Size(300, 76);
+            this.Listview_acount.Size = new System.Drawing.Size(234, 58);
             this.Listview_acount.TabIndex = 0;
             this.Listview_acount.UseCompatibleStateImageBehavior = false;
             this.Listview_acount.View = System.Windows.Forms.View.Details;
@@ -1002,9 +1002,9 @@ namespace selvalin
             // 
             // Button_cash
             // 
-            this.Button_cash.Location = new System.Drawing.Point(8, 101);
+            this.Button_cash.Location = new System.Drawing.Point(6, 80);
             this.Button_cash.Name = "Button_cash";
-            this.Button_cash.Size = new System.Drawing.Size(90, 24);
+            this.Button_cash.Size = new System.Drawing.Size(80, 24);
             this.Button_cash.TabIndex = 1;
             this.Button_cash.Text = "현금결제";
             this.Button_cash.Click += new System.EventHandler(this.Button_cash_Click);
@@ -1012,7 +1012,7 @@ namespace selvalin
             // Link_tran1
             // 
             this.Link_tran1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Link_tran1.Location = new System.Drawing.Point(8, 578);
+            this.Link_tran1.Location = new System.Drawing.Point(6, 436);
             this.Link_tran1.Name = "Link_tran1";
             this.Link_tran1.Size = new System.Drawing.Size(90, 15);
             this.Link_tran1.TabIndex = 23;
@@ -1023,7 +1023,7 @@ namespace selvalin
             // Link_tran2
             // 
             this.Link_tran2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Link_tran2.Location = new System.Drawing.Point(105, 578);
+            this.Link_tran2.Location = new System.Drawing.Point(100, 436);
             this.Link_tran2.Name = "Link_tran2";
             this.Link_tran2.Size = new System.Drawing.Size(110, 15);
             this.Link_tran2.TabIndex = 24;
@@ -1035,7 +1035,7 @@ namespace selvalin
             // 
             this.label_save.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.label_save.BackColor = System.Drawing.Color.Transparent;
-            this.label_save.Location = new System.Drawing.Point(712, 596);
+            this.label_save.Location = new System.Drawing.Point(505, 444);
             this.label_save.Name = "label_save";
             this.label_save.Size = new System.Drawing.Size(76, 12);
             this.label_save.Text = "F5";
@@ -1046,7 +1046,7 @@ namespace selvalin
             // 
             this.label_cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.label_cancel.BackColor = System.Drawing.Color.Transparent;
-            this.label_cancel.Location = new System.Drawing.Point(808, 596);
+            this.label_cancel.Location = new System.Drawing.Point(597, 444);
             this.label_cancel.Name = "label_cancel";
             this.label_cancel.Size = new System.Drawing.Size(76, 12);
             this.label_cancel.Text = "Esc";
@@ -1056,9 +1056,9 @@ namespace selvalin
             // Button_savego
             // 
             this.Button_savego.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.Button_savego.Location = new System.Drawing.Point(706, 570);
+            this.Button_savego.Location = new System.Drawing.Point(500, 428);
             this.Button_savego.Name = "Button_savego";
-            this.Button_savego.Size = new System.Drawing.Size(90, 42);
+            this.Button_savego.Size = new System.Drawing.Size(86, 30);
             this.Button_savego.TabIndex = 21;
             this.Button_savego.Text = "저 장";
             this.Button_savego.Click += new System.EventHandler(this.Button_savego_Click);
@@ -1067,9 +1067,9 @@ namespace selvalin
             // Button_cancel
             // 
             this.Button_cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.Button_cancel.Location = new System.Drawing.Point(802, 570);
+            this.Button_cancel.Location = new System.Drawing.Point(592, 428);
             this.Button_cancel.Name = "Button_cancel";
-            this.Button_cancel.Size = new System.Drawing.Size(90, 42);
+            this.Button_cancel.Size = new System.Drawing.Size(86, 30);
             this.Button_cancel.TabIndex = 22;
             this.Button_cancel.Text = "닫 기";
             this.Button_cancel.Click += new System.EventHandler(this.Button_cancel_Click);
@@ -1077,7 +1077,7 @@ namespace selvalin
             // 
             // Panel_wait
             // 
-            this.Panel_wait.Location = new System.Drawing.Point(310, 250);
+            this.Panel_wait.Location = new System.Drawing.Point(202, 200);
             this.Panel_wait.Name = "Panel_wait";
             this.Panel_wait.Size = new System.Drawing.Size(280, 50);
             this.Panel_wait.TabIndex = 43;
@@ -1090,7 +1090,7 @@ namespace selvalin
             this.Appearance.Options.UseFont = true;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.Button_cancel;
-            this.ClientSize = new System.Drawing.Size(900, 620);
+            this.ClientSize = new System.Drawing.Size(684, 462);
             // The drop-down lists and the wait panel come first so that they lie above the boxes they
             // open over.
             this.Controls.Add(this.Panel_wait);
@@ -1137,7 +1137,6 @@ namespace selvalin
             this.Controls.Add(this.Button_savego);
             this.Controls.Add(this.Button_cancel);
             this.KeyPreview = true;
-            this.MinimumSize = new System.Drawing.Size(760, 560);
             this.Name = "INPUTTRADE";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "전표작성";

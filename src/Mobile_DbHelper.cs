@@ -10,7 +10,7 @@ namespace selvalin
 {
     public static class Mobile_DbHelper
     {
-        public static string connectionstring = "SERVER=203.0.113.10;Database=easyMobile;Uid=easypanme;Pwd=YOUR_DB_PASSWORD;charset=utf8;";
+        public static string connectionstring = System.Configuration.ConfigurationManager.AppSettings["MobileConnection"] ?? "SERVER=203.0.113.10;Database=easyMobile;Uid=easypanme;Pwd=YOUR_DB_PASSWORD;charset=utf8;";
         private static bool mobile_transfer_yn = false;
         private static bool mobile_use = false;
         public static bool Mobile_Transfer_YN

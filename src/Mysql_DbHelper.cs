@@ -12,7 +12,7 @@ namespace selvalin
     /// </summary>
     class Mysql_DbHelper
     {
-        public static string connectionstring = "SERVER=db-server.example;Database=easypanme;Uid=easypanme;Pwd=YOUR_PASSWORD;allow user variables=true;charset=utf8;";
+        public static string connectionstring = System.Configuration.ConfigurationManager.AppSettings["MysqlConnection"] ?? "SERVER=db-server.example;Database=easypanme;Uid=easypanme;Pwd=YOUR_PASSWORD;allow user variables=true;charset=utf8;";
 
         /// <summary>
         /// Mobile transfer switches start false and are shared by the whole process, since they are

@@ -26,9 +26,9 @@ namespace selvalin
     public static string FtpUpload(string inputFile, FtpType ftpType)
     {
       FtpConn c = null;
-      if(ftpType == FtpType.Mail) c = new FtpConn("ftp://files.salesdesk.example:2100/mail_send/file/" + inputFile, "<FTP_USER>", "<FTP_PASSWORD>");
-      else if(ftpType == FtpType.Salary) c = new FtpConn("ftp://files.salesdesk.example:2100/mail_send/file/salary/" + inputFile, "<FTP_USER>", "<FTP_PASSWORD>");
-      else c = new FtpConn("ftp://fax-gateway.example:2100/j_uds_all-2.0.0.6/spool/" + inputFile, "<FAX_FTP_USER>", "<FAX_FTP_PASSWORD>");
+      if(ftpType == FtpType.Mail) c = new FtpConn((System.Configuration.ConfigurationManager.AppSettings["FtpMailUrl"] ?? "ftp://files.salesdesk.example:2100/mail_send/file/") + inputFile, System.Configuration.ConfigurationManager.AppSettings["FtpMailUser"] ?? "<FTP_USER>", System.Configuration.ConfigurationManager.AppSettings["FtpMailPassword"] ?? "<FTP_PASSWORD>");
+      else if(ftpType == FtpType.Salary) c = new FtpConn((System.Configuration.ConfigurationManager.AppSettings["FtpSalaryUrl"] ?? "ftp://files.salesdesk.example:2100/mail_send/file/salary/") + inputFile, System.Configuration.ConfigurationManager.AppSettings["FtpMailUser"] ?? "<FTP_USER>", System.Configuration.ConfigurationManager.AppSettings["FtpMailPassword"] ?? "<FTP_PASSWORD>");
+      else c = new FtpConn((System.Configuration.ConfigurationManager.AppSettings["FtpFaxUrl"] ?? "ftp://fax-gateway.example:2100/j_uds_all-2.0.0.6/spool/") + inputFile, System.Configuration.ConfigurationManager.AppSettings["FtpFaxUser"] ?? "<FAX_FTP_USER>", System.Configuration.ConfigurationManager.AppSettings["FtpFaxPassword"] ?? "<FAX_FTP_PASSWORD>");
       if (c == null || c.FtpPath.Scheme != Uri.UriSchemeFtp) return "";  
 
       bool flag = true;

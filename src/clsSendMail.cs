@@ -43,10 +43,10 @@ namespace selvalin
         {
             bool ret = true;
             int successCount = 0;
-            string ftpPath = "ftp://files.example//home/mailuser/mail_send/file/" + inputFile;
+            string ftpPath = (System.Configuration.ConfigurationManager.AppSettings["SendMailFtpUrl"] ?? "ftp://files.example//home/mailuser/mail_send/file/") + inputFile;
 
-            String user = "FTP_USER";
-            String pass = "FTP_PASSWORD";
+            String user = System.Configuration.ConfigurationManager.AppSettings["SendMailFtpUser"] ?? "FTP_USER";
+            String pass = System.Configuration.ConfigurationManager.AppSettings["SendMailFtpPassword"] ?? "FTP_PASSWORD";
 
             Uri serverUri = new Uri(ftpPath);
 
@@ -155,7 +155,7 @@ namespace selvalin
 
                 if (DB_INFO_SEND_MAIL.Insert(drNew))
                 {
-                    var httpWebRequest = WebRequest.Create("http://mail.example/sendmail_file.php");
+                    var httpWebRequest = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["SendMailTriggerUrl"] ?? "http://mail.example/sendmail_file.php");
                     httpWebRequest.GetResponse().Close();
 
                     System.Data.DataTable dtOrders = DB_Orders.Get_Data(DB_Orders.ORD_KEYINDEX);

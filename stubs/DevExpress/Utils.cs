@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum SummaryItemType { Custom }
+    public enum SummaryItemType { Custom, Sum }
 }
 
 namespace DevExpress.LookAndFeel

@@ -13,7 +13,7 @@ namespace selvalin.CLASS.DB_CLASS
     {
         DataTable dt;
         string uuid = "";
-        private string connectionstring = "SERVER=db.vendor-service.example;Database=easy_current_data;Uid=easy_serial;Pwd=YOUR_PASSWORD;Pooling=false;allow user variables=true;";
+        private string connectionstring = System.Configuration.ConfigurationManager.AppSettings["SerialCollectConnection"] ?? "SERVER=db.vendor-service.example;Database=easy_current_data;Uid=easy_serial;Pwd=YOUR_PASSWORD;Pooling=false;allow user variables=true;";
         private string regist = @"SOFTWARE\EasyPanme2015";
         private string strShowTableName = ""; //기간만료시 보여주는 테이블 이름
         public bool isShowWebId = false;
