@@ -62,9 +62,69 @@ namespace selvalin
             Textbox_phone.Focus();
         }
 
+        /// <summary>
+        /// Sends the text to every listed number through the SMS service: up to 80 bytes (a Korean letter
+        /// counts two) as SMS, longer as LMS. The points are checked first and deducted for what was sent.
+        /// </summary>
         private void send_sms()
         {
-            throw new NotImplementedException("vendor services: 문자 전송");
+            string message = Memo_message.Text;
+            string callback = Textbox_callback.Text.Trim().Replace("-", "");
+            if (string.IsNullOrEmpty(clsEasyFax.WebID))
+            {
+                MessageBox.Show("사업장 설정에서 웹아이디가 입력되어 있지 않습니다.\n기초자료등록 - 자사정보등록 에서 입력내용을 확인해주십시요.");
+                return;
+            }
+            if (message.Trim() == "")
+            {
+                MessageBox.Show("보낼 내용을 입력해주세요.", "확인");
+                Memo_message.Focus();
+                return;
+            }
+            if (callback == "")
+            {
+                MessageBox.Show("회신번호를 입력해주세요.", "확인");
+                Textbox_callback.Focus();
+                return;
+            }
+            if (Listbox_phone.Items.Count == 0)
+            {
+                MessageBox.Show("받는 사람을 추가해주세요.", "확인");
+                Textbox_phone.Focus();
+                return;
+            }
+
+            int bytes = 0;
+            foreach (char c in message) bytes += c > 127 ? 2 : 1;
+            CallApiService.SmsType type = bytes > 80 ? CallApiService.SmsType.LMS : CallApiService.SmsType.SMS;
+
+            string[] numbers = new string[Listbox_phone.Items.Count];
+            string[] names = new string[numbers.Length];
+            for (int i = 0; i < numbers.Length; i++)
+            {
+                numbers[i] = Listbox_phone.Items[i].ToString().Replace("-", "");
+                names[i] = "";
+            }
+
+            if (!CallApiService.ChechUserPoint(CallApiService.SmsPoint[type.ToString()], numbers.Length)) return;
+
+            try
+            {
+                int sent = CallApiService.SendSms(type, clsEasyFax.WebID, callback, "", message, numbers, names, null);
+                if (sent == -1)
+                {
+                    MessageBox.Show("문자 전송에 실패 하였습니다. 네트워크를 확인 해주세요.", "확인");
+                    return;
+                }
+                CallApiService.DeductUserPoint(clsEasyFax.WebID, sent, type);
+                Listbox_phone.Items.Clear();
+                MessageBox.Show("총 " + sent + "건이 전송이 되었습니다.", "확인");
+            }
+            catch (Exception ex)
+            {
+                SelvaLin_Common.exception(ex.ToString());
+                MessageBox.Show("문자 전송에 실패 하였습니다. 네트워크를 확인 해주세요.", "확인");
+            }
         }
 
         private void Button_add_Click(object sender, EventArgs e)

@@ -259,7 +259,7 @@ namespace selvalin
         {
             string strwebid = clsEasyFax.WebID;
             int intPoint = 0;            
-            int intPointType = intPointType = (int)point_type;
+            int intPointType = Point_Type(point_type);
             
             MySqlConnection conn = new MySqlConnection(Mysql_DbHelper.connectionstring);
             MySqlCommand comm = new MySqlCommand();

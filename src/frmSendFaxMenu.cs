@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -45,9 +46,60 @@ namespace selvalin
             }
         }
 
+        /// <summary>
+        /// As frmSendFaxXtra does for a preview: the file is copied under a fax file name into the working
+        /// folder, uploaded to the fax server, handed to the SMS service as a fax (from the company's fax number, or the
+        /// service's own when none is set) and the points are deducted for what was sent. The copy is removed afterwards.
+        /// </summary>
         private void send_fax()
         {
-            throw new NotImplementedException("vendor services: 팩스 전송");
+            string file = Textbox_file.Text.Trim();
+            string faxNo = Textbox_fax.Text.Trim().Replace("-", "");
+            if (string.IsNullOrEmpty(clsEasyFax.WebID))
+            {
+                MessageBox.Show("사업장 설정에서 웹아이디가 입력되어 있지 않습니다.\n기초자료등록 - 자사정보등록 에서 입력내용을 확인해주십시요.");
+                return;
+            }
+            if (file == "" || !File.Exists(file) || Path.GetExtension(file) == "")
+            {
+                MessageBox.Show("보낼 파일을 선택해주세요.", "확인");
+                return;
+            }
+            if (faxNo.Length < 9)
+            {
+                MessageBox.Show("수신 팩스번호를 입력해주세요.", "확인");
+                Textbox_fax.Focus();
+                return;
+            }
+            if (!CallApiService.ChechUserPoint(CallApiService.SmsPoint["FAX"], 1)) return;
+
+            string faxFileName = clsEasyFax.Ret_Fax_FileName(clsEasyFax.WebID, Path.GetExtension(file));
+            try
+            {
+                File.Copy(file, faxFileName, true);
+                if (clsEasyFax.FtpUpload(faxFileName, FtpType.Fax) == "") return;
+
+                string sendFaxNo = clsEasyFax.Get_Admin_Fax();
+                int sent = CallApiService.SendSms(CallApiService.SmsType.FAX, clsEasyFax.WebID, sendFaxNo.Length < 9 ? "1600-0000" : sendFaxNo, "", "frmSendFaxMenu",
+                    new string[] { faxNo }, new string[] { clsEasyFax.WebID }, null, faxFileName);
+                if (sent == -1)
+                {
+                    MessageBox.Show("팩스 전송에 실패 하였습니다. 네트워크를 확인 해주세요.", "확인");
+                    return;
+                }
+                CallApiService.DeductUserPoint(clsEasyFax.WebID, sent, CallApiService.SmsType.FAX, faxNo);
+                Textbox_fax.Text = "";
+                MessageBox.Show("전송 완료되었습니다.\r\n\r\n팩스전송까지 최대 10분정도 시간이 소요될 수 있습니다.", "확인");
+            }
+            catch (Exception ex)
+            {
+                SelvaLin_Common.exception(ex.ToString());
+                MessageBox.Show("팩스 전송에 실패 하였습니다. 네트워크를 확인 해주세요.", "확인");
+            }
+            finally
+            {
+                clsEasyFax.File_Del(faxFileName);
+            }
         }
 
         private void Button_send_Click(object sender, EventArgs e)
