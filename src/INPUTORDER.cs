@@ -49,7 +49,15 @@ namespace selvalin
             date_validate.DateTime = DateTime.Today.AddMonths(1);
             date_enddate.DateTime = DateTime.Today;
             cmb_amount_option.SelectedIndex = 0;
+            // An empty list in the columns Db_order_products gives, filled by 상품추가.
+            dt_product = Dbconn.Db_order_products(-1);
+            gridProduct.DataSource = dt_product;
         }
+
+        /// <summary>
+        /// The lines shown (Db_order_products columns); unit, unit_price and memo are edited in the grid.
+        /// </summary>
+        private DataTable dt_product;
 
         /// <summary>
         /// Loads document num (Orders.keyindex): header, customer and lines.
@@ -80,7 +88,8 @@ namespace selvalin
                 txt_otitle.Text = r[11];
                 memo_order_memo.Text = r[13];
                 txt_manager.Text = r[14];
-                gridProduct.DataSource = Dbconn.Db_order_products(num);
+                dt_product = Dbconn.Db_order_products(num);
+                gridProduct.DataSource = dt_product;
                 Text = Text + " 수정";
             }
             catch (Exception ex)
@@ -103,12 +112,210 @@ namespace selvalin
         /// </summary>
         private bool save_order()
         {
-            throw new NotImplementedException("견적·발주(orders): 견적서/발주서 저장");
+            try
+            {
+                gridProduct.EndEdit();
+                if (o_num == "" || o_num == "0")
+                {
+                    MessageBox.Show("거래처를 선택해 주십시요.", "확인");
+                    return false;
+                }
+                if (dt_product.Rows.Count == 0)
+                {
+                    MessageBox.Show("상품을 입력해 주십시요.", "확인");
+                    return false;
+                }
+                string atype = type == "발주서관리" ? "2" : "1";
+                string option = (cmb_amount_option.SelectedIndex + 1).ToString();
+                // 부가세별도 and 부가세포함 carry the 10% rate; the others none.
+                string rate = option == "1" || option == "2" ? "10" : "0";
+                decimal[] sum = totals(option);
+                // Slots of Db_orders_input / Db_orders_updates.
+                string[] db_input = new string[18];
+                db_input[0] = date_adate.DateTime.ToString("yyyy-MM-dd");
+                db_input[1] = o_num;
+                db_input[2] = u_num == "" ? "0" : u_num;
+                db_input[3] = option;
+                db_input[4] = sum[1].ToString();
+                db_input[5] = sum[2].ToString();
+                db_input[6] = sp_sale_price.Value.ToString();
+                db_input[7] = sum[0].ToString();
+                db_input[8] = sp_etc_price.Value.ToString();
+                db_input[9] = txt_etcorder.Text;
+                db_input[10] = sum[3].ToString();
+                db_input[11] = atype;
+                db_input[12] = date_validate.DateTime.ToString("yyyy-MM-dd");
+                db_input[13] = date_enddate.DateTime.ToString("yyyy-MM-dd");
+                db_input[14] = txt_otitle.Text;
+                db_input[15] = rate;
+                db_input[16] = memo_order_memo.Text;
+                db_input[17] = txt_manager.Text;
+                if (keyindex < 0)
+                {
+                    if (!Dbconn.Db_orders_input(db_input)) return false;
+                    keyindex = (int)Dbconn.keyindex;
+                }
+                else
+                {
+                    if (!Dbconn.Db_orders_updates(db_input, keyindex)) return false;
+                    // The lines are written again under the document's key.
+                    Dbconn.keyindex = keyindex;
+                    Dbconn.delete_order_products_part();
+                }
+                for (int i = 0; i < dt_product.Rows.Count; i++)
+                {
+                    DataRow dr = dt_product.Rows[i];
+                    decimal price = to_decimal(dr["unit"]) * to_decimal(dr["unit_price"]);
+                    decimal[] line = vat(price, option);
+                    // Slots of Db_orders_product_input.
+                    string[] product = new string[15];
+                    product[0] = dr["p_num"].ToString();
+                    product[1] = o_num;
+                    product[2] = db_input[2];
+                    product[3] = to_decimal(dr["unit"]).ToString();
+                    product[4] = to_decimal(dr["unit_price"]).ToString();
+                    product[5] = option;
+                    product[6] = dr["sub_type"].ToString() == "" ? "1" : dr["sub_type"].ToString();
+                    product[7] = "";
+                    product[8] = db_input[0];
+                    product[9] = atype;
+                    product[10] = rate;
+                    product[11] = line[0].ToString();
+                    product[12] = line[1].ToString();
+                    product[13] = "";
+                    product[14] = dr["memo"].ToString();
+                    if (!Dbconn.Db_orders_product_input(product, i)) return false;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+            return false;
         }
 
+        /// <summary>
+        /// Supply and VAT of an amount under the VAT option: 1 the VAT is added, 2 it is included,
+        /// the others carry none.
+        /// </summary>
+        private static decimal[] vat(decimal price, string option)
+        {
+            if (option == "1") return new decimal[] { price, Math.Truncate(price / 10) };
+            if (option == "2")
+            {
+                decimal supply = Math.Round(price / 1.1m, 0, MidpointRounding.AwayFromZero);
+                return new decimal[] { supply, price - supply };
+            }
+            return new decimal[] { price, 0 };
+        }
+
+        /// <summary>
+        /// Sum of the lines, supply, VAT and total (supply and VAT less the discount plus other costs).
+        /// </summary>
+        private decimal[] totals(string option)
+        {
+            decimal product_price = 0;
+            foreach (DataRow dr in dt_product.Rows)
+                product_price += to_decimal(dr["unit"]) * to_decimal(dr["unit_price"]);
+            decimal[] v = vat(product_price, option);
+            return new decimal[] { product_price, v[0], v[1], v[0] + v[1] - sp_sale_price.Value + sp_etc_price.Value };
+        }
+
+        private static decimal to_decimal(object value)
+        {
+            decimal d;
+            return decimal.TryParse(value.ToString(), out d) ? d : 0;
+        }
+
+        private void Button_office_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (MULTISEARCH inst = new MULTISEARCH(type == "발주서관리" ? "거래처매입" : "거래처매출", "", Dbconn))
+                {
+                    inst.ShowDialog(this);
+                    if (inst.DialogResult == DialogResult.OK && inst.select_num != "")
+                    {
+                        o_num = inst.select_num;
+                        txt_office.Text = inst.selectname;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        private void Button_product_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (MULTISEARCH inst = new MULTISEARCH("상품", "", Dbconn))
+                {
+                    inst.ShowDialog(this);
+                    if (inst.DialogResult != DialogResult.OK || inst.select_num == "") return;
+                    DataTable info = Dbconn.Db_load_productinfo(inst.select_num);
+                    if (info.Rows.Count == 0) return;
+                    DataRow dr = dt_product.NewRow();
+                    dr["p_num"] = info.Rows[0]["num"];
+                    dr["pcode"] = info.Rows[0]["제품코드"];
+                    dr["pname"] = info.Rows[0]["제품명"];
+                    dr["pstandard"] = info.Rows[0]["규격"];
+                    dr["pdstandard"] = info.Rows[0]["상세규격"];
+                    dr["punit"] = info.Rows[0]["단위"];
+                    dr["sub_type"] = "1";
+                    dr["unit"] = "1";
+                    dr["unit_price"] = "0";
+                    dr["memo"] = "";
+                    dt_product.Rows.Add(dr);
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        private void Button_product_del_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gviewProduct.GetFocusedDataRow();
+            if (dr != null) dt_product.Rows.Remove(dr);
+        }
+
+        /// <summary>
+        /// Prints the document as it stands: its header and totals above the lines, in the print
+        /// preview.
+        /// </summary>
         private void Button_print_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("견적·발주(orders): 견적서/발주서 인쇄");
+            try
+            {
+                gridProduct.EndEdit();
+                string name = type == "발주서관리" ? "발주서" : "견적서";
+                decimal[] sum = totals((cmb_amount_option.SelectedIndex + 1).ToString());
+                string[] comp = Dbconn.Db_Admin();
+                string header = "일자: " + date_adate.DateTime.ToString("yyyy-MM-dd") + "\\par 거래처: " + txt_office.Text
+                    + "\\par 건명: " + txt_otitle.Text
+                    + (type == "발주서관리" ? "\\par 납기일: " + date_enddate.DateTime.ToString("yyyy-MM-dd") : "\\par 유효기간: " + date_validate.DateTime.ToString("yyyy-MM-dd"))
+                    + "\\par 공급가액: " + sum[1].ToString("#,##0") + "  세액: " + sum[2].ToString("#,##0") + "  합계금액: " + sum[3].ToString("#,##0")
+                    + (txt_etcorder.Text == "" ? "" : "\\par 기타사항: " + txt_etcorder.Text);
+                DevExpress.XtraPrinting.PrintingSystem printOrder = new DevExpress.XtraPrinting.PrintingSystem();
+                DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink();
+                link.Component = gridProduct;
+                link.PrintingSystem = printOrder;
+                link.RtfReportHeader = "{\\rtf1\\ansi\\ansicpg949\\deff0{\\fonttbl{\\f0\\fnil\\fcharset129 Gulim;}}\\f0\\fs18 " + header + "}";
+                link.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(
+                    new DevExpress.XtraPrinting.PageHeaderArea(new string[3] { "", name, "" }, new Font("굴림", 14.0F, FontStyle.Bold), DevExpress.XtraPrinting.BrickAlignment.Center),
+                    new DevExpress.XtraPrinting.PageFooterArea(new string[3] { "[Page # of Pages #]", "", comp[0] + ", " + comp[1] }, new Font("굴림", 9.0F), DevExpress.XtraPrinting.BrickAlignment.Far));
+                using (Print_diagram preview = new Print_diagram(printOrder, name, false))
+                    preview.ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_add_Click(object sender, EventArgs e)
@@ -168,6 +375,9 @@ namespace selvalin
         private DevExpress.XtraEditors.MemoEdit memo_order_memo;
         private selvalin.UC.ucTitleLbl ucTitleLbl1;
         private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.SimpleButton Button_office;
+        private DevExpress.XtraEditors.SimpleButton Button_product;
+        private DevExpress.XtraEditors.SimpleButton Button_product_del;
         private DevExpress.XtraEditors.SimpleButton Button_print;
         private DevExpress.XtraEditors.SimpleButton Button_add;
         private DevExpress.XtraEditors.SimpleButton Button_exit;
@@ -220,6 +430,9 @@ namespace selvalin
             this.memo_order_memo = new DevExpress.XtraEditors.MemoEdit();
             this.ucTitleLbl1 = new selvalin.UC.ucTitleLbl();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.Button_office = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_product = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_product_del = new DevExpress.XtraEditors.SimpleButton();
             this.Button_print = new DevExpress.XtraEditors.SimpleButton();
             this.Button_add = new DevExpress.XtraEditors.SimpleButton();
             this.Button_exit = new DevExpress.XtraEditors.SimpleButton();
@@ -284,7 +497,7 @@ namespace selvalin
             this.txt_office.Location = new System.Drawing.Point(78, 30);
             this.txt_office.Name = "txt_office";
             this.txt_office.Properties.ReadOnly = true;
-            this.txt_office.Size = new System.Drawing.Size(222, 20);
+            this.txt_office.Size = new System.Drawing.Size(166, 20);
             this.txt_office.TabIndex = 2;
             // 
             // lbl_user
@@ -422,7 +635,7 @@ namespace selvalin
             this.gcol_p_num});
             this.gviewProduct.GridControl = this.gridProduct;
             this.gviewProduct.Name = "gviewProduct";
-            this.gviewProduct.OptionsBehavior.Editable = false;
+            this.gviewProduct.OptionsBehavior.Editable = true;
             this.gviewProduct.OptionsView.ShowGroupPanel = false;
             // 
             // gcol_pcode
@@ -470,7 +683,7 @@ namespace selvalin
             this.gcol_unit.Caption = "수량";
             this.gcol_unit.FieldName = "unit";
             this.gcol_unit.Name = "gcol_unit";
-            this.gcol_unit.OptionsColumn.AllowEdit = false;
+            this.gcol_unit.OptionsColumn.AllowEdit = true;
             this.gcol_unit.Visible = true;
             this.gcol_unit.VisibleIndex = 4;
             this.gcol_unit.Width = 60;
@@ -480,7 +693,7 @@ namespace selvalin
             this.gcol_unit_price.Caption = "단가";
             this.gcol_unit_price.FieldName = "unit_price";
             this.gcol_unit_price.Name = "gcol_unit_price";
-            this.gcol_unit_price.OptionsColumn.AllowEdit = false;
+            this.gcol_unit_price.OptionsColumn.AllowEdit = true;
             this.gcol_unit_price.Visible = true;
             this.gcol_unit_price.VisibleIndex = 5;
             this.gcol_unit_price.Width = 80;
@@ -490,7 +703,7 @@ namespace selvalin
             this.gcol_memo.Caption = "비고";
             this.gcol_memo.FieldName = "memo";
             this.gcol_memo.Name = "gcol_memo";
-            this.gcol_memo.OptionsColumn.AllowEdit = false;
+            this.gcol_memo.OptionsColumn.AllowEdit = true;
             this.gcol_memo.Visible = true;
             this.gcol_memo.VisibleIndex = 6;
             this.gcol_memo.Width = 90;
@@ -623,6 +836,7 @@ namespace selvalin
             this.groupControl1.Controls.Add(this.txt_otitle);
             this.groupControl1.Controls.Add(this.lbl_office);
             this.groupControl1.Controls.Add(this.txt_office);
+            this.groupControl1.Controls.Add(this.Button_office);
             this.groupControl1.Controls.Add(this.lbl_user);
             this.groupControl1.Controls.Add(this.txt_user);
             this.groupControl1.Controls.Add(this.lbl_amount_option);
@@ -647,6 +861,33 @@ namespace selvalin
             this.groupControl1.ShowCaption = false;
             this.groupControl1.Size = new System.Drawing.Size(606, 394);
             this.groupControl1.TabIndex = 0;
+            // 
+            // Button_office
+            // 
+            this.Button_office.Location = new System.Drawing.Point(248, 30);
+            this.Button_office.Name = "Button_office";
+            this.Button_office.Size = new System.Drawing.Size(52, 20);
+            this.Button_office.TabIndex = 3;
+            this.Button_office.Text = "찾기";
+            this.Button_office.Click += new System.EventHandler(this.Button_office_Click);
+            // 
+            // Button_product
+            // 
+            this.Button_product.Location = new System.Drawing.Point(8, 426);
+            this.Button_product.Name = "Button_product";
+            this.Button_product.Size = new System.Drawing.Size(75, 25);
+            this.Button_product.TabIndex = 48;
+            this.Button_product.Text = "상품추가";
+            this.Button_product.Click += new System.EventHandler(this.Button_product_Click);
+            // 
+            // Button_product_del
+            // 
+            this.Button_product_del.Location = new System.Drawing.Point(89, 426);
+            this.Button_product_del.Name = "Button_product_del";
+            this.Button_product_del.Size = new System.Drawing.Size(75, 25);
+            this.Button_product_del.TabIndex = 49;
+            this.Button_product_del.Text = "상품삭제";
+            this.Button_product_del.Click += new System.EventHandler(this.Button_product_del_Click);
             // 
             // Button_print
             // 
@@ -683,6 +924,8 @@ namespace selvalin
             this.ClientSize = new System.Drawing.Size(622, 459);
             this.Controls.Add(this.groupControl1);
             this.Controls.Add(this.ucTitleLbl1);
+            this.Controls.Add(this.Button_product);
+            this.Controls.Add(this.Button_product_del);
             this.Controls.Add(this.Button_print);
             this.Controls.Add(this.Button_add);
             this.Controls.Add(this.Button_exit);

@@ -72,24 +72,95 @@ namespace selvalin
             return true;
         }
 
+        private DBCONN Dbconn { get { return DBCONN_Helper.mdbconn; } }
+
+        private void frmOrder_Load(object sender, EventArgs e)
+        {
+            search();
+        }
+
+        /// <summary>
+        /// The documents of the period (ord_load_list: quotations atype 1, orders atype 2), in the
+        /// columns of the window's layout in config.xml; layout row i shows data column i.
+        /// </summary>
         private void search()
         {
-            throw new NotImplementedException("tax invoices: " + type + " 목록 조회");
+            try
+            {
+                DataTable dt = Dbconn.ord_load_list(Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), type == "발주서관리" ? 2 : 1, "");
+                if (gviewMain.Columns.Count == 0)
+                {
+                    DataSet config = new DataSet("config");
+                    config.ReadXml(Application.StartupPath + "\\config.xml");
+                    DataTable layout = config.Tables[type];
+                    for (int i = 0; i < layout.Rows.Count && i < dt.Columns.Count; i++)
+                    {
+                        DevExpress.XtraGrid.Columns.GridColumn col = new DevExpress.XtraGrid.Columns.GridColumn();
+                        col.FieldName = dt.Columns[i].ColumnName;
+                        col.Caption = layout.Rows[i]["item"].ToString().Replace("|", " ").Trim();
+                        col.Width = Convert.ToInt32(layout.Rows[i]["width"].ToString());
+                        if (layout.Rows[i]["align"].ToString() == "right")
+                        {
+                            col.DisplayFormat.FormatType = FormatType.Numeric;
+                            col.DisplayFormat.FormatString = "{0:#,##0}";
+                            col.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+                        }
+                        col.OptionsColumn.AllowEdit = false;
+                        gviewMain.Columns.Add(col);
+                        col.VisibleIndex = Convert.ToInt32(layout.Rows[i]["visible"].ToString());
+                    }
+                }
+                gridMain.DataSource = dt;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void order_add()
         {
-            throw new NotImplementedException("tax invoices: " + type + " 작성");
+            try
+            {
+                using (INPUTORDER inst = new INPUTORDER(type, Dbconn, SelvaLin_Common.main))
+                {
+                    if (inst.ShowDialog(this) == DialogResult.OK) search();
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void order_fix()
         {
-            throw new NotImplementedException("tax invoices: " + type + " 수정");
+            DataRow row = gviewMain.GetFocusedDataRow();
+            if (row == null) return;
+            try
+            {
+                using (INPUTORDER inst = new INPUTORDER(type, Dbconn, SelvaLin_Common.main))
+                {
+                    inst.updating = true;
+                    inst.update_setting(Convert.ToInt32(row["num"].ToString()));
+                    inst.updating = false;
+                    if (inst.ShowDialog(this) == DialogResult.OK) search();
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void order_delete()
         {
-            throw new NotImplementedException("tax invoices: " + type + " 삭제");
+            DataRow row = gviewMain.GetFocusedDataRow();
+            if (row == null) return;
+            if (MessageBox.Show("삭제 하시겠습니까?", "정보", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
+            Dbconn.ord_del(Dbconn.ConvertInt64(row["num"].ToString()));
+            search();
+            MessageBox.Show("삭제되었습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void Button_search_Click(object sender, EventArgs e)
@@ -317,6 +388,7 @@ namespace selvalin
             this.Text = "견적서관리";
             this.KeyDown += new KeyEventHandler(this.frmOrder_KeyDown);
             this.FormClosing += new FormClosingEventHandler(this.frmOrder_FormClosing);
+            this.Load += new EventHandler(this.frmOrder_Load);
             this.panel_top.ResumeLayout(false);
             this.ResumeLayout(false);
         }

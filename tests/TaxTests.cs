@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace selvalin.Tests
+{
+    /// <summary>Issue 14: tax invoices, trade statements, quotes and purchase orders.</summary>
+    public class TaxTests
+    {
+        // ---- helpers ------------------------------------------------------------------------------
+
+        /// <summary>A fresh database with this company, one customer and one product, opened by the main
+        /// window as the program starts (its own DBCONN, which the windows share).</summary>
+        static MAIN Start(string webId = "")
+        {
+            var db = TestSupport.FreshDb();
+            Sql(db, "update Admin set company_name='셀바상사', president='김대표', serial='123-45-67890', email='me@shop.kr', web_id=?", webId);
+            Sql(db, "insert into Office(ocode,otype,onames,oname,oserial,oemail,oaddress1,ooption1,ooption2) values('C1',1,'가나상회','이사장','220-81-62517','buyer@ga.kr','서울','도소매','잡화')");
+            Sql(db, "insert into Products(pcode,pname,pstandard,pdstandard,punit) values('P1','볼펜','0.5mm','','개')");
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            failures.Clear();
+            return new MAIN(false, false, "0", "관리자");
+        }
+
+        static DBCONN Db { get { return DBCONN_Helper.mdbconn; } }
+
+        static int Sql(DBCONN db, string sql, params object[] values)
+        {
+            using (var c = db.Oledbconn.CreateCommand())
+            {
+                c.CommandText = sql;
+                foreach (object v in values) c.Parameters.AddWithValue("@p", v);
+                return c.ExecuteNonQuery();
+            }
+        }
+
+        static object Scalar(string sql, params object[] values)
+        {
+            using (var c = Db.Oledbconn.CreateCommand())
+            {
+                c.CommandText = sql;
+                foreach (object v in values) c.Parameters.AddWithValue("@p", v);
+                return c.ExecuteScalar();
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>Clicks a button of a shown window, by its name.</summary>
+        static void Click(Form f, string button)
+        {
+            ((Button)f.Controls.Find(button, true).Single()).PerformClick();
+        }
+
+        /// <summary>What went wrong inside a window's handler; a test ends by checking it is empty.</summary>
+        static readonly List<Exception> failures = new List<Exception>();
+
+        static void NoFailures()
+        {
+            if (failures.Count > 0) throw new Exception("in a window's handler", failures[0]);
+        }
+
+        /// <summary>The next window of type T that opens on this thread is handed to act (which closes it).
+        /// Each waits on its own timer, so a handler may open and answer further windows.</summary>
+        static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Stop();
+                timer.Dispose();
+                try { act(f); }
+                catch (Exception ex) { failures.Add(ex); f.Close(); }
+            };
+            timer.Start();
+        }
+
+        static DataTable Rows(REGISTER_TAX reg)
+        {
+            reg.fill_data();
+            return (DataTable)Field<DevExpress.XtraGrid.GridControl>(reg, "gridMain").DataSource;
+        }
+
+        // ---- 견적서 / 발주서 ---------------------------------------------------------------------------
+
+        [Theory]
+        [InlineData("견적서관리", "견적서")]
+        [InlineData("발주서관리", "발주서")]
+        public void QuoteOrOrderIsEnteredListedPrintedAndDeleted(string menu, string title)
+        {
+            var main = Start();
+            var list = new frmOrder(menu, "관리자");
+            Assert.True(list.can_open());
+            list.Show();
+
+            // 신규: customer and product picked through their searches, quantity and price typed.
+            string office = Scalar("select max(num) from Office").ToString();
+            string product = Scalar("select max(num) from Products").ToString();
+            OnDialog<INPUTORDER>(f =>
+            {
+                OnDialog<MULTISEARCH>(m => { m.select_num = office; m.selectname = "가나상회"; m.DialogResult = DialogResult.OK; });
+                Click(f, "Button_office");
+                OnDialog<MULTISEARCH>(m => { m.select_num = product; m.selectname = "볼펜"; m.DialogResult = DialogResult.OK; });
+                Click(f, "Button_product");
+                DataTable lines = Field<DataTable>(f, "dt_product");
+                lines.Rows[0]["unit"] = "3";
+                lines.Rows[0]["unit_price"] = "1000";
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txt_otitle").Text = "사무용품";
+                // 인쇄: the preview holds the document with its header and lines.
+                string printed = null;
+                OnDialog<Print_diagram>(p =>
+                {
+                    var link = ((DevExpress.XtraPrinting.PrintingSystem)Field<DevExpress.XtraPrinting.Control.PrintControl>(p, "printControlMain").PrintingSystem).Links[0];
+                    printed = p.Text + "|" + link.RtfReportHeader;
+                    p.Close();
+                });
+                Click(f, "Button_print");
+                Assert.Contains(title, printed);
+                Assert.Contains("가나상회", printed);
+                Assert.Contains("3,300", printed);
+                Click(f, "Button_add");
+            });
+            Click(list, "Button_add");
+            NoFailures();
+
+            // 목록: the list shows it, and so does the register's list of the same name.
+            var shown = (DataTable)Field<DevExpress.XtraGrid.GridControl>(list, "gridMain").DataSource;
+            Assert.Equal(1, shown.Rows.Count);
+            Assert.Equal("가나상회", shown.Rows[0]["onames"].ToString());
+            Assert.Equal(3300m, Convert.ToDecimal(shown.Rows[0]["total_price"]));
+            Assert.Equal(1, Rows(new REGISTER_TAX(menu, main, "관리자", Db)).Rows.Count);
+            Assert.Equal(menu == "발주서관리" ? 2 : 1, Convert.ToInt32(Scalar("select atype from Orders")));
+            Assert.Equal(3.0, Convert.ToDouble(Scalar("select unit from Orders_products")));
+
+            // 삭제
+            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            Click(list, "Button_delete");
+            Assert.Equal(0, ((DataTable)Field<DevExpress.XtraGrid.GridControl>(list, "gridMain").DataSource).Rows.Count);
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from Orders_products")));
+            list.Close();
+        }
+    }
+}
