@@ -19,7 +19,7 @@ namespace selvalin.Tests
         {
             var db = TestSupport.FreshDb();
             Sql(db, "update Admin set company_name='셀바상사', president='김대표', serial='123-45-67890', email='me@shop.kr', web_id=?", webId);
-            Sql(db, "insert into Office(ocode,otype,onames,oname,oserial,oemail,oaddress1,ooption1,ooption2) values('C1',1,'가나상회','이사장','220-81-62517','buyer@ga.kr','서울','도소매','잡화')");
+            Sql(db, "insert into Office(ocode,otype,onames,onamed,oname,oserial,oemail,oaddress1,ooption1,ooption2,use_type) values('C1',1,'가나상회','가나상회','이사장','220-81-62517','buyer@ga.kr','서울','도소매','잡화',0)");
             Sql(db, "insert into Products(pcode,pname,pstandard,pdstandard,punit) values('P1','볼펜','0.5mm','','개')");
             TestSupport.AnswerMessageBoxes(DialogResult.OK);
             failures.Clear();
@@ -89,6 +89,19 @@ namespace selvalin.Tests
             timer.Start();
         }
 
+        /// <summary>A sales slip of the customer: its header (BuySell) and first line, as the slip entry stores them.</summary>
+        static long Slip(string office, DateTime date, decimal supply, decimal vat)
+        {
+            long key = Convert.ToInt64(Scalar("select iif(isnull(max(keyindex)),0,max(keyindex)) from BuySell")) + 1;
+            Sql(Db, "insert into BuySell(keyindex,adate,o_num,u_num,atype,amount_option,amount,supply_price,amount_price,total_price,right_price,nright_price,tax_out) values(?,?,?,0,2,1,10,?,?,?,0,?,0)",
+                key, date.Date, Convert.ToInt64(office), supply, vat, supply + vat, supply + vat);
+            Sql(Db, "insert into BuySell_products(keyindex,list_num,p_num,o_num,atype,sub_type,bsdate,unit,unit_price,amount_option,amount,supply_price,tax_price) values(?,1,?,?,2,1,?,1,?,1,10,?,?)",
+                key, Convert.ToInt64(Scalar("select max(num) from Products")), Convert.ToInt64(office), date.Date, supply, supply, vat);
+            return key;
+        }
+
+        static string Office { get { return Scalar("select max(num) from Office").ToString(); } }
+
         static DataTable Rows(REGISTER_TAX reg)
         {
             reg.fill_data();
@@ -152,6 +165,44 @@ namespace selvalin.Tests
             Assert.Equal(0, ((DataTable)Field<DevExpress.XtraGrid.GridControl>(list, "gridMain").DataSource).Rows.Count);
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from Orders_products")));
             list.Close();
+        }
+
+        // ---- 세금계산서 ---------------------------------------------------------------------------
+
+        /// <summary>매출세금계산서 작성 (NewTax2) from the customer's slips picked in SelectSell.</summary>
+        static long NewInvoiceFromSlips(REGISTER_TAX reg)
+        {
+            var tax = new NewTax2(Db, reg, "매출", "1", 0);
+            tax.Show();
+            Field<DevExpress.XtraEditors.RadioGroup>(tax, "radioWriteType").EditValue = 2;
+            OnDialog<MULTISEARCH>(m => { m.select_num = Office; m.selectname = "가나상회"; m.DialogResult = DialogResult.OK; });
+            Click(tax, "btnRxCustSearch");
+            OnDialog<SelectSell>(s => { Click(s, "Button_all"); Click(s, "Button_ok"); });
+            Click(tax, "btnSearchSell");
+            Click(tax, "Button_save");
+            NoFailures();
+            Assert.True(tax.IsDisposed || !tax.Visible, string.Join(" / ", TestSupport.Messages));
+            return Convert.ToInt64(Scalar("select max(num) from New_tax"));
+        }
+
+        [Fact]
+        public void InvoiceMadeFromSlipsIsListedAndMarksTheSlips()
+        {
+            var main = Start("tester");
+            long first = Slip(Office, DateTime.Today, 10000, 1000), second = Slip(Office, DateTime.Today, 5000, 500);
+            var reg = new REGISTER_TAX("매출세금계산서", main, "관리자", Db);
+            long num = NewInvoiceFromSlips(reg);
+
+            DataTable list = Rows(reg);
+            DataRow row = list.Rows.Cast<DataRow>().Single();
+            Assert.Equal(num.ToString(), row["num"].ToString());
+            Assert.Equal("가나상회", row["onames"].ToString());
+            Assert.Equal(15000m, Convert.ToDecimal(row["supply_price"]));
+            Assert.Equal(1500m, Convert.ToDecimal(row["tax_price"]));
+            Assert.Equal(16500m, Convert.ToDecimal(row["total_price"]));
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", row["tax_number"].ToString());
+            Assert.Equal(num, Db.Db_get_tax_num(first));
+            Assert.Equal(num, Db.Db_get_tax_num(second));
         }
     }
 }
