@@ -204,5 +204,42 @@ namespace selvalin.Tests
             Assert.Equal(num, Db.Db_get_tax_num(first));
             Assert.Equal(num, Db.Db_get_tax_num(second));
         }
+
+        /// <summary>What the e-tax service records once it has issued the invoice num.</summary>
+        static void Issued(long num)
+        {
+            Sql(Db, "update New_tax set issu_seqno=?, issu_id=?, stat_code='00', sbill_seq=1 where num=?", "20240101" + num.ToString("D8"), "T" + num.ToString("D8"), num);
+        }
+
+        [Fact]
+        public void AmendedInvoiceChangesTheSupplyOfAnIssuedOne()
+        {
+            var main = Start("tester");
+            Slip(Office, DateTime.Today, 10000, 1000);
+            var reg = new REGISTER_TAX("매출세금계산서", main, "관리자", Db);
+            long num = NewInvoiceFromSlips(reg);
+            Issued(num);
+            Rows(reg);
+            reg.Show();
+            Field<MyGridView>(reg, "gviewMain").FocusedRowHandle = 0;
+
+            // 수정세금계산서 - 공급가액 변동: the new supply, and the register then opens the amendment in NewTax2.
+            OnDialog<NewTaxModify2>(m =>
+            {
+                Field<DevExpress.XtraEditors.SpinEdit>(m, "txtModifySupply3").Value = 12000;
+                OnDialog<NewTax2>(t => t.Close());
+                Click(m, "Button_save");
+            });
+            Field<ToolStripMenuItem>(reg, "공급가액변동ToolStripMenuItem").PerformClick();
+            NoFailures();
+
+            DataRow amended = Rows(reg).Rows.Cast<DataRow>().Single(r => r["num"].ToString() != num.ToString());
+            Assert.Equal("1", amended["tax_option_sub"].ToString());
+            Assert.Equal(12000m, Convert.ToDecimal(amended["supply_price"]));
+            Assert.Equal(1200m, Convert.ToDecimal(amended["tax_price"]));
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001-01", amended["tax_number"].ToString());
+            Assert.Equal("02", Scalar("select MODY_CODE from New_tax where num=?", Convert.ToInt64(amended["num"])).ToString());
+            reg.Close();
+        }
     }
 }
