@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -29,6 +30,7 @@ namespace selvalin
         private bool modify;
         private string o_num = "";
         private DataTable dt_chit;
+        private DateTime search_start = DateTime.Today, search_end = DateTime.Today;
 
         public FORMTAX(DBCONN Dbconn, string type, bool modify)
         {
@@ -62,17 +64,9 @@ namespace selvalin
                 date_pdate.DateTime = end;
                 // Every VAT option (0 to 4); keys 0 lists only slips without an invoice.
                 dt_chit = Dbconn.select_sell(num, start, end, 0, 4, 0, type == "매입" ? "1" : "2");
-                gridChit.DataSource = dt_chit;
-                decimal supply = 0, vat = 0, total = 0;
-                foreach (DataRow dr in dt_chit.Rows)
-                {
-                    supply += to_decimal(dr["supply_price"]);
-                    vat += to_decimal(dr["amount_price"]);
-                    total += to_decimal(dr["total_price"]);
-                }
-                txt_supply.Text = supply.ToString("#,##0");
-                txt_vat.Text = vat.ToString("#,##0");
-                txt_total.Text = total.ToString("#,##0");
+                show_chit();
+                search_start = start;
+                search_end = end;
             }
             catch (Exception ex)
             {
@@ -91,7 +85,61 @@ namespace selvalin
         /// </summary>
         public void update_fill_data(string num, bool modify)
         {
-            throw new NotImplementedException("세금계산서(tax invoices): FORMTAX 세금계산서 불러오기");
+            try
+            {
+                this.modify = modify;
+                DataTable tax = Dbconn.Db_tax_load(Convert.ToInt32(num));
+                if (tax.Rows.Count == 0) return;
+                tax_row = tax.Rows[0];
+                keys = Dbconn.ConvertInt64(num);
+                bool buy = type == "매입";
+                o_num = tax_row["o_num"].ToString();
+                txt_onames.Text = tax_row[buy ? "monames" : "onames"].ToString();
+                txt_oname.Text = tax_row[buy ? "moname" : "oname"].ToString();
+                txt_oserial.Text = tax_row[buy ? "moserial" : "oserial"].ToString();
+                txt_oaddress.Text = (tax_row[buy ? "moaddress1" : "oaddress1"] + " " + tax_row[buy ? "moaddress2" : "oaddress2"]).Trim();
+                txt_ooption1.Text = tax_row[buy ? "mooption1" : "ooption1"].ToString();
+                txt_ooption2.Text = tax_row[buy ? "mooption2" : "ooption2"].ToString();
+                txt_oemail.Text = tax_row[buy ? "moemail" : "oemail"].ToString();
+                DateTime start = Convert.ToDateTime(tax_row["search_date1"]), end = Convert.ToDateTime(tax_row["search_date2"]);
+                txt_period.Text = start.ToString("yyyy-MM-dd") + " ~ " + end.ToString("yyyy-MM-dd");
+                date_pdate.DateTime = Convert.ToDateTime(tax_row["pdate"]);
+                cmb_pay.SelectedIndex = tax_row["pay_type"].ToString() == "1" ? 1 : 0;
+                // The slips linked to this invoice (keys), not those of any other.
+                dt_chit = Dbconn.select_sell(o_num, start, end, 0, 4, keys, buy ? "1" : "2");
+                foreach (DataRow dr in dt_chit.Select("tax_out=0")) dr.Delete();
+                dt_chit.AcceptChanges();
+                show_chit();
+                Text = (modify ? "수정세금계산서" : "세금계산서") + " (" + type + ") " + tax_row["tax_number"];
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The invoice loaded by update_fill_data; null for one made from the unissued slips.
+        /// </summary>
+        private DataRow tax_row;
+        /// <summary>
+        /// New_tax.num of the invoice loaded, 0 for a new one.
+        /// </summary>
+        private long keys = 0;
+
+        private void show_chit()
+        {
+            gridChit.DataSource = dt_chit;
+            decimal supply = 0, vat = 0, total = 0;
+            foreach (DataRow dr in dt_chit.Rows)
+            {
+                supply += to_decimal(dr["supply_price"]);
+                vat += to_decimal(dr["amount_price"]);
+                total += to_decimal(dr["total_price"]);
+            }
+            txt_supply.Text = supply.ToString("#,##0");
+            txt_vat.Text = vat.ToString("#,##0");
+            txt_total.Text = total.ToString("#,##0");
         }
 
         /// <summary>
@@ -112,7 +160,98 @@ namespace selvalin
                 MessageBox.Show("세금계산서를 발행할 전표가 없습니다.", "확인");
                 return;
             }
-            throw new NotImplementedException("세금계산서(tax invoices): FORMTAX 세금계산서 발행");
+            try
+            {
+                if (publish())
+                {
+                    MessageBox.Show("세금계산서가 발행되었습니다.", "확인");
+                    DialogResult = DialogResult.OK;
+                    Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Writes the invoice as NewTax2 does (Db_tax_num_input, Db_tax_serial, Db_New_tax_save): this
+        /// company and the customer, the slips' totals on one item line, and links the slips to it.
+        /// A loaded invoice is written again under its own number; an amendment is a new invoice
+        /// that names the one it amends.
+        /// </summary>
+        private bool publish()
+        {
+            bool buy = type == "매입";
+            string atype = buy ? "1" : "2";
+            DateTime pdate = date_pdate.DateTime;
+            decimal supply = 0, vat = 0;
+            string item = "";
+            foreach (DataRow dr in dt_chit.Rows)
+            {
+                supply += to_decimal(dr["supply_price"]);
+                vat += to_decimal(dr["amount_price"]);
+                if (item == "") item = dr["products_name"].ToString().Trim();
+            }
+            if (dt_chit.Rows.Count > 1) item += " 외 " + (dt_chit.Rows.Count - 1) + "건";
+            string tax_number;
+            if (keys > 0 && !modify)
+                tax_number = tax_row["tax_number"].ToString();
+            else
+            {
+                tax_number = modify && tax_row != null ? Dbconn.Db_tax_serial_modify(tax_row["tax_number"].ToString(), atype) : Dbconn.Db_tax_serial(pdate.ToString("yyyy-MM-"), atype);
+                keys = Dbconn.Db_tax_num_input(Convert.ToInt32(atype));
+                if (keys == 0) return false;
+            }
+            DataTable admin = Dbconn.Db_load_admin();
+            DataRow a = admin.Rows.Count > 0 ? admin.Rows[0] : admin.NewRow();
+            string[] us = { a["serial"].ToString(), a["company_name"].ToString(), a["president"].ToString(), a["address1"].ToString(), a["address2"].ToString(), a["cate1"].ToString(), a["cate2"].ToString(), a["email"].ToString() };
+            string[] them = { txt_oserial.Text, txt_onames.Text, txt_oname.Text, txt_oaddress.Text, "", txt_ooption1.Text, txt_ooption2.Text, txt_oemail.Text };
+            // The supplier (mo*) is this company on a sale and the customer on a purchase.
+            string[] mo = buy ? them : us, o = buy ? us : them;
+            string[] lines = new string[28];
+            for (int i = 0; i < lines.Length; i++) lines[i] = "";
+            lines[0] = pdate.Month.ToString().PadLeft(2, '0');
+            lines[1] = pdate.Day.ToString().PadLeft(2, '0');
+            lines[2] = item;
+            lines[3] = "1";
+            lines[4] = supply.ToString();
+            lines[5] = supply.ToString();
+            lines[6] = vat.ToString();
+            OleDbCommand comm = new OleDbCommand();
+            comm.Connection = Dbconn.Oledbconn;
+            string[] party = { "serial", "names", "name", "address1", "address2", "option1", "option2", "email" };
+            for (int i = 0; i < party.Length; i++) comm.Parameters.AddWithValue("@mo" + party[i], mo[i]);
+            for (int i = 0; i < party.Length; i++) comm.Parameters.AddWithValue("@o" + party[i], o[i]);
+            comm.Parameters.AddWithValue("@pdate", pdate.ToString("yyyy-MM-dd"));
+            comm.Parameters.AddWithValue("@tax_number", tax_number);
+            comm.Parameters.AddWithValue("@write_type", 2);
+            // 영수 is pay_type 1 and 청구 2, as NewTax2 stores them.
+            comm.Parameters.AddWithValue("@pay_type", cmb_pay.SelectedIndex == 1 ? 1 : 2);
+            comm.Parameters.AddWithValue("@search_date1", search_start.ToString("yyyy-MM-dd"));
+            comm.Parameters.AddWithValue("@search_date2", search_end.ToString("yyyy-MM-dd"));
+            comm.Parameters.AddWithValue("@search_option1", 1);
+            comm.Parameters.AddWithValue("@search_option2", 5);
+            comm.Parameters.AddWithValue("@o_num", Dbconn.ConvertInt64(o_num));
+            comm.Parameters.AddWithValue("@detail_type", 0L);
+            comm.Parameters.AddWithValue("@memos", "");
+            // Slips without VAT make a 계산서 (면세), the others a 세금계산서 with the VAT added.
+            comm.Parameters.AddWithValue("@tax_option", vat == 0 ? 3L : 1L);
+            comm.Parameters.AddWithValue("@tax", vat == 0 ? 0 : 10);
+            comm.Parameters.AddWithValue("@supply_price", Dbconn.ConvertInt64(supply));
+            comm.Parameters.AddWithValue("@tax_price", Dbconn.ConvertInt64(vat));
+            comm.Parameters.AddWithValue("@total_price", Dbconn.ConvertInt64(supply + vat));
+            string[] cells = { "month", "day", "product", "unit", "price", "supply", "tax" };
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < cells.Length; j++) comm.Parameters.AddWithValue("@" + cells[j] + "_" + i, lines[i * 7 + j]);
+            comm.Parameters.AddWithValue("@bfo_issu_seqno", modify && tax_row != null ? tax_row["issu_seqno"].ToString() : "");
+            comm.Parameters.AddWithValue("@bfo_issu_id", modify && tax_row != null ? tax_row["issu_id"].ToString() : "");
+            comm.Parameters.AddWithValue("@MODY_CODE", modify ? "01" : "");
+            comm.Parameters.AddWithValue("@tax_option_sub", modify ? 1 : 0);
+            Dbconn.Db_tax_buysell_clear(keys);
+            foreach (DataRow dr in dt_chit.Rows) Dbconn.Db_tax_buysell(dr["keyindex"].ToString(), keys);
+            return Dbconn.Db_New_tax_save(comm, keys, atype);
         }
 
         private void Button_exit_Click(object sender, EventArgs e)

@@ -102,10 +102,26 @@ namespace selvalin.Tests
 
         static string Office { get { return Scalar("select max(num) from Office").ToString(); } }
 
+        /// <summary>A trade statement of the customer (Tran, Tran_office, Tran_products) for a slip.</summary>
+        static long Statement(string office, long slip, decimal supply, decimal vat)
+        {
+            Sql(Db, "insert into Tran(t_date,o_num,b_num,total_price,supply_price,tax_price,memos,stat_code,company_state) values(?,?,?,?,?,?,'','',0)",
+                DateTime.Today, Convert.ToInt64(office), slip, supply + vat, supply, vat);
+            long num = Convert.ToInt64(Scalar("select max(num) from Tran"));
+            Sql(Db, "update Tran set t_num=? where num=?", num, num);
+            Sql(Db, "insert into Tran_office(t_num,c_name,p_name,serial,address1,address2,cate1,cate2,phone,email) values(?,'가나상회','이사장','220-81-62517','서울','','도소매','잡화','','buyer@ga.kr')", num);
+            Sql(Db, "insert into Tran_products(t_num,p_name,p_standard,p_unit,p_stock,p_price,p_tax,memos) values(?,'볼펜','0.5mm','1',?,?,?,'')", num, supply.ToString(), supply.ToString(), vat.ToString());
+            return num;
+        }
+
+        /// <summary>The register's list after a search; with every filter box ticked (as the window opens) it
+        /// shows every row it loaded.</summary>
         static DataTable Rows(REGISTER_TAX reg)
         {
             reg.fill_data();
-            return (DataTable)Field<DevExpress.XtraGrid.GridControl>(reg, "gridMain").DataSource;
+            var table = (DataTable)Field<DevExpress.XtraGrid.GridControl>(reg, "gridMain").DataSource;
+            Assert.Equal(table.Rows.Count, Field<MyGridView>(reg, "gviewMain").RowCount);
+            return table;
         }
 
         // ---- 견적서 / 발주서 ---------------------------------------------------------------------------
@@ -239,6 +255,65 @@ namespace selvalin.Tests
             Assert.Equal(1200m, Convert.ToDecimal(amended["tax_price"]));
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001-01", amended["tax_number"].ToString());
             Assert.Equal("02", Scalar("select MODY_CODE from New_tax where num=?", Convert.ToInt64(amended["num"])).ToString());
+            reg.Close();
+        }
+
+        [Fact]
+        public void InvoiceAndStatementAreDeleted()
+        {
+            var main = Start("tester");
+            long slip = Slip(Office, DateTime.Today, 10000, 1000);
+            var reg = new REGISTER_TAX("매출세금계산서", main, "관리자", Db);
+            long num = NewInvoiceFromSlips(reg);
+            Statement(Office, slip, 10000, 1000);
+            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+
+            Assert.Equal(1, Rows(reg).Rows.Count);
+            reg.Show();
+            Field<MyGridView>(reg, "gviewMain").FocusedRowHandle = 0;
+            Field<ToolStripMenuItem>(reg, "Menuitem_del").PerformClick();
+            Assert.Equal(0, Rows(reg).Rows.Count);
+            Assert.Equal(0L, Db.Db_get_tax_num(slip));
+            reg.Close();
+
+            var tran = new REGISTER_TAX("거래명세서관리", main, "관리자", Db);
+            Assert.Equal(1, Rows(tran).Rows.Count);
+            tran.Show();
+            Field<MyGridView>(tran, "gviewMain").FocusedRowHandle = 0;
+            Field<ToolStripMenuItem>(tran, "Menuitem_del").PerformClick();
+            Assert.Equal(0, Rows(tran).Rows.Count);
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from Tran_products")));
+            Assert.Contains("삭제되었습니다.", TestSupport.Messages);
+            tran.Close();
+        }
+
+        [Fact]
+        public void UnissuedSalesListListsASlipWithoutAnInvoiceAndIssuesOne()
+        {
+            var main = Start("tester");
+            long open = Slip(Office, DateTime.Today, 10000, 1000), invoiced = Slip(Office, DateTime.Today, 20000, 2000);
+            Db.Db_tax_buysell(invoiced.ToString(), 99);
+            var reg = new REGISTER_TAX("미발행 매출리스트", main, "관리자", Db);
+
+            DataRow row = Rows(reg).Rows.Cast<DataRow>().Single();
+            Assert.Equal(Office, row["num"].ToString());
+            Assert.Equal(1, Convert.ToInt32(row["sum1"]));
+            Assert.Equal(10000m, Convert.ToDecimal(row["s_price"]));
+            Assert.Equal(11000m, Convert.ToDecimal(row["a_price"]));
+
+            // 발행 (FORMTAX) from the list: an invoice of the open slip, which then leaves the list.
+            reg.Show();
+            Field<MyGridView>(reg, "gviewMain").FocusedRowHandle = 0;
+            OnDialog<FORMTAX>(f => Click(f, "Button_publish"));
+            Field<ToolStripMenuItem>(reg, "Menuitem_fix").PerformClick();
+            NoFailures();
+            long num = Db.Db_get_tax_num(open);
+            Assert.NotEqual(0L, num);
+            DataRow tax = Db.Db_tax_load((int)num).Rows[0];
+            Assert.Equal("가나상회", tax["onames"].ToString());
+            Assert.Equal("셀바상사", tax["monames"].ToString());
+            Assert.Equal(11000m, Convert.ToDecimal(tax["total_price"]));
+            Assert.Equal(0, Rows(reg).Rows.Count);
             reg.Close();
         }
     }
