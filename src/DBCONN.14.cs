@@ -784,7 +784,8 @@ namespace selvalin
 
         /// <summary>
         /// The parties of the invoices in strnum (nums joined by commas), for the checks before
-        /// sending: num, tax_number and both parties' names, representatives and serials.
+        /// sending: num, tax_number, both parties' names, representatives and serials, and the
+        /// amounts with their four item lines.
         /// </summary>
         public DataTable getRegisterValidList(string strnum)
         {
@@ -797,7 +798,7 @@ namespace selvalin
                 marks += (marks == "" ? "?" : ",?");
             }
             if (marks == "") marks = "0";
-            return fill_table("valid", "select num,tax_number,onames,oname,oserial,monames,moname,moserial,oemail,moemail from New_tax where num in (" + marks + ")", values.ToArray());
+            return fill_table("valid", "select num,tax_number,onames,oname,oserial,monames,moname,moserial,oemail,moemail,supply_price,tax_price,supply_0,supply_1,supply_2,supply_3,tax_0,tax_1,tax_2,tax_3 from New_tax where num in (" + marks + ")", values.ToArray());
         }
 
         /// <summary>

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -18,7 +21,7 @@ namespace selvalin.Tests
         static MAIN Start(string webId = "")
         {
             var db = TestSupport.FreshDb();
-            Sql(db, "update Admin set company_name='셀바상사', president='김대표', serial='123-45-67890', email='me@shop.kr', web_id=?", webId);
+            Sql(db, "update Admin set company_name='셀바상사', president='김대표', serial='123-45-67891', email='me@shop.kr', web_id=?", webId);
             Sql(db, "insert into Office(ocode,otype,onames,onamed,oname,oserial,oemail,oaddress1,ooption1,ooption2,use_type) values('C1',1,'가나상회','가나상회','이사장','220-81-62517','buyer@ga.kr','서울','도소매','잡화',0)");
             Sql(db, "insert into Products(pcode,pname,pstandard,pdstandard,punit) values('P1','볼펜','0.5mm','','개')");
             TestSupport.AnswerMessageBoxes(DialogResult.OK);
@@ -105,8 +108,8 @@ namespace selvalin.Tests
         /// <summary>A trade statement of the customer (Tran, Tran_office, Tran_products) for a slip.</summary>
         static long Statement(string office, long slip, decimal supply, decimal vat)
         {
-            Sql(Db, "insert into Tran(t_date,o_num,b_num,total_price,supply_price,tax_price,memos,stat_code,company_state) values(?,?,?,?,?,?,'','',0)",
-                DateTime.Today, Convert.ToInt64(office), slip, supply + vat, supply, vat);
+            Sql(Db, "insert into Tran(t_date,o_num,b_num,total_price,supply_price,tax_price,nright_price,right_price,total_nright_price,memos,stat_code,company_state) values(?,?,?,?,?,?,0,0,?,'','',0)",
+                DateTime.Today, Convert.ToInt64(office), slip, supply + vat, supply, vat, supply + vat);
             long num = Convert.ToInt64(Scalar("select max(num) from Tran"));
             Sql(Db, "update Tran set t_num=? where num=?", num, num);
             Sql(Db, "insert into Tran_office(t_num,c_name,p_name,serial,address1,address2,cate1,cate2,phone,email) values(?,'가나상회','이사장','220-81-62517','서울','','도소매','잡화','','buyer@ga.kr')", num);
@@ -116,6 +119,36 @@ namespace selvalin.Tests
 
         /// <summary>The register's list after a search; with every filter box ticked (as the window opens) it
         /// shows every row it loaded.</summary>
+        const string Rest = "http://127.0.0.1:8089";
+
+        /// <summary>A web ID no other test or run uses (the stand-ins are shared).</summary>
+        static string NewWebId() { return "tx" + Guid.NewGuid().ToString("N").Substring(0, 10); }
+
+        /// <summary>Sets the balance of web through the REST stand-in's test endpoint (billing: only a test does this).</summary>
+        static void Give(string web, int points)
+        {
+            using (var wc = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json";
+                wc.UploadString(Rest + "/__test/points", "{\"webid\":\"" + web + "\",\"mb_point\":" + points + "}");
+            }
+        }
+
+        /// <summary>What the REST stand-in kept of web in one of its queues (tax_invoices, trans, ...).</summary>
+        static JObject[] Kept(string queue, string web)
+        {
+            using (var wc = new WebClient { Encoding = Encoding.UTF8 })
+                return JObject.Parse(wc.DownloadString(Rest + "/__test/state"))[queue]
+                    .Cast<JObject>().Where(m => (string)m["webid"] == web).ToArray();
+        }
+
+        /// <summary>A toolbar command of the register, as its bar button runs it.</summary>
+        static void Command(REGISTER_TAX reg, string handler)
+        {
+            try { Call(reg, handler, null, null); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
         static DataTable Rows(REGISTER_TAX reg)
         {
             reg.fill_data();
@@ -315,6 +348,79 @@ namespace selvalin.Tests
             Assert.Equal(11000m, Convert.ToDecimal(tax["total_price"]));
             Assert.Equal(0, Rows(reg).Rows.Count);
             reg.Close();
+        }
+
+        // ---- 전송 ---------------------------------------------------------------------------------
+
+        /// <summary>A sales invoice and a statement of the same slip, listed in their registers with every row ticked.</summary>
+        static void InvoiceAndStatement(MAIN main, out REGISTER_TAX taxes, out REGISTER_TAX trans)
+        {
+            long slip = Slip(Office, DateTime.Today, 10000, 1000);
+            taxes = new REGISTER_TAX("매출세금계산서", main, "관리자", Db);
+            NewInvoiceFromSlips(taxes);
+            Statement(Office, slip, 10000, 1000);
+            trans = new REGISTER_TAX("거래명세서관리", main, "관리자", Db);
+            foreach (var reg in new[] { taxes, trans })
+            {
+                reg.Show();
+                Click(reg, "Button_ok");
+                Field<ToolStripMenuItem>(reg, "Menuitem_CheckAll").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void SendingWithoutPointsIsRefused()
+        {
+            string web = NewWebId();
+            var main = Start(web);
+            REGISTER_TAX taxes, trans;
+            InvoiceAndStatement(main, out taxes, out trans);
+
+            // The refusal ends by opening the charge page in the Windows browser (explorer.exe), which is not here.
+            Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(() => Command(taxes, "BarButtonEtaxSubmit_ItemClick")));
+            Assert.Contains(TestSupport.Messages, m => m.StartsWith("전자세금계산서 전송은 포인트 충전후 사용이 가능합니다."));
+            Command(trans, "BarButtonTranSubmit_ItemClick");
+            Assert.Contains(TestSupport.Messages, m => m.StartsWith("전송하고자 하는 수보다 남아있는 포인트가 작습니다."));
+
+            Assert.Empty(Kept("tax_seqs", web));
+            Assert.Empty(Kept("trans", web));
+            Assert.Equal("", Scalar("select stat_code from Tran").ToString());
+            taxes.Close();
+            trans.Close();
+        }
+
+        [Fact]
+        public void SendingWithPointsReachesTheServiceAndItsStatusIsReadBack()
+        {
+            string web = NewWebId();
+            var main = Start(web);
+            Give(web, 1000);
+            REGISTER_TAX taxes, trans;
+            InvoiceAndStatement(main, out taxes, out trans);
+
+            // The invoice passes the checks and the points, and stops where it must be signed: there is no certificate.
+            Command(taxes, "BarButtonEtaxSubmit_ItemClick");
+            Assert.Contains(TestSupport.Messages, m => m.StartsWith("사용자 DN 선택이 취소 되었습니다."));
+            Assert.Empty(Kept("tax_seqs", web));
+
+            // The statement needs none: it reaches the service, which keeps it as 전송처리중 ("1").
+            TestSupport.AnswerMessageBoxes(DialogResult.No);
+            Command(trans, "BarButtonTranSubmit_ItemClick");
+            Assert.Contains(TestSupport.Messages, m => m.StartsWith("총 1건이 전송이 되었습니다."));
+            JObject sent = Kept("trans", web).Single();
+            Assert.Equal("가나상회", (string)sent["buyr_corp_nm"]);
+            Assert.Equal("11000", (string)sent["totl_amt"]);
+            Assert.Equal((string)sent["erp_seq"], Scalar("select issu_seqno from Tran").ToString());
+
+            // The next search reads the status back: the service's id of the statement and its state.
+            Sql(Db, "update Tran set stat_code=''");
+            Rows(trans).Rows[0];
+            Assert.Equal((string)sent["trans_stat_seq"], Scalar("select issu_id from Tran").ToString());
+            Rows(trans);
+            Assert.Equal("1", Scalar("select stat_code from Tran").ToString());
+            Assert.True(int.Parse(CallApiService.LoadUserPoint(web).MemberPoint) < 1000);
+            taxes.Close();
+            trans.Close();
         }
     }
 }
