@@ -149,6 +149,16 @@ namespace selvalin.Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
+        /// <summary>How many pixels of the rows from y0 to y1 of a page are of a colour.</summary>
+        static int Inked(System.Drawing.Bitmap page, int y0, int y1, Func<System.Drawing.Color, bool> colour)
+        {
+            int n = 0;
+            for (int y = y0; y < y1; y++)
+                for (int x = 0; x < page.Width; x++)
+                    if (colour(page.GetPixel(x, y))) n++;
+            return n;
+        }
+
         static DataTable Rows(REGISTER_TAX reg)
         {
             reg.fill_data();
@@ -252,6 +262,29 @@ namespace selvalin.Tests
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", row["tax_number"].ToString());
             Assert.Equal(num, Db.Db_get_tax_num(first));
             Assert.Equal(num, Db.Db_get_tax_num(second));
+
+            // 인쇄: the invoice form is drawn for the preview, the supplier's copy in red above the buyer's in blue.
+            // Its date is cut from the date's text as the Korean systems the program is written for write it.
+            reg.Show();
+            Field<MyGridView>(reg, "gviewMain").FocusedRowHandle = 0;
+            System.Drawing.Bitmap page = null;
+            DataRow date = null;
+            OnDialog<Print_tax>(p =>
+            {
+                page = new System.Drawing.Bitmap(Field<PictureBox>(p, "previewTax").Image);
+                date = Field<DataSet>(p, "ds_print").Tables["other"].Rows[0];
+                p.Close();
+            });
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ko-KR");
+            try { Command(reg, "BarButtonEtaxPreview_ItemClick"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            NoFailures();
+            Assert.Equal(DateTime.Today.ToString("yyyy MM dd"), date["year"] + " " + date["month"] + " " + date["day"]);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", date["tran_number"].ToString());
+            Assert.True(Inked(page, 0, 500, c => c.R > 200 && c.G < 100 && c.B < 100) > 2000);
+            Assert.True(Inked(page, 500, 1169, c => c.B > 200 && c.R < 100 && c.G < 100) > 2000);
+            reg.Close();
         }
 
         /// <summary>What the e-tax service records once it has issued the invoice num.</summary>
@@ -414,7 +447,7 @@ namespace selvalin.Tests
 
             // The next search reads the status back: the service's id of the statement and its state.
             Sql(Db, "update Tran set stat_code=''");
-            Rows(trans).Rows[0];
+            Rows(trans);
             Assert.Equal((string)sent["trans_stat_seq"], Scalar("select issu_id from Tran").ToString());
             Rows(trans);
             Assert.Equal("1", Scalar("select stat_code from Tran").ToString());
