@@ -41,11 +41,65 @@ namespace selvalin
             this.Main = main;
             this.id = id;
             this.Dbconn = Dbconn;
+            fill_list();
         }
 
+        /// <summary>
+        /// How many days ahead a bill counts as falling due.
+        /// </summary>
+        private const int alert_days = 7;
+
+        /// <summary>
+        /// Bills still open (Db_search_bill: not endorsed or settled) that fall due within
+        /// alert_days from today, overdue ones included, earliest first.
+        /// </summary>
         private void fill_list()
         {
-            throw new NotImplementedException("start and main window: 만기 어음 목록");
+            DataTable list = new DataTable("bill");
+            list.Columns.Add("구분");
+            list.Columns.Add("어음번호");
+            list.Columns.Add("금액");
+            list.Columns.Add("만기일");
+            try
+            {
+                foreach (string[] kind in new string[][] { new string[] { "수취", "받을어음" }, new string[] { "발행", "지급어음" } })
+                {
+                    foreach (DataRow dr in Dbconn.Db_search_bill("", kind[0], "").Rows)
+                    {
+                        DateTime due;
+                        if (!read_date(dr["bedate"].ToString(), out due) || due.Date > DateTime.Today.AddDays(alert_days)) continue;
+                        list.Rows.Add(kind[1], dr["bnumber"].ToString(), Dbconn.com_clong(dr["bprice"].ToString(), true), due.ToString("yyyy-MM-dd"));
+                    }
+                }
+                list.DefaultView.Sort = "만기일";
+                list = list.DefaultView.ToTable();
+            }
+            catch (Exception e)
+            {
+                Dbconn.exception(e.ToString());
+            }
+            gridMain.DataSource = list;
+            count = list.Rows.Count;
+            Label_title.Text = "만기가 다가온 어음입니다. (" + count + "건)";
+        }
+
+        /// <summary>
+        /// The due date is kept as text: yyyy-MM-dd, or yyyyMMdd as a number.
+        /// </summary>
+        private static bool read_date(string text, out DateTime date)
+        {
+            text = text.Trim();
+            if (text.Length == 8 && DateTime.TryParseExact(text, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out date)) return true;
+            return DateTime.TryParse(text, out date);
+        }
+
+        /// <summary>
+        /// A bill opens the 어음만기현황 report from its due date, for its kind.
+        /// </summary>
+        private void gviewMain_DoubleClick(object sender, EventArgs e)
+        {
+            if (gviewMain.FocusedRowHandle < 0 || Main == null) return;
+            Main.diagram_show_link("어음만기현황", gviewMain.GetFocusedRowCellValue("만기일") + "," + gviewMain.GetFocusedRowCellValue("구분"), "", "");
         }
 
         private void Button_search_Click(object sender, EventArgs e)
@@ -110,6 +164,7 @@ namespace selvalin
             this.gviewMain.Name = "gviewMain";
             this.gviewMain.OptionsBehavior.Editable = false;
             this.gviewMain.OptionsView.ShowGroupPanel = false;
+            this.gviewMain.DoubleClick += new EventHandler(this.gviewMain_DoubleClick);
             // 
             // Button_search
             // 

@@ -55,16 +55,67 @@ namespace selvalin
             DialogResult = DialogResult.Cancel;
             Datetime_start.DateTime = DateTime.Now;
             Datetime_end.DateTime = DateTime.Now.AddHours(1);
+            load_appointment();
         }
 
+        /// <summary>
+        /// Shows the appointment. An all-day appointment ends at midnight after its last day, so
+        /// its last day is shown as the end.
+        /// </summary>
+        private void load_appointment()
+        {
+            if (apt == null) return;
+            Textbox_subject.Text = apt.Subject;
+            Memo_description.Text = apt.Description;
+            Check_allday.Checked = apt.AllDay;
+            Check_alarm.Checked = Convert.ToString(apt.CustomFields["Alarm"]) == "True";
+            if (apt.Start != DateTime.MinValue) Datetime_start.DateTime = apt.Start;
+            if (apt.End != DateTime.MinValue) Datetime_end.DateTime = apt.AllDay && apt.End > apt.Start ? apt.End.AddDays(-1) : apt.End;
+            // Only a stored appointment can be deleted.
+            Button_delete.Enabled = control != null && control.Storage != null && !control.Storage.Appointments.IsNewAppointment(apt);
+        }
+
+        /// <summary>
+        /// Writes the entries into the appointment and returns OK: the scheduler then stores it,
+        /// and MAIN writes it to Diary_view. Alarm is kept as "True"/"False", as FillAlert reads it.
+        /// </summary>
         private void save_appointment()
         {
-            throw new NotImplementedException("start and main window: 일정 저장");
+            if (Datetime_end.DateTime < Datetime_start.DateTime)
+            {
+                MessageBox.Show("종료일시가 시작일시보다 빠릅니다.", "일정", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Datetime_end.Focus();
+                return;
+            }
+            apt.Subject = Textbox_subject.Text;
+            apt.Description = Memo_description.Text;
+            apt.AllDay = Check_allday.Checked;
+            if (apt.AllDay)
+            {
+                apt.Start = Datetime_start.DateTime.Date;
+                apt.End = Datetime_end.DateTime.Date.AddDays(1);
+            }
+            else
+            {
+                apt.Start = Datetime_start.DateTime;
+                apt.End = Datetime_end.DateTime;
+            }
+            apt.CustomFields["Alarm"] = Check_alarm.Checked.ToString();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
+        /// <summary>
+        /// Deletes a stored appointment from the scheduler after confirmation (MAIN removes it from
+        /// Diary_view); the edit itself ends as cancelled.
+        /// </summary>
         private void delete_appointment()
         {
-            throw new NotImplementedException("start and main window: 일정 삭제");
+            if (!Button_delete.Enabled) return;
+            if (MessageBox.Show("일정을 삭제 하시겠습니까?", "일정", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
+            control.DeleteAppointment(apt);
+            DialogResult = DialogResult.Cancel;
+            Close();
         }
 
         private void Button_save_Click(object sender, EventArgs e)
@@ -142,7 +193,7 @@ namespace selvalin
             this.label_subject.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_subject.Location = new Point(6, 11);
             this.label_subject.Name = "label_subject";
-            this.label_subject.Size = new Size(60, 12);
+            this.label_subject.Size = new Size(60, 14);
             this.label_subject.TabIndex = 0;
             this.label_subject.Text = "제목:";
             // 
@@ -163,7 +214,7 @@ namespace selvalin
             this.label_start.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_start.Location = new Point(6, 37);
             this.label_start.Name = "label_start";
-            this.label_start.Size = new Size(60, 12);
+            this.label_start.Size = new Size(60, 14);
             this.label_start.TabIndex = 2;
             this.label_start.Text = "시작:";
             // 
@@ -172,6 +223,8 @@ namespace selvalin
             this.Datetime_start.EditValue = null;
             this.Datetime_start.Properties.Appearance.Font = new Font("굴림", 9F);
             this.Datetime_start.Properties.Appearance.Options.UseFont = true;
+            this.Datetime_start.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm";
+            this.Datetime_start.Properties.Mask.EditMask = "yyyy-MM-dd HH:mm";
             this.Datetime_start.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
             this.Datetime_start.Location = new Point(72, 34);
@@ -206,7 +259,7 @@ namespace selvalin
             this.label_end.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_end.Location = new Point(6, 63);
             this.label_end.Name = "label_end";
-            this.label_end.Size = new Size(60, 12);
+            this.label_end.Size = new Size(60, 14);
             this.label_end.TabIndex = 6;
             this.label_end.Text = "종료:";
             // 
@@ -215,6 +268,8 @@ namespace selvalin
             this.Datetime_end.EditValue = null;
             this.Datetime_end.Properties.Appearance.Font = new Font("굴림", 9F);
             this.Datetime_end.Properties.Appearance.Options.UseFont = true;
+            this.Datetime_end.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm";
+            this.Datetime_end.Properties.Mask.EditMask = "yyyy-MM-dd HH:mm";
             this.Datetime_end.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
             this.Datetime_end.Location = new Point(72, 60);
@@ -229,7 +284,7 @@ namespace selvalin
             this.label_memo.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_memo.Location = new Point(6, 89);
             this.label_memo.Name = "label_memo";
-            this.label_memo.Size = new Size(60, 12);
+            this.label_memo.Size = new Size(60, 14);
             this.label_memo.TabIndex = 8;
             this.label_memo.Text = "내용:";
             // 
