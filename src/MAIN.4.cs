@@ -65,7 +65,7 @@ namespace selvalin
                             }
                             else if (dr == System.Windows.Forms.DialogResult.Ignore)
                             {
-                                Menu_click("정품등록(제품번호 등록)");
+                                Menu_click("정품등록");
                             }
                             return false;
                         }
@@ -85,7 +85,7 @@ namespace selvalin
                                 System.Windows.Forms.DialogResult dr = saim.ShowDialog(this);
                                 if (dr == System.Windows.Forms.DialogResult.Ignore)
                                 {
-                                    Menu_click("정품등록(제품번호 등록)");
+                                    Menu_click("정품등록");
                                 }
                             }
 

@@ -59,13 +59,14 @@ namespace selvalin.Tests
             DBCONN db = TestSupport.FreshDb();
             bool? left = null;
             string text = null;
+            DialogResult answer = DialogResult.Yes;
             MAIN main = Window.Start(f =>
             {
                 SAIMESSAGE s = f as SAIMESSAGE;
                 if (s == null) return false;
                 left = s.Btn_left_enabled;
                 text = s.Msg_text;
-                s.DialogResult = DialogResult.Yes;
+                s.DialogResult = answer;
                 return true;
             });
             try
@@ -82,6 +83,11 @@ namespace selvalin.Tests
                 main.Menu_click("상품판매(매출)");
                 Assert.Contains("SAIMESSAGE", Window.Seen);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is INPUTTRADE);
+                // 정품 등록 (Ignore) opens the registration, which takes no serial: still refused.
+                answer = DialogResult.Ignore;
+                Assert.False(main.asign_check());
+                Assert.Contains("INPUTSERIAL", Window.Seen);
+                Assert.StartsWith("이지판매재고관리 10 프리미엄 체험판-", main.Text);
             }
             finally { Window.Close(main); }
         }
