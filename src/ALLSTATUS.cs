@@ -92,9 +92,18 @@ namespace selvalin
             }
         }
 
+        /// <summary>The rows shown, in the print preview (nothing before a search).</summary>
         private void print()
         {
-            throw new NotImplementedException("reports: 기간별통계분석 인쇄");
+            try
+            {
+                if (gridMain.DataSource == null) return;
+                Print_diagram.Grid(this, gridMain, type, "검색기간: " + Datetime_start.DateTime.ToString("yyyy-MM-dd") + " 부터 " + Datetime_end.DateTime.ToString("yyyy-MM-dd") + " 까지", Dbconn);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)

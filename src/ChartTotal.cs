@@ -33,6 +33,12 @@ namespace selvalin
         private MAIN Main;
         private string id;
         private string type;
+        /// <summary>One row per month of the period: month, then the total of each series.</summary>
+        private DataTable chart;
+        /// <summary>The lines of DBCONN5.db_total_statement drawn, and their names in the legend.</summary>
+        private static readonly string[] lines = { "I.매출액", "III.매입액", "VII.수금액", "VIII.지급액" };
+        private static readonly string[] names = { "매출", "매입", "수금", "지급" };
+        private static readonly Color[] colors = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.Goldenrod };
 
         public ChartTotal(string type, MAIN main, string id, DBCONN Dbconn)
         {
@@ -43,11 +49,83 @@ namespace selvalin
             this.Dbconn = Dbconn;
             Datetime_start.DateTime = new DateTime(DateTime.Today.Year, 1, 1);
             Datetime_end.DateTime = DateTime.Today;
+            panel_chart.Paint += new PaintEventHandler(panel_chart_Paint);
+            panel_chart.Resize += delegate { panel_chart.Invalidate(); };
+            draw_chart();
         }
 
+        /// <summary>
+        /// Reads the monthly sales, purchases, collections and payments of the period
+        /// (DBCONN5.db_total_statement by month) and redraws the chart.
+        /// </summary>
         private void draw_chart()
         {
-            throw new NotImplementedException("reports: 월별현황차트 그리기");
+            try
+            {
+                DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
+                DataTable total = dbconn5.db_total_statement(
+                    Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), "0");
+                chart = new DataTable("chart");
+                chart.Columns.Add("month");
+                foreach (string name in names) chart.Columns.Add(name, typeof(double));
+                for (int c = 2; c < total.Columns.Count; c++)
+                {
+                    DataRow row = chart.NewRow();
+                    row["month"] = total.Columns[c].ColumnName;
+                    for (int i = 0; i < lines.Length; i++)
+                    {
+                        row[names[i]] = 0.0;
+                        foreach (DataRow r in total.Rows)
+                        {
+                            double value;
+                            if (r[0].ToString() == lines[i] && double.TryParse(r[c].ToString().Replace(",", ""), out value)) row[names[i]] = value;
+                        }
+                    }
+                    chart.Rows.Add(row);
+                }
+                panel_chart.Invalidate();
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// A bar per series in each month, scaled to the largest amount, with the months under the
+        /// axis and the legend at the top.
+        /// </summary>
+        private void panel_chart_Paint(object sender, PaintEventArgs e)
+        {
+            if (chart == null || chart.Rows.Count == 0) return;
+            Graphics g = e.Graphics;
+            Rectangle area = new Rectangle(70, 40, Math.Max(10, panel_chart.Width - 90), Math.Max(10, panel_chart.Height - 80));
+            double max = 1;
+            foreach (DataRow r in chart.Rows)
+                foreach (string name in names) max = Math.Max(max, Math.Abs((double)r[name]));
+            using (Font font = new Font("굴림", 9F))
+            {
+                for (int i = 0; i < names.Length; i++)
+                {
+                    using (Brush brush = new SolidBrush(colors[i])) g.FillRectangle(brush, area.Left + i * 80, 12, 12, 12);
+                    g.DrawString(names[i], font, Brushes.Black, area.Left + i * 80 + 16, 11);
+                }
+                g.DrawLine(Pens.Gray, area.Left, area.Bottom, area.Right, area.Bottom);
+                g.DrawLine(Pens.Gray, area.Left, area.Top, area.Left, area.Bottom);
+                g.DrawString(max.ToString("#,0"), font, Brushes.Black, 2, area.Top);
+                g.DrawString("0", font, Brushes.Black, 2, area.Bottom - 12);
+                float group = (float)area.Width / chart.Rows.Count, bar = Math.Max(1f, (group - 10) / names.Length);
+                for (int m = 0; m < chart.Rows.Count; m++)
+                {
+                    float left = area.Left + m * group + 5;
+                    for (int i = 0; i < names.Length; i++)
+                    {
+                        float height = (float)(Math.Max(0, (double)chart.Rows[m][names[i]]) / max * area.Height);
+                        using (Brush brush = new SolidBrush(colors[i])) g.FillRectangle(brush, left + i * bar, area.Bottom - height, bar - 1, height);
+                    }
+                    g.DrawString(chart.Rows[m]["month"].ToString(), font, Brushes.Black, left, area.Bottom + 4);
+                }
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)

@@ -71,14 +71,39 @@ namespace selvalin
             return true;
         }
 
+        /// <summary>
+        /// Every sale, collection, purchase and payment of the period with its partner, and the
+        /// daily (일계), monthly (월계) and running (누계) rows DBCONN2 adds.
+        /// </summary>
         private void search()
         {
-            throw new NotImplementedException("reports: 일계표_상세 조회");
+            try
+            {
+                DBCONN2 dbconn2 = new DBCONN2(Dbconn.Oledbconn);
+                gridMain.DataSource = dbconn2.Db_buysale_statement(
+                    Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), "", "");
+                string[] captions = { "날짜", "거래처코드", "거래처명", "매출", "수금", "매입", "지급", "구분" };
+                for (int i = 0; i < captions.Length && i < gviewMain.Columns.Count; i++) gviewMain.Columns[i].Caption = captions[i];
+                if (gviewMain.Columns.Count > captions.Length) gviewMain.Columns[captions.Length].Visible = false;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
+        /// <summary>The rows shown, in the print preview (nothing before a search).</summary>
         private void print()
         {
-            throw new NotImplementedException("reports: 일계표_상세 인쇄");
+            try
+            {
+                if (gridMain.DataSource == null) return;
+                Print_diagram.Grid(this, gridMain, type, "검색기간: " + Datetime_start.DateTime.ToString("yyyy-MM-dd") + " 부터 " + Datetime_end.DateTime.ToString("yyyy-MM-dd") + " 까지", Dbconn);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)

@@ -81,6 +81,8 @@ namespace selvalin
                 DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
                 gridMain.DataSource = dbconn5.Db_buysale_date_statement(
                     Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), "", "");
+                string[] captions = { "날짜", "거래처코드", "거래처명", "매출", "수금", "매입", "지급" };
+                for (int i = 0; i < captions.Length && i < gviewMain.Columns.Count; i++) gviewMain.Columns[i].Caption = captions[i];
             }
             catch (Exception ex)
             {
@@ -88,9 +90,18 @@ namespace selvalin
             }
         }
 
+        /// <summary>The rows shown, in the print preview (nothing before a search).</summary>
         private void print()
         {
-            throw new NotImplementedException("reports: 일계표 인쇄");
+            try
+            {
+                if (gridMain.DataSource == null) return;
+                Print_diagram.Grid(this, gridMain, type, "검색기간: " + Datetime_start.DateTime.ToString("yyyy-MM-dd") + " 부터 " + Datetime_end.DateTime.ToString("yyyy-MM-dd") + " 까지", Dbconn);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)

@@ -95,11 +95,11 @@ namespace selvalin
 
                         row = dt.NewRow();
 
-                        // Column 13 is read by position, so it depends on the column order that
-                        // SELECT * over these joins produces. The "u" format begins "yyyy-MM-dd",
-                        // so the first 10 characters are the day and the first 7 are the year and
-                        // month.
-                        row["cdate"] = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 10);
+                        // The date is read by name (Call.cdate): the position of a column in
+                        // SELECT * over these joins follows the tables' column order. The "u" format
+                        // begins "yyyy-MM-dd", so the first 10 characters are the day and the first 7
+                        // are the year and month.
+                        row["cdate"] = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("cdate")).ToString("u").Substring(0, 10);
 
                         // The joins can return several rows for one keyindex. Only the first row
                         // of each group gets the partner, the user and the key, and the later rows
@@ -178,8 +178,8 @@ namespace selvalin
 
                         // These are updated after the row is added, so the next group compares its
                         // date against this row's date.
-                        tmpmonth = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 10);
-                        tmpmonth2 = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 7);
+                        tmpmonth = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("cdate")).ToString("u").Substring(0, 10);
+                        tmpmonth2 = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("cdate")).ToString("u").Substring(0, 7);
 
                         // Call types 11, 12 and 15 are listed but never summed, and every other
                         // type adds to the daily total.
@@ -325,7 +325,7 @@ namespace selvalin
 
                         row = dt.NewRow();
 
-                        row["cdate"] = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 10);
+                        row["cdate"] = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("cdate")).ToString("u").Substring(0, 10);
 
                         // Same grouping as the collection list: only the first row of a keyindex
                         // carries the partner and the date, and subtotals are emitted only at
@@ -391,8 +391,8 @@ namespace selvalin
 
                         dt.Rows.Add(row);
 
-                        tmpmonth = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 10);
-                        tmpmonth2 = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 7);
+                        tmpmonth = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("cdate")).ToString("u").Substring(0, 10);
+                        tmpmonth2 = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("cdate")).ToString("u").Substring(0, 7);
 
                         // Only call types other than 11, 12 and 15 add to the daily total.
                         if (calltype == "11" || calltype == "12" || calltype == "15")

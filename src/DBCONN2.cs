@@ -114,7 +114,7 @@ namespace selvalin
                         double stock_price = Convert.ToDouble(Oledbreader["stock_price"].ToString());
                         DataRow row = dt.NewRow();
 
-                        row["bsdate"] = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 10);
+                        row["bsdate"] = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("bsdate")).ToString("u").Substring(0, 10);
                         row["oname"] = Oledbreader["onames"];
                         row["uname"] = Oledbreader["uname"];
                         row["p_num"] = Oledbreader["pcode"];

@@ -161,7 +161,7 @@ namespace selvalin
                         double dou_price = Convert.ToDouble(Oledbreader["unit_price"].ToString());
                         double dou_stock_price = Convert.ToDouble(Oledbreader["stock_price"].ToString());
                         DataRow rw = dt.NewRow();
-                        rw["bsdate"] = Oledbreader.GetDateTime(13).ToString("u").Substring(0, 10);
+                        rw["bsdate"] = Oledbreader.GetDateTime(Oledbreader.GetOrdinal("bsdate")).ToString("u").Substring(0, 10);
                         rw["oname"] = Oledbreader["onames"];
                         rw["uname"] = Oledbreader["uname"];
                         rw["p_num"] = Oledbreader["pcode"];

@@ -242,13 +242,15 @@ namespace selvalin
                         this.Setting_where("10000");
                         break;
                     default:
-                        // Reaches the opener, which reports it and does not show the window.
-                        throw new NotImplementedException("보고서 '" + this.type + "': no setup routine yet (reports, issue 12)");
+                        // The reports without a routine of their own in DIAGRAM.cs (DIAGRAM.8.cs);
+                        // a name that is none of them opens an empty window.
+                        this.other_diagram(this.type.Split(new char[] { ',' })[0]);
+                        break;
                 }
                 this.ColumnGetVisible();
                 this.set_icon();
             }
-            catch (Exception exception) when (!(exception is NotImplementedException))
+            catch (Exception exception)
             {
                 this.exception(exception.ToString());
             }

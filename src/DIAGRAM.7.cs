@@ -41,6 +41,7 @@ namespace selvalin
                     case "상품단가표":
                     case "업체별상품단가표":
                     case "상품별업체단가표": this.fill_product_unit_price(); break;
+                    default: this.other_search(this.type_sub); break;
                 }
             }
             catch (Exception ex)
@@ -213,10 +214,20 @@ namespace selvalin
             if (this.type_sub == "상품별업체단가표")
                 this.fill_grid(this.Dbconn5.db_fill_product_office_price(this.data1[0], "", ""));
             else if (this.type_sub == "업체별상품단가표")
-                this.fill_grid(this.query("office_price",
+            {
+                DataTable rows = this.query("office_price",
                     "select p.pcode,p.pname,p.pstandard,p.pdstandard,lp.p_type,lp.l_price,lp.adate from (Last_price AS lp INNER JOIN Products AS p ON lp.p_num=p.num) INNER JOIN Office AS o ON lp.o_num=o.num " +
                     "where o.ocode+','+o.onames=? and lp.keyindex=(select max(keyindex) from Last_price where p_num=lp.p_num and o_num=lp.o_num) order by p.pcode,p.pname,p.pstandard,p.pdstandard",
-                    this.data1[0]));
+                    this.data1[0]);
+                // Shown as db_fill_product_office_price shows the other way round: price and date as text.
+                DataTable table = new DataTable("office_price");
+                foreach (string column in new string[] { "pcode", "pname", "pstandard", "pdstandard", "p_type", "price", "date" })
+                    table.Columns.Add(column);
+                foreach (DataRow r in rows.Rows)
+                    table.Rows.Add(r["pcode"], r["pname"], r["pstandard"], r["pdstandard"], r["p_type"], this.Dbconn5.com(r["l_price"].ToString(), true, "price"),
+                        r["adate"] is DateTime ? ((DateTime)r["adate"]).ToString("u").Substring(0, 10) : r["adate"].ToString());
+                this.fill_grid(table);
+            }
             else
                 this.fill_grid(this.Dbconn2.Db_product_unit_price(this.data1[0], this.data1[1]));
         }

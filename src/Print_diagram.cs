@@ -78,6 +78,35 @@ namespace selvalin
         }
 
         /// <summary>
+        /// The print of a report window with a grid of its own (일계표, 일계표_상세, 종합손익현황,
+        /// 기간별통계분석), as DIAGRAM's print_go builds it: the title and the print date at the head
+        /// of each page, the period above the rows, the page count and the company at the foot; the
+        /// grid goes to clsExcel for the Excel export. The preview opens beside the owner.
+        /// </summary>
+        internal static Print_diagram Grid(Form owner, DevExpress.XtraGrid.GridControl grid, string title, string period, DBCONN Dbconn)
+        {
+            PrintingSystem printSystem = new PrintingSystem();
+            PrintableComponentLink link = new PrintableComponentLink();
+            link.Component = grid;
+            link.PrintingSystem = printSystem;
+            using (RichTextBox rtb = new RichTextBox())
+            {
+                rtb.Text = period;
+                link.RtfReportHeader = rtb.Rtf;
+            }
+            string[] comp = Dbconn.Db_Admin();
+            string footer = comp[0] + ", " + comp[1];
+            link.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { title, "", "[Date Printed]" }, new Font("굴림", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129))), BrickAlignment.Center),
+                new PageFooterArea(new string[] { "\r\n[Page # of Pages #]", "", "\r\n" + footer }, new Font("굴림", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129))), BrickAlignment.Far));
+            clsExcel.strHeader = period;
+            clsExcel.strFooter = footer;
+            clsExcel.Get_GridControl = grid;
+            Print_diagram preview = new Print_diagram(printSystem, title, false);
+            preview.Show(owner);
+            return preview;
+        }
+
+        /// <summary>
         /// Turns the fax watermark on or off and returns the preview control, whose PrintingSystem
         /// then holds the document to export. A report's document is created again; a grid's mark is
         /// added by frmSendFaxXtra to the link's footer itself.

@@ -70,14 +70,38 @@ namespace selvalin
             return true;
         }
 
+        /// <summary>
+        /// The profit and loss lines of the period (DBCONN5.db_total_statement by month, which takes
+        /// whole months) with their totals: 구분 and 합계, the monthly columns left out.
+        /// </summary>
         private void search()
         {
-            throw new NotImplementedException("reports: 종합손익현황 조회");
+            try
+            {
+                DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
+                DataTable table = dbconn5.db_total_statement(
+                    Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), "0");
+                while (table.Columns.Count > 2) table.Columns.RemoveAt(2);
+                gridMain.DataSource = table;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
+        /// <summary>The rows shown, in the print preview (nothing before a search).</summary>
         private void print()
         {
-            throw new NotImplementedException("reports: 종합손익현황 인쇄");
+            try
+            {
+                if (gridMain.DataSource == null) return;
+                Print_diagram.Grid(this, gridMain, type, "검색기간: " + Datetime_start.DateTime.ToString("yyyy-MM-dd") + " 부터 " + Datetime_end.DateTime.ToString("yyyy-MM-dd") + " 까지", Dbconn);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)
