@@ -83,8 +83,12 @@ namespace selvalin
             try
             {
                 DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
-                gridMain.DataSource = dbconn5.db_total_statement(
+                DataTable table = dbconn5.db_total_statement(
                     Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), Combobox_choice.SelectedIndex.ToString());
+                // The amounts come as plain numbers; they are shown with thousands separators.
+                foreach (DataRow row in table.Rows)
+                    for (int i = 1; i < table.Columns.Count; i++) row[i] = Dbconn.com(row[i].ToString(), true, "price");
+                gridMain.DataSource = table;
             }
             catch (Exception ex)
             {

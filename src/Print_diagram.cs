@@ -186,6 +186,10 @@ namespace selvalin
         private void Button_excel_Click(object sender, EventArgs e)
         {
             // clsExcel asks for the file and reports its own failures; true means the file was written.
+            // The sheet takes the page margins of this document (hundredths of an inch) in points,
+            // bottom, top, left, right.
+            XtraPageSettings page = printControlMain.PrintingSystem != null ? printControlMain.PrintingSystem.PageSettings : new XtraPageSettings();
+            clsExcel.margin = new double[] { page.BottomMargin * 0.72, page.TopMargin * 0.72, page.LeftMargin * 0.72, page.RightMargin * 0.72 };
             if (clsExcel.Excel_Export(title))
                 MessageBox.Show("엑셀 파일로 저장되었습니다.", "확인");
         }

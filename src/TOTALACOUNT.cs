@@ -82,6 +82,9 @@ namespace selvalin
                 DataTable table = dbconn5.db_total_statement(
                     Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), "0");
                 while (table.Columns.Count > 2) table.Columns.RemoveAt(2);
+                // The amounts come as plain numbers; they are shown with thousands separators.
+                foreach (DataRow row in table.Rows)
+                    row[1] = Dbconn.com(row[1].ToString(), true, "price");
                 gridMain.DataSource = table;
             }
             catch (Exception ex)

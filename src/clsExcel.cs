@@ -385,10 +385,10 @@ namespace selvalin
                         }
                         
                         // Quit and ReleaseComObject run only on success; the catch path leaves oXL
-                        // unreleased.
+                        // unreleased. Only a COM object is released (the Excel stand-in is none).
                         oWB.Close(true, Type.Missing, Type.Missing);
                         oXL.Quit();
-                        Marshal.ReleaseComObject(oXL);
+                        if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL);
                        
                     }
                     return true;

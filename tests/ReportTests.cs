@@ -389,5 +389,105 @@ namespace selvalin.Tests
             var slip = Application.OpenForms.OfType<INPUTTRADE>().Last();
             Assert.Equal(b.Sale, Get<long>(slip, "keyindex"));
         }
+
+        static T Window<T>(Books b, string menu) where T : Form
+        {
+            b.Main.Menu_click(menu);
+            var f = Application.OpenForms.OfType<T>().LastOrDefault();
+            Assert.True(f != null, menu + " did not open: " + string.Join(" | ", TestSupport.Messages));
+            return f;
+        }
+        static DataTable Grid(Form f) { return (DataTable)Get<DevExpress.XtraGrid.GridControl>(f, "gridMain").DataSource; }
+        static DataRow Line(DataTable t, string column, string value) { return t.Rows.Cast<DataRow>().First(r => r[column].ToString() == value); }
+
+        [Fact]
+        public void DailyReportAndItsDetailListTheDay()
+        {
+            var b = Open();
+            var daily = Window<DAILY_NEW>(b, "일계표");
+            Call(daily, "Button_search_Click", null, EventArgs.Empty);
+            DataRow sum = Grid(daily).Rows.Cast<DataRow>().Single(r => r.RowError == "누계");
+            Assert.Equal(new[] { "2,200", "1,800", "9,350", "3,000" }, new[] { "sale", "right", "buy", "give" }.Select(c => sum[c].ToString()));
+            Assert.Equal("매출", Get<DevExpress.XtraGrid.Views.Grid.GridView>(daily, "gviewMain").Columns["sale"].Caption);
+            Call(daily, "Button_print_Click", null, EventArgs.Empty);
+            Assert.Contains(Application.OpenForms.OfType<Print_diagram>(), p => p.Text == "일계표");
+
+            var detail = Window<DAILYDETAIL_NEW>(b, "일계표_상세");
+            Call(detail, "Button_search_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "매입", "매출", "수금", "지급" }, Grid(detail).Rows.Cast<DataRow>().Where(r => r.RowError == "").Select(r => r["atype"].ToString()).OrderBy(x => x));
+            Assert.Equal("300", Line(Grid(detail), "atype", "수금")["p2"]);
+        }
+
+        [Fact]
+        public void ProfitReportShowsTheTotalsOfThePeriod()
+        {
+            var b = Open();
+            var profit = Window<TOTALACOUNT>(b, "종합손익현황");
+            Call(profit, "Button_search_Click", null, EventArgs.Empty);
+            DataTable t = Grid(profit);
+            Assert.Equal(new[] { "구분", "합계" }, t.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "2,200", "1,540", "9,350", "3,000" }, new[] { "I.매출액", "II.매출원가", "III.매입액", "VI.비용" }.Select(k => Line(t, "구분", k)["합계"].ToString()));
+        }
+
+        [Fact]
+        public void StatisticsAndChartShowTheMonth()
+        {
+            // The period columns are named from the month's date text, as on the Korean systems the program is written for.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ko-KR");
+            try
+            {
+                var b = Open();
+                var stats = Window<ALLSTATUS>(b, "기간별통계분석");
+                Call(stats, "Button_search_Click", null, EventArgs.Empty);
+                string month = DateTime.Today.ToString("yyyy-MM");
+                Assert.Equal("2,200", Line(Grid(stats), "구분", "I.매출액")[month]);
+                Call(stats, "Button_print_Click", null, EventArgs.Empty);
+                Assert.Contains(Application.OpenForms.OfType<Print_diagram>(), p => p.Text == "기간별통계분석");
+
+                var chart = Window<ChartTotal>(b, "월별현황차트");
+                DataRow row = Get<DataTable>(chart, "chart").Rows.Cast<DataRow>().Single(r => (string)r["month"] == month);
+                Assert.Equal(new[] { 2200.0, 9350.0, 1800.0, 3000.0 }, new[] { "매출", "매입", "수금", "지급" }.Select(c => (double)row[c]));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>Answers the next file dialog on this thread with `path`, as typing the name and pressing the save button does.</summary>
+        static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var owner = f.GetType().GetField("owner", Any)?.GetValue(f) as FileDialog;
+                    if (owner == null) continue;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(owner, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void PrintPreviewExportsTheRowsToExcel()
+        {
+            var b = Open();
+            var sales = Report(b, "매출명세서");
+            Call(sales, "BarButtonPreview_ItemClick", null, null);
+            var preview = Application.OpenForms.OfType<Print_diagram>().Last();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "report_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            AnswerFileDialog(file);
+            Call(preview, "Button_excel_Click", null, EventArgs.Empty);
+            Assert.Contains("엑셀 파일로 저장되었습니다.", TestSupport.Messages);
+            string[] lines = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            Assert.Contains(lines, l => l.StartsWith("검색기간: " + Today));
+            Assert.Contains(lines, l => l.Split('\t').Take(5).SequenceEqual(new[] { Today, "가게", "김사원", "P1", "사과" }) && l.Contains("\t2000\t"));
+        }
     }
 }
