@@ -333,6 +333,11 @@ namespace selvalin.Tests
             Combo(all, "Combobox_1", 3);   // 수금
             Search(all);
             Assert.Equal("결제3", Rows(all).Single()["메모사항"]);
+            Combo(all, "Combobox_1", 0);
+            var range = Get<string[]>(all, "data1");
+            range[4] = range[5] = "O1,가게";   // the partner row, as a pick stores it
+            Search(all);
+            Assert.Equal(new[] { "매출", "수금" }, Rows(all).Select(r => r["거래구분"]));
 
             Assert.Equal("1,500", Value(Report(b, "매입매출명세서"), "상품명", "배", "공급가액"));
             var daily = Report(b, "매입매출장_일별");
