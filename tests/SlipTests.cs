@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace selvalin.Tests
+{
+    /// <summary>
+    /// The slips (issue 10): sales and purchase (INPUTTRADE), receipt, payment and expense (INPUTOTHER),
+    /// assembly (INPUTBOM), the daily list's fix, copy and delete, and the statement print data.
+    /// </summary>
+    public class SlipTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static object Call(object o, string name, params object[] args)
+        {
+            var m = o.GetType().GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+        static void Set(object o, string name, object value) { o.GetType().GetField(name, Any).SetValue(o, value); }
+        static void Text(object form, string box, string text) { Get<Control>(form, box).Text = text; }
+
+        static object Scalar(DBCONN db, string sql, params object[] values)
+        {
+            var c = db.Oledbconn.CreateCommand();
+            c.CommandText = sql;
+            foreach (var v in values) c.Parameters.AddWithValue("@p", v);
+            return c.ExecuteScalar();
+        }
+        static long Num(DBCONN db, string sql, params object[] values)
+        {
+            object o = Scalar(db, sql, values);
+            return o == null || o is DBNull ? 0 : Convert.ToInt64(o);
+        }
+        static long Insert(DBCONN db, string sql, params object[] values)
+        {
+            Scalar(db, sql, values);
+            return Num(db, "select @@IDENTITY");
+        }
+
+        /// <summary>A fresh database and the main window on it, run as the first-run session (not limited).</summary>
+        static MAIN NewMain(out DBCONN db)
+        {
+            TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            var main = new MAIN(false, false, "0", "관리자");
+            db = DBCONN_Helper.mdbconn;
+            db.ins = -1;
+            return main;
+        }
+        static long Office(DBCONN db, string name, int otype, string bacode)
+        {
+            return Insert(db, "insert into Office(ocode,otype,onames,obacode,u_num,use_type,commision) values(?,?,?,?,0,'0',0)", name, otype, name, bacode);
+        }
+        static long Product(DBCONN db, string name, double stock_price, double sale_price, string bacode)
+        {
+            return Insert(db, "insert into Products(pcode,pname,pstandard,punit,pstock_price,psale_price,pretail_price,pbacode) values(?,?,'','EA',?,?,?,?)", name, name, stock_price, sale_price, sale_price, bacode);
+        }
+        static double Stock(DBCONN db, long pnum) { return Convert.ToDouble(db.Db_product_now_unit(pnum.ToString())); }
+        /// <summary>{payable, receivable} of a partner.</summary>
+        static long[] Balance(DBCONN db, long onum) { return db.nrihgt_ngive(onum.ToString(), "").Select(long.Parse).ToArray(); }
+        static DataTable List(DBCONN db) { return db.Db_list_main(DateTime.Today.ToString("u").Substring(0, 10), 0); }
+
+        static long Bank(DBCONN db, string name, string number)
+        {
+            return Insert(db, "insert into Bank(bacode,baname,banumber,baact,baremain) values(?,?,?,1,0)", name, name, number);
+        }
+        /// <summary>An 입출금 item: itype 1 출금 / 2 입금, irelative 1 없음 / 2 거래처 / 3 사원.</summary>
+        static long Item(DBCONN db, string name, int itype, int irelative)
+        {
+            return Insert(db, "insert into Item(icode,igname,iuname,itype,iuact,irelative) values(?,?,?,?,1,?)", name, name, name, itype, irelative);
+        }
+        static void Save(object slip) { Assert.True((bool)Call(slip, "save_input")); }
+        /// <summary>A payment typed in INPUTOTHER's entry row: kind (현금, 은행, 어음, 카드), amount, account.</summary>
+        static void Pay(INPUTOTHER f, string kind, long price, long account = 0, string name = "")
+        {
+            Get<DevExpress.XtraEditors.ComboBoxEdit>(f, "Combobox_kind").Text = kind;
+            if (account != 0) Call(f, "set_account", account.ToString(), name);
+            Text(f, "Textbox_price", price.ToString());
+            Call(f, "Button_add_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>A trade slip with a partner (by its barcode, as the window takes it) and lines of {pnum, quantity, price}.</summary>
+        static INPUTTRADE Trade(MAIN main, DBCONN db, string type, string obacode, params object[][] lines)
+        {
+            var f = new INPUTTRADE(type, main, "관리자", db);
+            Text(f, "Textbox_obacode", obacode);
+            Call(f, "Textbox_obacode_KeyUp", null, new KeyEventArgs(Keys.Return));
+            foreach (var l in lines)
+            {
+                string[] p = db.Db_search_pbacode(l[0].ToString(), "", "0");
+                Call(f, "put_product", new[] { p[0], p[1], p[2], p[3], p[4], p[5], l[1].ToString(), l[2].ToString(), "", "", "" }, -1);
+            }
+            return f;
+        }
+
+        [Fact]
+        public void SalesSlipWithTwoProductsUpdatesStockBalanceAndDailyList()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long o = Office(db, "가게", 2, "O1");
+            long a = Product(db, "사과", 700, 1000, "P1"), b = Product(db, "배", 300, 500, "P2");
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 2, 1000 }, new object[] { "P2", 3, 500 });
+            Call(f, "Button_savego_Click", null, EventArgs.Empty);
+
+            Assert.Equal(-2, Stock(db, a));
+            Assert.Equal(-3, Stock(db, b));
+            Assert.Equal(3850, Balance(db, o)[1]);
+            DataRow row = Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single();
+            Assert.Equal("매출", row["type"]);
+            Assert.Equal("가게", row["oname"]);
+            Assert.Equal(3850m, row["price"]);
+        }
+
+        [Fact]
+        public void ReceiptSlipPostsToTheCustomerCashAndBank()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long o = Office(db, "가게", 2, "O1"), bank = Bank(db, "국민", "123-45");
+            Product(db, "사과", 700, 1000, "P1");
+            Save(Trade(main, db, "매출전표", "O1", new object[] { "P1", 10, 1000 }));
+
+            var f = new INPUTOTHER("수금전표", main, "관리자", db);
+            Call(f, "set_office", o.ToString(), "가게");
+            Pay(f, "현금", 1000);
+            Pay(f, "은행", 2000, bank, "국민");
+            Text(f, "Textbox_sale", "50");
+            Call(f, "Button_save_Click", null, EventArgs.Empty);
+
+            Assert.Equal(11000 - 3050, Balance(db, o)[1]);
+            Assert.Equal(1000, db.cash_now());
+            Assert.Equal(2000, db.bank_now(bank.ToString()));
+            DataRow row = List(db).Rows.Cast<DataRow>().Single(r => (string)r["type"] == "수금");
+            Assert.Equal("가게", row["oname"]);
+            Assert.Equal(3000m, row["price"]);
+        }
+
+        [Fact]
+        public void PaymentSlipPostsToTheSupplierAndBank()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long o = Office(db, "도매상", 1, "O2"), bank = Bank(db, "국민", "123-45");
+            Product(db, "사과", 700, 1000, "P1");
+            Save(Trade(main, db, "매입전표", "O2", new object[] { "P1", 10, 700 }));
+
+            var f = new INPUTOTHER("지급전표", main, "관리자", db);
+            Call(f, "set_office", o.ToString(), "도매상");
+            Pay(f, "은행", 5000, bank, "국민");
+            Call(f, "Button_save_Click", null, EventArgs.Empty);
+
+            Assert.Equal(7700 - 5000, Balance(db, o)[0]);
+            Assert.Equal(-5000, db.bank_now(bank.ToString()));
+            Assert.Equal(0, db.cash_now());
+            Assert.Equal(5000m, List(db).Rows.Cast<DataRow>().Single(r => (string)r["type"] == "지급")["price"]);
+        }
+
+        [Fact]
+        public void ExpenseSlipTakesCashAndIsListedUnderItsItem()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long item = Item(db, "소모품비", 1, 1);
+
+            var f = new INPUTOTHER("입출금전표", main, "관리자", db);
+            Call(f, "set_item", item.ToString());
+            Pay(f, "현금", 3000);
+            Text(f, "Textbox_memo", "복사용지");
+            Call(f, "Button_save_Click", null, EventArgs.Empty);
+
+            Assert.Equal(-3000, db.cash_now());
+            DataRow row = List(db).Rows.Cast<DataRow>().Single();
+            Assert.Equal("소모품비", row["type"]);
+            Assert.Equal(3000m, row["price"]);
+            Assert.Equal("복사용지", row["memo"]);
+        }
+    }
+}
