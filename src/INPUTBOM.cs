@@ -16,7 +16,7 @@ namespace selvalin
     /// <summary>
     /// 조립전표: an assembly slip, one finished product made from the products of its BOM.
     /// </summary>
-    public class INPUTBOM : XtraForm
+    public partial class INPUTBOM : XtraForm
     {
         private IContainer components = null;
 
@@ -33,6 +33,13 @@ namespace selvalin
         private LabelControl label_list;
         private DevExpress.XtraGrid.GridControl gridMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gviewMain;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnName;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnStandard;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnPunit;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnUnit;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnNeed;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnTotal;
         private SimpleButton Button_new;
         private SimpleButton Button_save;
         private SimpleButton Button_close;
@@ -80,28 +87,12 @@ namespace selvalin
         private void default_setting()
         {
             Datetime_date.DateTime = DateTime.Today;
+            keyindex = -1;
+            product_num = "";
             Textbox_product.Text = "";
             Textbox_amount.Text = "1";
             Textbox_memo.Text = "";
-            gridMain.DataSource = null;
-        }
-
-        /// <summary>
-        /// Loads the saved assembly slip keyindex for fixing.
-        /// </summary>
-        public void Load_base_infomation(long keyindex)
-        {
-            throw new NotImplementedException("slips: 조립전표 불러오기");
-        }
-
-        private void search_product()
-        {
-            throw new NotImplementedException("slips: 조립상품 선택");
-        }
-
-        private void save_input()
-        {
-            throw new NotImplementedException("slips: 조립전표 저장");
+            part_table();
         }
 
         private void Button_product_Click(object sender, EventArgs e)
@@ -111,7 +102,7 @@ namespace selvalin
 
         private void Button_save_Click(object sender, EventArgs e)
         {
-            save_input();
+            save_go();
         }
 
         private void Button_new_Click(object sender, EventArgs e)
@@ -162,6 +153,13 @@ namespace selvalin
             this.label_list = new DevExpress.XtraEditors.LabelControl();
             this.gridMain = new DevExpress.XtraGrid.GridControl();
             this.gviewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnStandard = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnPunit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnUnit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnNeed = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnTotal = new DevExpress.XtraGrid.Columns.GridColumn();
             this.Button_new = new DevExpress.XtraEditors.SimpleButton();
             this.Button_save = new DevExpress.XtraEditors.SimpleButton();
             this.Button_close = new DevExpress.XtraEditors.SimpleButton();
@@ -262,6 +260,7 @@ namespace selvalin
             this.Textbox_amount.Location = new Point(566, 9);
             this.Textbox_amount.Name = "Textbox_amount";
             this.Textbox_amount.Size = new Size(100, 18);
+            this.Textbox_amount.Leave += new EventHandler(this.Textbox_amount_Leave);
             this.Textbox_amount.TabIndex = 6;
             // 
             // label_memo
@@ -308,10 +307,85 @@ namespace selvalin
             // 
             // gviewMain
             // 
+            this.gviewMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+                this.gColumnName,
+                this.gColumnStandard,
+                this.gColumnPunit,
+                this.gColumnUnit,
+                this.gColumnNeed,
+                this.gColumnPrice,
+                this.gColumnTotal});
             this.gviewMain.GridControl = this.gridMain;
             this.gviewMain.Name = "gviewMain";
             this.gviewMain.OptionsBehavior.Editable = true;
             this.gviewMain.OptionsView.ShowGroupPanel = false;
+            // 
+            // gColumnName
+            // 
+            this.gColumnName.Caption = "상품명";
+            this.gColumnName.FieldName = "pname";
+            this.gColumnName.Name = "gColumnName";
+            this.gColumnName.Visible = true;
+            this.gColumnName.VisibleIndex = 0;
+            this.gColumnName.Width = 200;
+            // 
+            // gColumnStandard
+            // 
+            this.gColumnStandard.Caption = "규격";
+            this.gColumnStandard.FieldName = "pstandard";
+            this.gColumnStandard.Name = "gColumnStandard";
+            this.gColumnStandard.Visible = true;
+            this.gColumnStandard.VisibleIndex = 1;
+            this.gColumnStandard.Width = 100;
+            // 
+            // gColumnPunit
+            // 
+            this.gColumnPunit.Caption = "단위";
+            this.gColumnPunit.FieldName = "punit";
+            this.gColumnPunit.Name = "gColumnPunit";
+            this.gColumnPunit.Visible = true;
+            this.gColumnPunit.VisibleIndex = 2;
+            this.gColumnPunit.Width = 50;
+            // 
+            // gColumnUnit
+            // 
+            this.gColumnUnit.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnUnit.Caption = "개당수량";
+            this.gColumnUnit.FieldName = "unit";
+            this.gColumnUnit.Name = "gColumnUnit";
+            this.gColumnUnit.Visible = true;
+            this.gColumnUnit.VisibleIndex = 3;
+            this.gColumnUnit.Width = 70;
+            // 
+            // gColumnNeed
+            // 
+            this.gColumnNeed.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnNeed.Caption = "소요수량";
+            this.gColumnNeed.FieldName = "need";
+            this.gColumnNeed.Name = "gColumnNeed";
+            this.gColumnNeed.Visible = true;
+            this.gColumnNeed.VisibleIndex = 4;
+            this.gColumnNeed.Width = 70;
+            // 
+            // gColumnPrice
+            // 
+            this.gColumnPrice.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnPrice.Caption = "단가";
+            this.gColumnPrice.FieldName = "price";
+            this.gColumnPrice.Name = "gColumnPrice";
+            this.gColumnPrice.Visible = true;
+            this.gColumnPrice.VisibleIndex = 5;
+            this.gColumnPrice.Width = 80;
+            // 
+            // gColumnTotal
+            // 
+            this.gColumnTotal.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnTotal.Caption = "금액";
+            this.gColumnTotal.FieldName = "total";
+            this.gColumnTotal.Name = "gColumnTotal";
+            this.gColumnTotal.Visible = true;
+            this.gColumnTotal.VisibleIndex = 6;
+            this.gColumnTotal.Width = 90;
             // 
             // Button_new
             // 

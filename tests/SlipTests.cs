@@ -181,5 +181,49 @@ namespace selvalin.Tests
             Assert.Equal(3000m, row["price"]);
             Assert.Equal("복사용지", row["memo"]);
         }
+
+        [Fact]
+        public void PurchaseSlipPaidInCashUpdatesStockPayableCashAndDailyList()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long o = Office(db, "도매상", 1, "O2");
+            long a = Product(db, "사과", 700, 1000, "P1"), b = Product(db, "배", 300, 500, "P2");
+            var f = Trade(main, db, "매입전표", "O2", new object[] { "P1", 10, 700 }, new object[] { "P2", 5, 300 });
+            Call(f, "Button_cash_Click", Get<object>(f, "Button_cash"), EventArgs.Empty);
+            Call(f, "Button_savego_Click", null, EventArgs.Empty);
+
+            Assert.Equal(10, Stock(db, a));
+            Assert.Equal(5, Stock(db, b));
+            Assert.Equal(0, Balance(db, o)[0]);
+            Assert.Equal(-9350, db.cash_now());
+            DataRow row = Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single();
+            Assert.Equal("매입", row["type"]);
+            Assert.Equal(9350m, row["price"]);
+        }
+
+        [Fact]
+        public void AssemblySlipMovesStockFromThePartsToTheProduct()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            Office(db, "도매상", 1, "O2");
+            long a = Product(db, "나사", 100, 150, "P1"), b = Product(db, "판", 1000, 1500, "P2"), x = Product(db, "선반", 0, 5000, "P3");
+            Save(Trade(main, db, "매입전표", "O2", new object[] { "P1", 20, 100 }, new object[] { "P2", 5, 1000 }));
+            db.Db_bom_input((int)x, a.ToString(), "4");
+            db.Db_bom_input((int)x, b.ToString(), "1");
+            db.Db_bom_products((int)x, 1);
+
+            var f = new INPUTBOM(db, main, "관리자");
+            Call(f, "set_product", x.ToString());
+            Text(f, "Textbox_amount", "3");
+            Call(f, "Button_save_Click", null, EventArgs.Empty);
+
+            Assert.Equal(3, Stock(db, x));
+            Assert.Equal(20 - 12, Stock(db, a));
+            Assert.Equal(5 - 3, Stock(db, b));
+            DataRow row = List(db).Rows.Cast<DataRow>().Single(r => (string)r["type"] == "조립(생산)");
+            Assert.Equal(12 * 110 + 3 * 1100m, row["price"]);
+        }
     }
 }
