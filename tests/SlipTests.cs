@@ -46,6 +46,7 @@ namespace selvalin.Tests
         /// <summary>A fresh database and the main window on it, run as the first-run session (not limited).</summary>
         static MAIN NewMain(out DBCONN db)
         {
+            foreach (Form old in Application.OpenForms.Cast<Form>().ToList()) old.Dispose();
             TestSupport.FreshDb();
             TestSupport.AnswerMessageBoxes(DialogResult.Yes);
             var main = new MAIN(false, false, "0", "관리자");
@@ -83,6 +84,26 @@ namespace selvalin.Tests
             if (account != 0) Call(f, "set_account", account.ToString(), name);
             Text(f, "Textbox_price", price.ToString());
             Call(f, "Button_add_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Focuses the slip keyindex in the main window's daily list.</summary>
+        static void Focus(MAIN main, long keyindex)
+        {
+            main.update_list(-1);
+            var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gviewMain");
+            view.FocusedRowHandle = Get<DataTable>(main, "dt").Rows.IndexOf(Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["keyindex"]) == keyindex));
+        }
+        /// <summary>The window the main window opened last of a kind.</summary>
+        static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
+        static long Key(object slip) { return Get<long>(slip, "keyindex"); }
+        static long SalesSlip(MAIN main, DBCONN db)
+        {
+            Office(db, "가게", 2, "O1");
+            Product(db, "사과", 700, 1000, "P1");
+            Product(db, "배", 300, 500, "P2");
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 2, 1000 }, new object[] { "P2", 3, 500 });
+            Save(f);
+            return Key(f);
         }
 
         /// <summary>A trade slip with a partner (by its barcode, as the window takes it) and lines of {pnum, quantity, price}.</summary>
@@ -224,6 +245,132 @@ namespace selvalin.Tests
             Assert.Equal(5 - 3, Stock(db, b));
             DataRow row = List(db).Rows.Cast<DataRow>().Single(r => (string)r["type"] == "조립(생산)");
             Assert.Equal(12 * 110 + 3 * 1100m, row["price"]);
+        }
+
+        [Fact]
+        public void SalesSlipFixedFromTheDailyListKeepsItsNumberAndChangesItsTotal()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long k = SalesSlip(main, db);
+            Focus(main, k);
+            Call(main, "Listview_main_DoubleClick", null, EventArgs.Empty);
+            var f = Opened<INPUTTRADE>();
+            string[] p = db.Db_search_pbacode("P1", "", "0");
+            Call(f, "put_product", new[] { p[0], p[1], p[2], p[3], p[4], p[5], "5", "1000", "", "", "" }, 0);
+            Save(f);
+
+            Assert.Equal(k, Key(f));
+            Assert.Equal(1, Num(db, "select count(*) from Appear"));
+            Assert.Equal(7150, Num(db, "select total_price from BuySell where keyindex=?", k));
+            Assert.Equal(-5, Stock(db, Convert.ToInt64(p[0])));
+            Assert.Equal(2, Num(db, "select count(*) from BuySell_products where keyindex=?", k));
+        }
+
+        [Fact]
+        public void ReceiptSlipFixedFromTheDailyListKeepsItsNumberAndChangesItsTotal()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long o = Office(db, "가게", 2, "O1");
+            var f = new INPUTOTHER("수금전표", main, "관리자", db);
+            Call(f, "set_office", o.ToString(), "가게");
+            Pay(f, "현금", 1000);
+            Save(f);
+            long k = Key(f);
+            Focus(main, k);
+            Call(main, "Listview_main_DoubleClick", null, EventArgs.Empty);
+            var g = Opened<INPUTOTHER>();
+            Assert.NotSame(f, g);
+            Pay(g, "현금", 500);
+            Save(g);
+
+            Assert.Equal(k, Key(g));
+            Assert.Equal(1, Num(db, "select count(*) from Appear"));
+            Assert.Equal(1500, Num(db, "select total_price from Supply where keyindex=?", k));
+            Assert.Equal(1500, db.cash_now());
+            Assert.Equal(-1500, Balance(db, o)[1]);
+        }
+
+        [Fact]
+        public void AssemblySlipFixedFromTheDailyListKeepsItsNumberAndChangesItsAmount()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long a = Product(db, "나사", 100, 150, "P1"), x = Product(db, "선반", 0, 5000, "P3");
+            db.Db_bom_input((int)x, a.ToString(), "4");
+            var f = new INPUTBOM(db, main, "관리자");
+            Call(f, "set_product", x.ToString());
+            Text(f, "Textbox_amount", "3");
+            Save(f);
+            long k = Key(f);
+            Focus(main, k);
+            Call(main, "Listview_main_DoubleClick", null, EventArgs.Empty);
+            var g = Opened<INPUTBOM>();
+            Assert.Equal("3", Get<Control>(g, "Textbox_amount").Text);
+            Text(g, "Textbox_amount", "5");
+            Save(g);
+
+            Assert.Equal(k, Key(g));
+            Assert.Equal(1, Num(db, "select count(*) from Appear"));
+            Assert.Equal(5, Stock(db, x));
+            Assert.Equal(-20, Stock(db, a));
+        }
+
+        [Fact]
+        public void SlipCopiedFromTheDailyListIsANewSlipWithTheSameLines()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long k = SalesSlip(main, db);
+            Focus(main, k);
+            Call(main, "btnSlipCopy_Click", null, EventArgs.Empty);
+            var f = Opened<INPUTTRADE>();
+            Save(f);
+
+            Assert.NotEqual(k, Key(f));
+            Assert.Equal(2, Num(db, "select count(*) from Appear"));
+            Assert.Equal(3850, Num(db, "select total_price from BuySell where keyindex=?", Key(f)));
+            Assert.Equal(2, Num(db, "select count(*) from BuySell_products where keyindex=?", Key(f)));
+        }
+
+        [Fact]
+        public void DeleteFromTheDailyListRemovesEachKindWithItsRows()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            var keys = new System.Collections.Generic.List<long> { SalesSlip(main, db) };
+            long o = Num(db, "select num from Office"), item = Item(db, "소모품비", 1, 1);
+            var r = new INPUTOTHER("수금전표", main, "관리자", db);
+            Call(r, "set_office", o.ToString(), "가게");
+            Pay(r, "현금", 1000);
+            Text(r, "Textbox_number", "가12345");
+            Text(r, "Textbox_due", "20301231");
+            Pay(r, "어음", 2000);
+            Save(r);
+            keys.Add(Key(r));
+            var x = new INPUTOTHER("입출금전표", main, "관리자", db);
+            Call(x, "set_item", item.ToString());
+            Pay(x, "현금", 300);
+            Save(x);
+            keys.Add(Key(x));
+            long part = Num(db, "select num from Products"), made = Product(db, "선반", 0, 5000, "P3");
+            db.Db_bom_input((int)made, part.ToString(), "2");
+            var b = new INPUTBOM(db, main, "관리자");
+            Call(b, "set_product", made.ToString());
+            Save(b);
+            keys.Add(Key(b));
+
+            foreach (long k in keys)
+            {
+                Focus(main, k);
+                Call(main, "menuDelete_Click", null, EventArgs.Empty);
+            }
+
+            foreach (string table in new[] { "Appear", "BuySell", "BuySell_products", "Last_price", "Supply", "Inout", "Call" })
+                Assert.Equal(0, Num(db, "select count(*) from " + table));
+            Assert.Empty(Get<DataTable>(main, "dt").Rows);
+            Assert.Equal(0, Stock(db, part));
         }
     }
 }
