@@ -317,6 +317,8 @@ namespace selvalin
         /// </summary>
         private void default_setting()
         {
+            // clean_up turns the previews off; every new slip takes them from the settings again.
+            xml_loading();
             dateTimePicker1.DateTime = DateTime.Today;
             Dt_product.Rows.Clear();
             Listview_acount.Items.Clear();

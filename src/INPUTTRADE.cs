@@ -23,9 +23,9 @@ namespace selvalin
                 // Dbconn.tax_list_add reads by index, so the order of slots must not change.
                 string[] tax_column = new string[8];
                 tax_column[0] = "";
-                // Slot 1 holds the kind code: "1" for sales, "5" for purchases; any type other
-                // than 매출 is sent as a purchase.
-                if (type == "매출")
+                // Slot 1 holds the kind code: "1" for sales, "5" for purchases; the kind is the
+                // first two characters of type (매출전표, 매입전표).
+                if (type.Substring(0, 2) == "매출")
                     tax_column[1] = "1";// 매출
                 else
                     tax_column[1] = "5";// 매입

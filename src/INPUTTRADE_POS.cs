@@ -28,13 +28,37 @@ namespace selvalin
         private SimpleButton Button_save;
         private SimpleButton Button_close;
 
+        private LabelControl label_office;
+        private TextEdit Textbox_office;
+        private SimpleButton Button_office;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnName;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnStandard;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnUnit;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnSupply;
+        private DevExpress.XtraGrid.Columns.GridColumn gColumnTax;
+
         private DBCONN Dbconn;
+        private MAIN Main;
+        /// <summary>
+        /// The sales slip behind the window (INPUTTRADE.4.cs): its partner, lines, cash and save.
+        /// </summary>
+        private INPUTTRADE trade;
 
         public INPUTTRADE_POS()
         {
             InitializeComponent();
             this.Dbconn = DBCONN_Helper.mdbconn;
-            Label_total.Text = "합계 : 0";
+            this.Main = SelvaLin_Common.main;
+            trade = new INPUTTRADE("매출전표", Main, Main.id, Dbconn);
+            gridMain.DataSource = trade.pos_lines;
+            Textbox_office.Text = trade.pos_office_name;
+            fill_total();
+        }
+
+        private void fill_total()
+        {
+            Label_total.Text = "합계 : " + trade.pos_total;
         }
 
         /// <summary>
@@ -42,12 +66,58 @@ namespace selvalin
         /// </summary>
         private void add_product(string barcode)
         {
-            throw new NotImplementedException("slips: POS 상품 입력");
+            trade.pos_scan(barcode);
+            Textbox_barcode.Text = "";
+            fill_total();
         }
 
+        private void search_office()
+        {
+            using (MULTISEARCH search = new MULTISEARCH("거래처매출", "", Dbconn))
+            {
+                search.ShowDialog(this);
+                if (search.DialogResult == DialogResult.OK && search.select_num != "")
+                    set_office(search.select_num, search.selectname);
+            }
+        }
+
+        private void set_office(string num, string name)
+        {
+            trade.pos_office(num, name);
+            Textbox_office.Text = name;
+            fill_total();
+        }
+
+        /// <summary>
+        /// Stores the sale as a sales slip paid in cash. Every sale is a new slip, so the trial
+        /// check of the slips applies to each one.
+        /// </summary>
         private void save_input()
         {
-            throw new NotImplementedException("slips: POS 판매 저장");
+            try
+            {
+                if (!Main.asign_check())
+                {
+                    Close();
+                    return;
+                }
+                if (trade.pos_save())
+                {
+                    Main.update_list(-1);
+                    Textbox_office.Text = trade.pos_office_name;
+                    fill_total();
+                    Textbox_barcode.Focus();
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        private void Button_office_Click(object sender, EventArgs e)
+        {
+            search_office();
         }
 
         private void Textbox_barcode_KeyPress(object sender, KeyPressEventArgs e)
@@ -72,6 +142,11 @@ namespace selvalin
                 Close();
         }
 
+        private void INPUTTRADE_POS_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            trade.Dispose();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -87,6 +162,15 @@ namespace selvalin
             this.Textbox_barcode = new DevExpress.XtraEditors.TextEdit();
             this.gridMain = new DevExpress.XtraGrid.GridControl();
             this.gviewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.label_office = new DevExpress.XtraEditors.LabelControl();
+            this.Textbox_office = new DevExpress.XtraEditors.TextEdit();
+            this.Button_office = new DevExpress.XtraEditors.SimpleButton();
+            this.gColumnName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnStandard = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnUnit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnSupply = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gColumnTax = new DevExpress.XtraGrid.Columns.GridColumn();
             this.Label_total = new DevExpress.XtraEditors.LabelControl();
             this.Button_save = new DevExpress.XtraEditors.SimpleButton();
             this.Button_close = new DevExpress.XtraEditors.SimpleButton();
@@ -115,6 +199,39 @@ namespace selvalin
             this.Textbox_barcode.TabIndex = 1;
             this.Textbox_barcode.KeyPress += new KeyPressEventHandler(this.Textbox_barcode_KeyPress);
             // 
+            // label_office
+            // 
+            this.label_office.Appearance.Font = new Font("굴림", 9F);
+            this.label_office.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
+            this.label_office.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            this.label_office.AutoSizeMode = LabelAutoSizeMode.None;
+            this.label_office.Location = new Point(290, 13);
+            this.label_office.Name = "label_office";
+            this.label_office.Size = new Size(50, 12);
+            this.label_office.TabIndex = 6;
+            this.label_office.Text = "거래처:";
+            // 
+            // Textbox_office
+            // 
+            this.Textbox_office.Properties.Appearance.Font = new Font("굴림", 9F);
+            this.Textbox_office.Properties.Appearance.Options.UseFont = true;
+            this.Textbox_office.Properties.ReadOnly = true;
+            this.Textbox_office.Location = new Point(344, 10);
+            this.Textbox_office.Name = "Textbox_office";
+            this.Textbox_office.Size = new Size(200, 18);
+            this.Textbox_office.TabIndex = 7;
+            // 
+            // Button_office
+            // 
+            this.Button_office.Appearance.Font = new Font("굴림", 9F);
+            this.Button_office.Appearance.Options.UseFont = true;
+            this.Button_office.Location = new Point(548, 7);
+            this.Button_office.Name = "Button_office";
+            this.Button_office.Size = new Size(64, 23);
+            this.Button_office.TabIndex = 8;
+            this.Button_office.Text = "찾 기";
+            this.Button_office.Click += new EventHandler(this.Button_office_Click);
+            // 
             // gridMain
             // 
             this.gridMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -128,9 +245,74 @@ namespace selvalin
             // 
             // gviewMain
             // 
+            this.gviewMain.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+                this.gColumnName,
+                this.gColumnStandard,
+                this.gColumnUnit,
+                this.gColumnPrice,
+                this.gColumnSupply,
+                this.gColumnTax});
             this.gviewMain.GridControl = this.gridMain;
             this.gviewMain.Name = "gviewMain";
-            this.gviewMain.OptionsBehavior.Editable = true;
+            this.gviewMain.OptionsBehavior.Editable = false;
+            // 
+            // gColumnName
+            // 
+            this.gColumnName.Caption = "상품명";
+            this.gColumnName.FieldName = "pname";
+            this.gColumnName.Name = "gColumnName";
+            this.gColumnName.Visible = true;
+            this.gColumnName.VisibleIndex = 0;
+            this.gColumnName.Width = 200;
+            // 
+            // gColumnStandard
+            // 
+            this.gColumnStandard.Caption = "규격";
+            this.gColumnStandard.FieldName = "pstandard";
+            this.gColumnStandard.Name = "gColumnStandard";
+            this.gColumnStandard.Visible = true;
+            this.gColumnStandard.VisibleIndex = 1;
+            this.gColumnStandard.Width = 90;
+            // 
+            // gColumnUnit
+            // 
+            this.gColumnUnit.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnUnit.Caption = "수량";
+            this.gColumnUnit.FieldName = "unit";
+            this.gColumnUnit.Name = "gColumnUnit";
+            this.gColumnUnit.Visible = true;
+            this.gColumnUnit.VisibleIndex = 2;
+            this.gColumnUnit.Width = 60;
+            // 
+            // gColumnPrice
+            // 
+            this.gColumnPrice.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnPrice.Caption = "단가";
+            this.gColumnPrice.FieldName = "stock_price";
+            this.gColumnPrice.Name = "gColumnPrice";
+            this.gColumnPrice.Visible = true;
+            this.gColumnPrice.VisibleIndex = 3;
+            this.gColumnPrice.Width = 80;
+            // 
+            // gColumnSupply
+            // 
+            this.gColumnSupply.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnSupply.Caption = "공급가액";
+            this.gColumnSupply.FieldName = "supply_price";
+            this.gColumnSupply.Name = "gColumnSupply";
+            this.gColumnSupply.Visible = true;
+            this.gColumnSupply.VisibleIndex = 4;
+            this.gColumnSupply.Width = 80;
+            // 
+            // gColumnTax
+            // 
+            this.gColumnTax.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+            this.gColumnTax.Caption = "세액";
+            this.gColumnTax.FieldName = "tax_price";
+            this.gColumnTax.Name = "gColumnTax";
+            this.gColumnTax.Visible = true;
+            this.gColumnTax.VisibleIndex = 5;
+            this.gColumnTax.Width = 70;
             this.gviewMain.OptionsView.ShowGroupPanel = false;
             // 
             // Label_total
@@ -174,6 +356,9 @@ namespace selvalin
             this.ClientSize = new Size(620, 400);
             this.Controls.Add(this.label_barcode);
             this.Controls.Add(this.Textbox_barcode);
+            this.Controls.Add(this.label_office);
+            this.Controls.Add(this.Textbox_office);
+            this.Controls.Add(this.Button_office);
             this.Controls.Add(this.gridMain);
             this.Controls.Add(this.Label_total);
             this.Controls.Add(this.Button_save);
@@ -189,6 +374,7 @@ namespace selvalin
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "POS 판매";
             this.KeyDown += new KeyEventHandler(this.INPUTTRADE_POS_KeyDown);
+            this.FormClosed += new FormClosedEventHandler(this.INPUTTRADE_POS_FormClosed);
             this.ResumeLayout(false);
         }
     }

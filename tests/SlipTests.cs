@@ -372,5 +372,61 @@ namespace selvalin.Tests
             Assert.Empty(Get<DataTable>(main, "dt").Rows);
             Assert.Equal(0, Stock(db, part));
         }
+
+        [Fact]
+        public void PosSaleIsASalesSlipPaidInCash()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            long o = Office(db, "가게", 2, "O1");
+            long a = Product(db, "사과", 700, 1000, "P1"), b = Product(db, "배", 300, 500, "P2");
+            var pos = new INPUTTRADE_POS();
+            Call(pos, "set_office", o.ToString(), "가게");
+            foreach (string code in new[] { "P1", "P2", "P1" })
+            {
+                Text(pos, "Textbox_barcode", code);
+                Call(pos, "Textbox_barcode_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal("합계 : 2,750", Get<Control>(pos, "Label_total").Text);
+            Call(pos, "Button_save_Click", null, EventArgs.Empty);
+
+            Assert.Equal(-2, Stock(db, a));
+            Assert.Equal(-1, Stock(db, b));
+            Assert.Equal(0, Balance(db, o)[1]);
+            Assert.Equal(2750, db.cash_now());
+            Assert.Equal("매출", Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single()["type"]);
+            Assert.Empty(Get<DataTable>(Get<INPUTTRADE>(pos, "trade"), "Dt_product").Rows);
+        }
+
+        [Fact]
+        public void StatementPrintDataOfASalesSlipHoldsItsLines()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            Office(db, "가게", 2, "O1");
+            Product(db, "사과", 700, 1000, "P1");
+            Product(db, "배", 300, 500, "P2");
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 2, 1000 }, new object[] { "P2", 3, 500 });
+            Save(f);
+            Call(f, "DataSet_input", "거래");
+            Call(f, "tran_list_add");
+            DataSet data = Get<DataSet>(f, "Ds_data");
+
+            DataRow[] lines = data.Tables["datas"].Rows.Cast<DataRow>().Where(r => (string)r["상품명"] != "").ToArray();
+            Assert.Equal(new[] { "사과", "배" }, lines.Select(r => (string)r["상품명"]));
+            Assert.Equal(new[] { "2", "3" }, lines.Select(r => (string)r["수량"]));
+            Assert.Equal(new[] { "2,000", "1,500" }, lines.Select(r => (string)r["공급가액"]));
+            Assert.Equal("가게", data.Tables["users"].Rows[0]["cnames"]);
+            Assert.Equal("3,850", data.Tables["other"].Rows[0]["tran_remain"]);
+            Assert.Equal(1, Num(db, "select d_type from Tax where b_num=?", Key(f)));
+
+            using (var print = new Print_tran(main))
+            {
+                print.setting_basic("거래명세서", data, db.tran_check(Key(f).ToString()));
+                var pages = Get<System.Collections.Generic.List<System.Drawing.Image>>(print, "pages");
+                Assert.Single(pages);
+                if (Environment.GetEnvironmentVariable("SLIP_PNG") != null) pages[0].Save(Environment.GetEnvironmentVariable("SLIP_PNG"));
+            }
+        }
     }
 }
