@@ -189,9 +189,9 @@ namespace selvalin
             this.label_date.Appearance.Font = new Font("굴림", 9F);
             this.label_date.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_date.Location = new Point(6, 11);
+            this.label_date.Location = new Point(6, 9);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 16);
             this.label_date.TabIndex = 0;
             this.label_date.Text = "조립일자:";
             // 
@@ -213,9 +213,9 @@ namespace selvalin
             this.label_product.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
             this.label_product.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_product.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_product.Location = new Point(188, 11);
+            this.label_product.Location = new Point(188, 9);
             this.label_product.Name = "label_product";
-            this.label_product.Size = new Size(60, 12);
+            this.label_product.Size = new Size(60, 16);
             this.label_product.TabIndex = 2;
             this.label_product.Text = "조립상품:";
             // 
@@ -246,9 +246,9 @@ namespace selvalin
             this.label_amount.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
             this.label_amount.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_amount.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_amount.Location = new Point(522, 11);
+            this.label_amount.Location = new Point(522, 9);
             this.label_amount.Name = "label_amount";
-            this.label_amount.Size = new Size(40, 12);
+            this.label_amount.Size = new Size(40, 16);
             this.label_amount.TabIndex = 5;
             this.label_amount.Text = "수량:";
             // 
@@ -268,9 +268,9 @@ namespace selvalin
             this.label_memo.Appearance.Font = new Font("굴림", 9F);
             this.label_memo.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_memo.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_memo.Location = new Point(6, 37);
+            this.label_memo.Location = new Point(6, 35);
             this.label_memo.Name = "label_memo";
-            this.label_memo.Size = new Size(60, 12);
+            this.label_memo.Size = new Size(60, 16);
             this.label_memo.TabIndex = 7;
             this.label_memo.Text = "적요:";
             // 

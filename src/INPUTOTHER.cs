@@ -279,9 +279,9 @@ namespace selvalin
             this.label_date.Appearance.Font = new Font("굴림", 9F);
             this.label_date.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_date.Location = new Point(6, 11);
+            this.label_date.Location = new Point(6, 9);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 16);
             this.label_date.TabIndex = 0;
             this.label_date.Text = "일자:";
             // 
@@ -303,9 +303,9 @@ namespace selvalin
             this.Label_office.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
             this.Label_office.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.Label_office.AutoSizeMode = LabelAutoSizeMode.None;
-            this.Label_office.Location = new Point(188, 11);
+            this.Label_office.Location = new Point(188, 9);
             this.Label_office.Name = "Label_office";
-            this.Label_office.Size = new Size(60, 12);
+            this.Label_office.Size = new Size(60, 16);
             this.Label_office.TabIndex = 2;
             this.Label_office.Text = "거래처:";
             // 
@@ -335,9 +335,9 @@ namespace selvalin
             this.label_user.Appearance.Font = new Font("굴림", 9F);
             this.label_user.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_user.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_user.Location = new Point(522, 11);
+            this.label_user.Location = new Point(522, 9);
             this.label_user.Name = "label_user";
-            this.label_user.Size = new Size(50, 12);
+            this.label_user.Size = new Size(50, 16);
             this.label_user.TabIndex = 5;
             this.label_user.Text = "담당:";
             // 
@@ -357,9 +357,9 @@ namespace selvalin
             this.label_item.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
             this.label_item.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_item.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_item.Location = new Point(6, 37);
+            this.label_item.Location = new Point(6, 35);
             this.label_item.Name = "label_item";
-            this.label_item.Size = new Size(60, 12);
+            this.label_item.Size = new Size(60, 16);
             this.label_item.TabIndex = 7;
             this.label_item.Text = "항목:";
             // 
@@ -389,9 +389,9 @@ namespace selvalin
             this.label_sale.Appearance.Font = new Font("굴림", 9F);
             this.label_sale.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_sale.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_sale.Location = new Point(6, 37);
+            this.label_sale.Location = new Point(6, 35);
             this.label_sale.Name = "label_sale";
-            this.label_sale.Size = new Size(60, 12);
+            this.label_sale.Size = new Size(60, 16);
             this.label_sale.TabIndex = 10;
             this.label_sale.Text = "할인액:";
             // 
@@ -409,9 +409,9 @@ namespace selvalin
             // Label_balance
             // 
             this.Label_balance.Appearance.Font = new Font("굴림", 9F);
-            this.Label_balance.Location = new Point(330, 37);
+            this.Label_balance.Location = new Point(330, 35);
             this.Label_balance.Name = "Label_balance";
-            this.Label_balance.Size = new Size(300, 12);
+            this.Label_balance.Size = new Size(300, 16);
             this.Label_balance.TabIndex = 12;
             this.Label_balance.Text = "";
             // 
@@ -420,9 +420,9 @@ namespace selvalin
             this.label_memo.Appearance.Font = new Font("굴림", 9F);
             this.label_memo.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_memo.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_memo.Location = new Point(6, 63);
+            this.label_memo.Location = new Point(6, 61);
             this.label_memo.Name = "label_memo";
-            this.label_memo.Size = new Size(60, 12);
+            this.label_memo.Size = new Size(60, 16);
             this.label_memo.TabIndex = 13;
             this.label_memo.Text = "적요:";
             // 
@@ -460,9 +460,9 @@ namespace selvalin
             // label_kind
             // 
             this.label_kind.Appearance.Font = new Font("굴림", 9F);
-            this.label_kind.Location = new Point(8, 6);
+            this.label_kind.Location = new Point(8, 4);
             this.label_kind.Name = "label_kind";
-            this.label_kind.Size = new Size(70, 12);
+            this.label_kind.Size = new Size(70, 16);
             this.label_kind.TabIndex = 0;
             this.label_kind.Text = "결제구분";
             // 
@@ -480,9 +480,9 @@ namespace selvalin
             // label_price
             // 
             this.label_price.Appearance.Font = new Font("굴림", 9F);
-            this.label_price.Location = new Point(84, 6);
+            this.label_price.Location = new Point(84, 4);
             this.label_price.Name = "label_price";
-            this.label_price.Size = new Size(100, 12);
+            this.label_price.Size = new Size(100, 16);
             this.label_price.TabIndex = 2;
             this.label_price.Text = "금액";
             // 
@@ -500,9 +500,9 @@ namespace selvalin
             // label_account
             // 
             this.label_account.Appearance.Font = new Font("굴림", 9F);
-            this.label_account.Location = new Point(190, 6);
+            this.label_account.Location = new Point(190, 4);
             this.label_account.Name = "label_account";
-            this.label_account.Size = new Size(150, 12);
+            this.label_account.Size = new Size(150, 16);
             this.label_account.TabIndex = 4;
             this.label_account.Text = "계좌/카드";
             // 
@@ -530,9 +530,9 @@ namespace selvalin
             // label_number
             // 
             this.label_number.Appearance.Font = new Font("굴림", 9F);
-            this.label_number.Location = new Point(410, 6);
+            this.label_number.Location = new Point(410, 4);
             this.label_number.Name = "label_number";
-            this.label_number.Size = new Size(100, 12);
+            this.label_number.Size = new Size(100, 16);
             this.label_number.TabIndex = 7;
             this.label_number.Text = "어음번호";
             // 
@@ -549,9 +549,9 @@ namespace selvalin
             // label_due
             // 
             this.label_due.Appearance.Font = new Font("굴림", 9F);
-            this.label_due.Location = new Point(514, 6);
+            this.label_due.Location = new Point(514, 4);
             this.label_due.Name = "label_due";
-            this.label_due.Size = new Size(80, 12);
+            this.label_due.Size = new Size(80, 16);
             this.label_due.TabIndex = 9;
             this.label_due.Text = "만기일(yyyyMMdd)";
             // 

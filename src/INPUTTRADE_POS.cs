@@ -182,9 +182,9 @@ namespace selvalin
             this.label_barcode.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
             this.label_barcode.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_barcode.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_barcode.Location = new Point(8, 13);
+            this.label_barcode.Location = new Point(8, 11);
             this.label_barcode.Name = "label_barcode";
-            this.label_barcode.Size = new Size(50, 12);
+            this.label_barcode.Size = new Size(50, 16);
             this.label_barcode.TabIndex = 0;
             this.label_barcode.Text = "바코드:";
             // 
@@ -205,9 +205,9 @@ namespace selvalin
             this.label_office.Appearance.ForeColor = Color.FromArgb(0, 102, 204);
             this.label_office.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.label_office.AutoSizeMode = LabelAutoSizeMode.None;
-            this.label_office.Location = new Point(290, 13);
+            this.label_office.Location = new Point(290, 11);
             this.label_office.Name = "label_office";
-            this.label_office.Size = new Size(50, 12);
+            this.label_office.Size = new Size(50, 16);
             this.label_office.TabIndex = 6;
             this.label_office.Text = "거래처:";
             // 

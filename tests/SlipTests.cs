@@ -43,12 +43,21 @@ namespace selvalin.Tests
             return Num(db, "select @@IDENTITY");
         }
 
+        [ThreadStatic] static Timer setup;
+
         /// <summary>A fresh database and the main window on it, run as the first-run session (not limited).</summary>
         static MAIN NewMain(out DBCONN db)
         {
             foreach (Form old in Application.OpenForms.Cast<Form>().ToList()) old.Dispose();
             TestSupport.FreshDb();
             TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            // On the first run of the program the main window asks for the company (INPUTCONFIG).
+            if (setup == null)
+            {
+                setup = new Timer { Interval = 100 };
+                setup.Tick += delegate { foreach (var c in Application.OpenForms.OfType<INPUTCONFIG>().ToList()) c.DialogResult = DialogResult.Cancel; };
+                setup.Start();
+            }
             var main = new MAIN(false, false, "0", "관리자");
             db = DBCONN_Helper.mdbconn;
             db.ins = -1;
@@ -427,6 +436,77 @@ namespace selvalin.Tests
                 Assert.Single(pages);
                 if (Environment.GetEnvironmentVariable("SLIP_PNG") != null) pages[0].Save(Environment.GetEnvironmentVariable("SLIP_PNG"));
             }
+        }
+
+        /// <summary>Splits an amount as the slip's tax kind (0 부가세별도, 1 부가세포함, 2 면세) does, at dot decimals.</summary>
+        static string[] Tax(INPUTTRADE f, DBCONN db, int kind, int dot, string amount)
+        {
+            db.dot = dot;
+            Get<DevExpress.XtraEditors.ComboBoxEdit>(f, "Combobox_bamount").SelectedIndex = kind;
+            Text(f, "Textbox_baamount", "10");
+            return (string[])Call(f, "tax_calculate", amount);
+        }
+
+        [Fact]
+        public void TaxIsAddedTakenOutOrLeftOutByTheTaxKind()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            var f = new INPUTTRADE("매출전표", main, "관리자", db);
+            Assert.Equal(new[] { "10000", "1000" }, Tax(f, db, 0, 0, "10000"));
+            Assert.Equal(new[] { "10000", "1000" }, Tax(f, db, 1, 0, "11000"));
+            Assert.Equal(new[] { "9092", "909" }, Tax(f, db, 1, 0, "10001"));
+            Assert.Equal(new[] { "10000", "0" }, Tax(f, db, 2, 0, "10000"));
+        }
+
+        [Fact]
+        public void AmountsAreRoundedHalfAwayFromZeroToTheDotSetting()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            var f = new INPUTTRADE("매출전표", main, "관리자", db);
+            Assert.Equal(new[] { "1235", "124" }, Tax(f, db, 0, 0, "1234.56"));
+            Assert.Equal(new[] { "1234.6", "123.5" }, Tax(f, db, 0, 1, "1234.56"));
+            Assert.Equal(new[] { "-1235", "-124" }, Tax(f, db, 0, 0, "-1234.5"));
+        }
+
+        [Fact]
+        public void TrialPastItsLimitOpensNoNewSlipAndSavesNoPosSale()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            int notices = 0;
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += delegate
+            {
+                foreach (var saim in Application.OpenForms.OfType<SAIMESSAGE>().ToList()) { notices++; saim.DialogResult = DialogResult.Cancel; }
+            };
+            closer.Start();
+            try
+            {
+                db.ins = -2;
+                main.Menu_click("수금전표");
+                Assert.Single(Application.OpenForms.OfType<INPUTOTHER>());
+                Assert.Equal(0, notices);
+
+                long k = SalesSlip(main, db);
+                foreach (string slip in new[] { "매출전표", "수금전표", "조립전표" }) main.Menu_click(slip);
+                Assert.Equal(3, notices);
+                Assert.Single(Application.OpenForms.OfType<INPUTOTHER>());
+                Assert.Empty(Application.OpenForms.OfType<INPUTBOM>());
+                Assert.Empty(Application.OpenForms.OfType<INPUTTRADE>().Where(t => t.Visible));
+
+                var pos = new INPUTTRADE_POS();
+                Text(pos, "Textbox_barcode", "P1");
+                Call(pos, "Textbox_barcode_KeyPress", null, new KeyPressEventArgs('\r'));
+                Call(pos, "Button_save_Click", null, EventArgs.Empty);
+                Assert.Equal(1, Num(db, "select count(*) from Appear"));
+
+                db.ins = -1;
+                main.Menu_click("조립전표");
+                Assert.Single(Application.OpenForms.OfType<INPUTBOM>());
+            }
+            finally { closer.Dispose(); }
         }
     }
 }
