@@ -64,9 +64,43 @@ namespace selvalin
             return true;
         }
 
+        /// <summary>
+        /// Closes the books up to the chosen day: a copy of the data file as it stands is kept and
+        /// listed in probe.xml as a site of its own, the slips of that day and before are taken out
+        /// (Dbconn.Move_close), and the balances of that day stay as this site's carry-overs of
+        /// that date, so every balance after it is what it was.
+        /// </summary>
         private void close_office()
         {
-            throw new NotImplementedException("carry-overs: 사업장 마감");
+            DateTime date = Datetime_date.DateTime.Date;
+            if (MessageBox.Show(date.ToString("yyyy-MM-dd") + "까지의 전표를 마감하시겠습니까?\n마감 전의 자료는 따로 보관되어 사업장 목록에 추가되고,\n마감일의 잔액이 이월자료로 남습니다.",
+                "사업장마감", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            try
+            {
+                string mdb = Dbconn.mdbpoint;
+                string copy = mdb.Substring(0, mdb.LastIndexOfAny(new char[] { '\\', '/' }) + 1) + "office_" + date.ToString("yyyyMMdd") + ".mdb";
+                if (System.IO.File.Exists(copy))
+                {
+                    MessageBox.Show("이미 마감된 자료가 있습니다.\n" + copy, "사업장마감");
+                    return;
+                }
+                Cursor = Cursors.WaitCursor;
+                DataSet balance = Dbconn.Move_balance(date);
+                System.IO.File.Copy(mdb, copy);
+                DBCONN.Office_add(Dbconn.office_title + "(" + date.ToString("yyyy-MM-dd") + " 마감)", copy, false);
+                Dbconn.Move_close(date);
+                Dbconn.Move_balance_input(balance, date.ToString("yyyy-MM-dd"));
+                Cursor = Cursors.Default;
+                MessageBox.Show("마감되었습니다.", "사업장마감");
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_run_Click(object sender, EventArgs e)
@@ -112,7 +146,7 @@ namespace selvalin
             this.Label_message.Name = "Label_message";
             this.Label_message.Size = new Size(316, 32);
             this.Label_message.TabIndex = 0;
-            this.Label_message.Text = "마감일자까지의 자료를 마감합니다.\n마감된 기간의 전표는 더 이상 입력, 수정할 수 없습니다.";
+            this.Label_message.Text = "마감일자까지의 전표를 정리하고 마감일의 잔액을 이월자료로 남깁니다.\n마감 전의 자료는 따로 보관되어 사업장 목록에 추가됩니다.";
             // 
             // groupControl1
             // 

@@ -45,6 +45,7 @@ namespace selvalin
             this.id = id;
             this.Dbconn = Dbconn;
             Datetime_date.DateTime = DateTime.Today;
+            fill_list();
         }
 
         /// <summary>
@@ -68,14 +69,97 @@ namespace selvalin
             return true;
         }
 
+        /// <summary>
+        /// Loads the carry-overs of every product, partner or account (Db_move_*_new); the record
+        /// number of each row is in its RowError. Only the carried amounts can be edited.
+        /// </summary>
         private void fill_list()
         {
-            throw new NotImplementedException("carry-overs: " + type + " 목록 불러오기");
+            try
+            {
+                DataTable dt;
+                string[] editable;
+                if (type == "상품재고이월")
+                {
+                    dt = Dbconn.Db_move_product_new("");
+                    editable = new string[] { "이월수량", "이월단가" };
+                }
+                else if (type == "미수미지급금이월")
+                {
+                    dt = Dbconn.Db_move_nright_new("");
+                    editable = new string[] { "미수금", "미지급금" };
+                }
+                else
+                {
+                    dt = Dbconn.Db_move_bank_new("");
+                    editable = new string[] { "이월계좌잔고" };
+                }
+                // The list shows the carried date of its first row; saving writes one date for all.
+                if (dt.Columns.Contains("이월일자") && dt.Rows.Count > 0 && dt.Rows[0]["이월일자"].ToString() != "")
+                    Datetime_date.DateTime = Convert.ToDateTime(dt.Rows[0]["이월일자"]);
+                dt.AcceptChanges();
+                gridMain.DataSource = dt;
+                foreach (DevExpress.XtraGrid.Columns.GridColumn col in gviewMain.Columns)
+                    col.OptionsColumn.AllowEdit = Array.IndexOf(editable, col.FieldName) >= 0;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
-        private void save_list()
+        /// <summary>
+        /// Writes the rows that were changed through the carry-over methods, then gives every
+        /// carry-over of this kind the date chosen above (Db_move_*_update_all_date).
+        /// </summary>
+        private bool save_list()
         {
-            throw new NotImplementedException("carry-overs: " + type + " 저장");
+            try
+            {
+                DataTable dt = gridMain.DataSource as DataTable;
+                if (dt == null) return false;
+                gviewMain.CloseEditor();
+                string date = Datetime_date.DateTime.ToString("yyyy-MM-dd");
+                foreach (DataRow dr in dt.Rows)
+                {
+                    foreach (DataColumn col in dt.Columns)
+                    {
+                        if (!gviewMain.Columns.ColumnByFieldName(col.ColumnName).OptionsColumn.AllowEdit) continue;
+                        double d;
+                        if (!double.TryParse(Dbconn.decom(dr[col].ToString()), out d))
+                        {
+                            MessageBox.Show(col.ColumnName + "은(는) 숫자로 입력해 주십시요.", "경고");
+                            return false;
+                        }
+                    }
+                }
+                foreach (DataRow dr in dt.Rows)
+                {
+                    if (dr.RowState != DataRowState.Modified) continue;
+                    string num = dr.RowError;
+                    if (type == "상품재고이월")
+                        Dbconn.Db_move_product_update(num, Dbconn.decom(dr["이월수량"].ToString()), Dbconn.decom(dr["이월단가"].ToString()), date, "", num);
+                    else if (type == "미수미지급금이월")
+                    {
+                        Dbconn.Db_move_nright_update(num, dr["업체명"].ToString(), Dbconn.com_clong(Dbconn.decom(dr["미수금"].ToString()), false), date, 92);
+                        Dbconn.Db_move_nright_update(num, dr["업체명"].ToString(), Dbconn.com_clong(Dbconn.decom(dr["미지급금"].ToString()), false), date, 91);
+                    }
+                    else
+                        Dbconn.Db_move_bank_update(num, dr["은행명"].ToString(), dr["계좌번호"].ToString(), Dbconn.com_clong(Dbconn.decom(dr["이월계좌잔고"].ToString()), false),
+                            date, dr["이월계좌잔고", DataRowVersion.Original].ToString());
+                }
+                if (type == "상품재고이월") Dbconn.Db_move_product_update_all_date(date);
+                else if (type == "미수미지급금이월") Dbconn.Db_move_nright_update_all_date(date);
+                else Dbconn.Db_move_bank_update_all_date(date);
+                MessageBox.Show("저장되었습니다.", type);
+                fill_list();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+            return false;
         }
 
         private void Button_search_Click(object sender, EventArgs e)
@@ -150,7 +234,7 @@ namespace selvalin
             this.Button_search.Name = "Button_search";
             this.Button_search.Size = new Size(75, 25);
             this.Button_search.TabIndex = 2;
-            this.Button_search.Text = "불러오기";
+            this.Button_search.Text = "다시 읽기";
             this.Button_search.Click += new EventHandler(this.Button_search_Click);
             // 
             // gridMain

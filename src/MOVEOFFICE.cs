@@ -3,7 +3,9 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -54,6 +56,10 @@ namespace selvalin
             this.Dbconn = Dbconn;
             DialogResult = DialogResult.Cancel;
             Datetime_date.DateTime = new DateTime(DateTime.Today.Year, 1, 1);
+            // The basic data (partners, products, accounts...) always go with the new site.
+            Check_basic.Checked = true;
+            Check_basic.Enabled = false;
+            Check_product.Checked = Check_nright.Checked = Check_bank.Checked = Check_cash.Checked = Check_bill.Checked = true;
         }
 
         /// <summary>
@@ -78,11 +84,90 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Builds the new site; on success the dialog must return Yes so that MAIN switches to it.
+        /// Builds the new site: an office.mdb in the chosen folder (made from the shipped schema on
+        /// its first open and upgraded as at start), listed in probe.xml, holding this site's basic
+        /// data and, as carry-overs of the chosen date, the checked balances of the day before. Yes
+        /// (MAIN then switches to it) when the user wants to go on in the new site.
         /// </summary>
         private void make_office()
         {
-            throw new NotImplementedException("carry-overs: 새 사업장 구성");
+            string name = Textbox_name.Text.Trim();
+            string folder = Textbox_folder.Text.Trim().TrimEnd('\\', '/');
+            if (name == "")
+            {
+                MessageBox.Show("새 사업장명을 입력해 주십시요.", "경고");
+                Textbox_name.Focus();
+                return;
+            }
+            if (folder == "")
+            {
+                MessageBox.Show("자료를 저장할 위치를 선택해 주십시요.", "경고");
+                Button_folder.Focus();
+                return;
+            }
+            string file = folder + "\\office.mdb";
+            if (File.Exists(file))
+            {
+                MessageBox.Show("저장위치에 이미 자료파일(office.mdb)이 있습니다.\n다른 위치를 선택해 주십시요.", "경고");
+                return;
+            }
+            DateTime date = Datetime_date.DateTime.Date;
+            if (MessageBox.Show("[" + name + "] 사업장을 새로 구성하시겠습니까?\n" + date.AddDays(-1).ToString("yyyy-MM-dd") + "까지의 잔액이 "
+                + date.ToString("yyyy-MM-dd") + "일자로 이월됩니다.", "새사업장구성", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+
+            string old = Dbconn.num;
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                DataSet balance = Dbconn.Move_balance(date.AddDays(-1));
+                if (!Check_product.Checked) balance.Tables.Remove("product");
+                if (!Check_nright.Checked) balance.Tables.Remove("office");
+                if (!Check_bank.Checked) balance.Tables.Remove("bank");
+                if (!Check_cash.Checked) balance.Tables.Remove("cash");
+                if (!Check_bill.Checked) balance.Tables.Remove("bill");
+                List<DataTable> basic = new List<DataTable>();
+                foreach (string table in DBCONN.basic_tables) basic.Add(Dbconn.Move_table(table));
+
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(file, new byte[0]);
+                DBCONN.Office_add(name, file, true);
+                // The new site opens as chage_db opens a site: through probe.xml's choice.
+                DBCONN site = new DBCONN(false);
+                try
+                {
+                    site.ChecK_db_version();
+                    foreach (DataTable table in basic) site.Move_table_input(table);
+                    site.Move_balance_input(balance, date.ToString("yyyy-MM-dd"));
+                }
+                finally
+                {
+                    site.Oledb_Close();
+                }
+                Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                Dbconn.exception(ex.ToString());
+                DBCONN.Office_select(old);
+                MessageBox.Show("새 사업장을 구성하지 못했습니다.", "새사업장구성");
+                return;
+            }
+
+            // As change_db_Click, the site changes only with no other window open.
+            if ((Main == null || Main.handl.Count == 0) && MessageBox.Show("새 사업장이 구성되었습니다.\n새 사업장으로 변경하시겠습니까?", "새사업장구성",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                DialogResult = DialogResult.Yes;
+            }
+            else
+            {
+                DBCONN.Office_select(old);
+                MessageBox.Show("새 사업장은 사업장구성관리에서 선택할 수 있습니다.", "새사업장구성");
+                DialogResult = DialogResult.OK;
+            }
+            Close();
         }
 
         private void Button_folder_Click(object sender, EventArgs e)

@@ -39,8 +39,7 @@ namespace selvalin
             this.id = id;
             this.Dbconn = Dbconn;
             // DBCONN.stock is the cost method set in the settings.
-            string method = Dbconn.stock == 1 ? "총평균법" : Dbconn.stock == 2 ? "이동평균법" : "선입선출법";
-            Label_method.Text = "매출원가 계산방법 : " + method;
+            Label_method.Text = "매출원가 계산방법 : " + Dbconn.stock_name();
         }
 
         /// <summary>
@@ -64,9 +63,29 @@ namespace selvalin
             return true;
         }
 
+        /// <summary>
+        /// After asking, costs every product's lines again by the method of the settings
+        /// (Dbconn.Move_recalcu) and tells how many products were done.
+        /// </summary>
         private void recalculate()
         {
-            throw new NotImplementedException("carry-overs: 상품원가 재계산");
+            try
+            {
+                if (MessageBox.Show("모든 상품의 원가를 " + Dbconn.stock_name() + "으로 다시 계산하시겠습니까?", "상품원가재계산", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+                Cursor = Cursors.WaitCursor;
+                Button_run.Enabled = false;
+                int count = Dbconn.Move_recalcu();
+                Cursor = Cursors.Default;
+                Button_run.Enabled = true;
+                MessageBox.Show(count + "개 상품의 원가를 다시 계산하였습니다.", "상품원가재계산");
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                Button_run.Enabled = true;
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_run_Click(object sender, EventArgs e)
