@@ -144,7 +144,7 @@ namespace selvalin
             this.Label_message.Font = new Font("굴림", 9F);
             this.Label_message.Location = new Point(12, 12);
             this.Label_message.Name = "Label_message";
-            this.Label_message.Size = new Size(316, 32);
+            this.Label_message.Size = new Size(316, 36);
             this.Label_message.TabIndex = 0;
             this.Label_message.Text = "마감일자까지의 전표를 정리하고 마감일의 잔액을 이월자료로 남깁니다.\n마감 전의 자료는 따로 보관되어 사업장 목록에 추가됩니다.";
             // 
@@ -166,7 +166,7 @@ namespace selvalin
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_date.Location = new Point(6, 11);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 14);
             this.label_date.TabIndex = 0;
             this.label_date.Text = "마감일자:";
             // 

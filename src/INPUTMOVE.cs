@@ -124,7 +124,7 @@ namespace selvalin
         /// </summary>
         private void set_columns()
         {
-            string[,] names = { { "number", "어음번호" }, { "type", "구분" }, { "price", "금액" }, { "end_date", "만기일" }, { "oname", "거래처" },
+            string[,] names = { { "number", "어음번호" }, { "type", type == "어음이월" ? "구분" : "관계" }, { "price", "금액" }, { "end_date", "만기일" }, { "oname", "거래처" },
                 { "date", "이월일자" }, { "part", "구분" }, { "igname", "항목" }, { "ref_num", "코드" }, { "iname", "관련" } };
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gviewMain.Columns)
                 col.Visible = col.FieldName != "num" && col.FieldName != "i_num";
@@ -435,7 +435,7 @@ namespace selvalin
             this.label_kind.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_kind.Location = new Point(6, 11);
             this.label_kind.Name = "label_kind";
-            this.label_kind.Size = new Size(60, 12);
+            this.label_kind.Size = new Size(60, 14);
             this.label_kind.TabIndex = 0;
             this.label_kind.Text = "구    분:";
             // 
@@ -446,7 +446,7 @@ namespace selvalin
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_date.Location = new Point(300, 11);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 14);
             this.label_date.TabIndex = 1;
             this.label_date.Text = "이월일자:";
             // 
@@ -457,7 +457,7 @@ namespace selvalin
             this.label_number.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_number.Location = new Point(6, 37);
             this.label_number.Name = "label_number";
-            this.label_number.Size = new Size(60, 12);
+            this.label_number.Size = new Size(60, 14);
             this.label_number.TabIndex = 2;
             // 
             // label_end
@@ -467,7 +467,7 @@ namespace selvalin
             this.label_end.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_end.Location = new Point(300, 37);
             this.label_end.Name = "label_end";
-            this.label_end.Size = new Size(60, 12);
+            this.label_end.Size = new Size(60, 14);
             this.label_end.TabIndex = 3;
             this.label_end.Text = "만 기 일:";
             // 
@@ -478,7 +478,7 @@ namespace selvalin
             this.label_ref.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_ref.Location = new Point(6, 63);
             this.label_ref.Name = "label_ref";
-            this.label_ref.Size = new Size(60, 12);
+            this.label_ref.Size = new Size(60, 14);
             this.label_ref.TabIndex = 4;
             // 
             // label_price
@@ -489,7 +489,7 @@ namespace selvalin
             this.label_price.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_price.Location = new Point(300, 63);
             this.label_price.Name = "label_price";
-            this.label_price.Size = new Size(60, 12);
+            this.label_price.Size = new Size(60, 14);
             this.label_price.TabIndex = 5;
             this.label_price.Text = "이월금액:";
             // 

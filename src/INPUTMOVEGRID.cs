@@ -210,7 +210,7 @@ namespace selvalin
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_date.Location = new Point(8, 11);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 14);
             this.label_date.TabIndex = 0;
             this.label_date.Text = "이월일자:";
             // 

@@ -182,7 +182,7 @@ namespace selvalin
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_date.Location = new Point(6, 11);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 14);
             this.label_date.TabIndex = 0;
             this.label_date.Text = "이월일자:";
             // 
@@ -206,7 +206,7 @@ namespace selvalin
             this.label_price.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_price.Location = new Point(6, 37);
             this.label_price.Name = "label_price";
-            this.label_price.Size = new Size(60, 12);
+            this.label_price.Size = new Size(60, 14);
             this.label_price.TabIndex = 2;
             this.label_price.Text = "이월금액:";
             // 

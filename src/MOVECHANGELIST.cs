@@ -232,7 +232,7 @@ namespace selvalin
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_date.Location = new Point(8, 11);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 14);
             this.label_date.TabIndex = 0;
             this.label_date.Text = "조정일자:";
             // 
@@ -255,7 +255,7 @@ namespace selvalin
             this.label_search.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_search.Location = new Point(186, 11);
             this.label_search.Name = "label_search";
-            this.label_search.Size = new Size(50, 12);
+            this.label_search.Size = new Size(50, 14);
             this.label_search.TabIndex = 2;
             this.label_search.Text = "상품명:";
             // 

@@ -250,7 +250,7 @@ namespace selvalin
             this.label_name.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_name.Location = new Point(6, 11);
             this.label_name.Name = "label_name";
-            this.label_name.Size = new Size(60, 12);
+            this.label_name.Size = new Size(60, 14);
             this.label_name.TabIndex = 0;
             this.label_name.Text = "사업장명:";
             // 
@@ -272,7 +272,7 @@ namespace selvalin
             this.label_folder.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_folder.Location = new Point(6, 37);
             this.label_folder.Name = "label_folder";
-            this.label_folder.Size = new Size(60, 12);
+            this.label_folder.Size = new Size(60, 14);
             this.label_folder.TabIndex = 2;
             this.label_folder.Text = "저장위치:";
             // 
@@ -303,7 +303,7 @@ namespace selvalin
             this.label_date.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_date.Location = new Point(6, 63);
             this.label_date.Name = "label_date";
-            this.label_date.Size = new Size(60, 12);
+            this.label_date.Size = new Size(60, 14);
             this.label_date.TabIndex = 5;
             this.label_date.Text = "이월일자:";
             // 

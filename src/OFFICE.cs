@@ -295,7 +295,7 @@ namespace selvalin
             this.label_name.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_name.Location = new Point(8, 271);
             this.label_name.Name = "label_name";
-            this.label_name.Size = new Size(60, 12);
+            this.label_name.Size = new Size(60, 14);
             this.label_name.TabIndex = 5;
             this.label_name.Text = "사업장명:";
             // 
