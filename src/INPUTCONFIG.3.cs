@@ -49,9 +49,10 @@ namespace selvalin
                     num++;
                 }
                 temp2 = temp2 + ".bak";
-                // The source is whatever path is in Textbox_basic_db. With overwrite set to true,
-                // an existing target of the same name is replaced.
-                File.Copy(Textbox_basic_db.Text, temp2, true);
+                // Textbox_basic_db holds the database folder (xml_loading strips the file name), so
+                // the source is office.mdb in it. With overwrite set to true, an existing target of
+                // the same name is replaced.
+                File.Copy(Textbox_basic_db.Text + "\\office.mdb", temp2, true);
                 // Success is reported only if the target exists after the copy. Any exception
                 // shows the generic failure message and its details are dropped.
                 if (File.Exists(temp2)) MessageBox.Show("성공적으로 백업되었습니다.");

@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Controls;
 namespace selvalin
 {
     /// <summary>
-    /// 급여관리: the monthly salary rows per employee, with writing, fixing and deleting them.
+    /// 급여관리: the monthly salary rows per employee, with writing, fixing, deleting and paying them.
     /// </summary>
     public class INPUTEmpSALARY : XtraForm
     {
@@ -29,6 +29,8 @@ namespace selvalin
         private SimpleButton Button_add;
         private SimpleButton Button_fix;
         private SimpleButton Button_delete;
+        private SimpleButton Button_pay;
+        private SimpleButton Button_paycancel;
         private SimpleButton Button_close;
         private DevExpress.XtraGrid.GridControl gridMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gviewMain;
@@ -45,6 +47,7 @@ namespace selvalin
             this.Dbconn = Dbconn;
             Datetime_start.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
             Datetime_end.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            search();
         }
 
         /// <summary>
@@ -62,19 +65,127 @@ namespace selvalin
             }
         }
 
+        /// <summary>
+        /// 급여작성: the salary entry (INPUTEmpSalaryAdd) of the month of the end date; the month's pay
+        /// list is added first when it has none.
+        /// </summary>
         private void salary_add()
         {
-            throw new NotImplementedException("payroll: 급여 작성");
+            try
+            {
+                long num = Dbconn.Db_EmpSalaryListNum(Datetime_end.DateTime.Year, Datetime_end.DateTime.Month);
+                if (num == 0)
+                {
+                    MessageBox.Show("급여계획을 만들 수 없습니다.", "확인");
+                    return;
+                }
+                open_salary(num);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
+        /// <summary>
+        /// Opens the salary entry of one month's pay list and lists again when it closes.
+        /// </summary>
+        private void open_salary(long list_num)
+        {
+            using (INPUTEmpSalaryAdd add = new INPUTEmpSalaryAdd(Main, id, Dbconn, Convert.ToInt32(list_num)))
+            {
+                add.ShowDialog(this);
+            }
+            search();
+        }
+
+        /// <summary>
+        /// The chosen salary row, or null after telling the user to choose one.
+        /// </summary>
+        private DataRow selected_row(string work)
+        {
+            DataRow dr = gviewMain.GetFocusedDataRow();
+            if (dr == null)
+                MessageBox.Show(work + "할 급여를 선택 후 클릭하십시오.", "확인");
+            return dr;
+        }
+
+        /// <summary>
+        /// 수정: the salary entry of the month of the chosen row.
+        /// </summary>
         private void salary_fix()
         {
-            throw new NotImplementedException("payroll: 급여 수정");
+            try
+            {
+                DataRow dr = selected_row("수정");
+                if (dr != null)
+                    open_salary(Convert.ToInt64(dr["list_num"]));
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
+        /// <summary>
+        /// 삭제: the chosen salary with its allowances and deductions; the month's totals follow.
+        /// </summary>
         private void salary_delete()
         {
-            throw new NotImplementedException("payroll: 급여 삭제");
+            try
+            {
+                DataRow dr = selected_row("삭제");
+                if (dr == null) return;
+                if (MessageBox.Show(string.Format("{0}년 {1}월 {2}의 급여를 삭제하시겠습니까?", dr["yy"], dr["mm"], dr["uname"]), "급여삭제", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    return;
+                long num = Convert.ToInt64(dr["num"]);
+                foreach (DataRow item in Dbconn.EmpRecvList(num).Rows)
+                    Dbconn.Db_deleteEmpRecv(Convert.ToInt64(item["num"]));
+                foreach (DataRow item in Dbconn.EmpDeductList(num).Rows)
+                    Dbconn.Db_deleteEmpDeduct(Convert.ToInt64(item["num"]));
+                Dbconn.Db_deleteEmpSalary(num);
+                update_month(dr);
+                search();
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 지급처리 (paid today) or 지급취소 of the chosen salary; 급여지급현황 lists the paid ones.
+        /// </summary>
+        private void salary_pay(bool pay)
+        {
+            try
+            {
+                DataRow dr = selected_row(pay ? "지급" : "지급취소");
+                if (dr == null) return;
+                if ((dr["complete_recv"].ToString().Trim() != "") == pay)
+                {
+                    MessageBox.Show(pay ? "이미 지급된 급여입니다." : "지급되지 않은 급여입니다.", "확인");
+                    return;
+                }
+                if (MessageBox.Show(pay ? "지급을 하시겠습니까?" : "지급을 취소하시겠습니까?", pay ? "지급처리" : "지급취소", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    return;
+                long num = Convert.ToInt64(dr["num"]);
+                if (pay) Dbconn.Db_completeRecv(num, DateTime.Today); else Dbconn.Db_cancelRecv(num);
+                update_month(dr);
+                search();
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Recounts the totals of the pay list of the row's month.
+        /// </summary>
+        private void update_month(DataRow dr)
+        {
+            Dbconn.Db_mtotalEmpSalaryList(Convert.ToInt64(dr["list_num"]), new DateTime(Convert.ToInt32(dr["yy"]), Convert.ToInt32(dr["mm"]), 1));
         }
 
         private void Button_search_Click(object sender, EventArgs e)
@@ -95,6 +206,16 @@ namespace selvalin
         private void Button_delete_Click(object sender, EventArgs e)
         {
             salary_delete();
+        }
+
+        private void Button_pay_Click(object sender, EventArgs e)
+        {
+            salary_pay(true);
+        }
+
+        private void Button_paycancel_Click(object sender, EventArgs e)
+        {
+            salary_pay(false);
         }
 
         private void Button_close_Click(object sender, EventArgs e)
@@ -136,6 +257,8 @@ namespace selvalin
             this.Button_add = new DevExpress.XtraEditors.SimpleButton();
             this.Button_fix = new DevExpress.XtraEditors.SimpleButton();
             this.Button_delete = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_pay = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_paycancel = new DevExpress.XtraEditors.SimpleButton();
             this.Button_close = new DevExpress.XtraEditors.SimpleButton();
             this.gridMain = new DevExpress.XtraGrid.GridControl();
             this.gviewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -152,6 +275,8 @@ namespace selvalin
             this.panel_top.Controls.Add(this.Button_add);
             this.panel_top.Controls.Add(this.Button_fix);
             this.panel_top.Controls.Add(this.Button_delete);
+            this.panel_top.Controls.Add(this.Button_pay);
+            this.panel_top.Controls.Add(this.Button_paycancel);
             this.panel_top.Controls.Add(this.Button_close);
             this.panel_top.BorderStyle = BorderStyles.NoBorder;
             this.panel_top.Dock = DockStyle.Top;
@@ -211,7 +336,7 @@ namespace selvalin
             this.Button_search.Appearance.Font = new Font("굴림", 9F);
             this.Button_search.Appearance.Options.UseFont = true;
             this.Button_search.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.Button_search.Location = new Point(457, 8);
+            this.Button_search.Location = new Point(297, 8);
             this.Button_search.Name = "Button_search";
             this.Button_search.Size = new Size(75, 25);
             this.Button_search.TabIndex = 4;
@@ -223,7 +348,7 @@ namespace selvalin
             this.Button_add.Appearance.Font = new Font("굴림", 9F);
             this.Button_add.Appearance.Options.UseFont = true;
             this.Button_add.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.Button_add.Location = new Point(537, 8);
+            this.Button_add.Location = new Point(377, 8);
             this.Button_add.Name = "Button_add";
             this.Button_add.Size = new Size(75, 25);
             this.Button_add.TabIndex = 5;
@@ -235,7 +360,7 @@ namespace selvalin
             this.Button_fix.Appearance.Font = new Font("굴림", 9F);
             this.Button_fix.Appearance.Options.UseFont = true;
             this.Button_fix.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.Button_fix.Location = new Point(617, 8);
+            this.Button_fix.Location = new Point(457, 8);
             this.Button_fix.Name = "Button_fix";
             this.Button_fix.Size = new Size(75, 25);
             this.Button_fix.TabIndex = 6;
@@ -247,12 +372,36 @@ namespace selvalin
             this.Button_delete.Appearance.Font = new Font("굴림", 9F);
             this.Button_delete.Appearance.Options.UseFont = true;
             this.Button_delete.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.Button_delete.Location = new Point(697, 8);
+            this.Button_delete.Location = new Point(537, 8);
             this.Button_delete.Name = "Button_delete";
             this.Button_delete.Size = new Size(75, 25);
             this.Button_delete.TabIndex = 7;
             this.Button_delete.Text = "삭 제";
             this.Button_delete.Click += new EventHandler(this.Button_delete_Click);
+            // 
+            // Button_pay
+            // 
+            this.Button_pay.Appearance.Font = new Font("굴림", 9F);
+            this.Button_pay.Appearance.Options.UseFont = true;
+            this.Button_pay.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.Button_pay.Location = new Point(617, 8);
+            this.Button_pay.Name = "Button_pay";
+            this.Button_pay.Size = new Size(75, 25);
+            this.Button_pay.TabIndex = 8;
+            this.Button_pay.Text = "지급처리";
+            this.Button_pay.Click += new EventHandler(this.Button_pay_Click);
+            // 
+            // Button_paycancel
+            // 
+            this.Button_paycancel.Appearance.Font = new Font("굴림", 9F);
+            this.Button_paycancel.Appearance.Options.UseFont = true;
+            this.Button_paycancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.Button_paycancel.Location = new Point(697, 8);
+            this.Button_paycancel.Name = "Button_paycancel";
+            this.Button_paycancel.Size = new Size(75, 25);
+            this.Button_paycancel.TabIndex = 9;
+            this.Button_paycancel.Text = "지급취소";
+            this.Button_paycancel.Click += new EventHandler(this.Button_paycancel_Click);
             // 
             // Button_close
             // 
@@ -262,7 +411,7 @@ namespace selvalin
             this.Button_close.Location = new Point(777, 8);
             this.Button_close.Name = "Button_close";
             this.Button_close.Size = new Size(75, 25);
-            this.Button_close.TabIndex = 8;
+            this.Button_close.TabIndex = 10;
             this.Button_close.Text = "닫 기";
             this.Button_close.Click += new EventHandler(this.Button_close_Click);
             // 

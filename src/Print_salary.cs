@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraPrinting;
 
 #endregion
 
@@ -34,6 +35,8 @@ namespace selvalin
         private SimpleButton Button_close;
         private DevExpress.XtraGrid.GridControl gridMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gviewMain;
+        private PrintingSystem printSalary;
+        private PrintableComponentLink printLink;
 
         private DBCONN Dbconn;
         private MAIN Main;
@@ -68,9 +71,33 @@ namespace selvalin
             }
         }
 
+        /// <summary>
+        /// 인쇄: previews the listed rows with the title and the period in the page header; the
+        /// preview prints them.
+        /// </summary>
         private void print()
         {
-            throw new NotImplementedException("payroll: 급여지급현황 인쇄");
+            try
+            {
+                if (gviewMain.RowCount == 0)
+                {
+                    MessageBox.Show("인쇄할 항목을 조회 후 클릭하십시오.", "확인");
+                    return;
+                }
+                printLink.ClearDocument();
+                printLink.Component = gridMain;
+                printLink.PageHeaderFooter = new PageHeaderFooter(
+                    new PageHeaderArea(new string[] { Text, Datetime_start.DateTime.ToString("yyyy-MM-dd") + " ~ " + Datetime_end.DateTime.ToString("yyyy-MM-dd") + " (" + Combobox_choice.Text + ")", "[Date Printed]" },
+                        new Font("굴림", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129))), BrickAlignment.Center),
+                    new PageFooterArea(new string[] { "", "[Page # of Pages #]", "" },
+                        new Font("굴림", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129))), BrickAlignment.Far));
+                clsExcel.Get_GridControl = gridMain;
+                new Print_diagram(printSalary, Text, false).ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)
@@ -133,6 +160,9 @@ namespace selvalin
             this.Button_close = new DevExpress.XtraEditors.SimpleButton();
             this.gridMain = new DevExpress.XtraGrid.GridControl();
             this.gviewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.components = new System.ComponentModel.Container();
+            this.printSalary = new DevExpress.XtraPrinting.PrintingSystem(this.components);
+            this.printLink = new DevExpress.XtraPrinting.PrintableComponentLink(this.components);
             this.panel_top.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -303,6 +333,16 @@ namespace selvalin
             this.gviewMain.Name = "gviewMain";
             this.gviewMain.OptionsBehavior.Editable = false;
             this.gviewMain.OptionsView.ShowGroupPanel = false;
+            // 
+            // printSalary
+            // 
+            this.printSalary.Links.AddRange(new object[] {
+            this.printLink});
+            // 
+            // printLink
+            // 
+            this.printLink.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            this.printLink.PrintingSystem = this.printSalary;
             // 
             // Print_salary
             // 

@@ -112,24 +112,23 @@ namespace selvalin
                     }
                 }
 
-                // If the file has no barcode_option group yet, a new group is appended with every
-                // option set to "0". The user's current choices are not written on this save. They
-                // are stored on the next save, when the group is found.
+                // If the file has no barcode_option group yet, a new group is appended holding the
+                // user's current choices.
                 if (iCheck == false)
                 {
                     System.Xml.XmlNode xNode = XmlDoc.CreateElement("barcode_option");
                     rootNode.AppendChild(xNode);
 
                     System.Xml.XmlNode pstandardNode = XmlDoc.CreateElement("barcode_pstandard");
-                    pstandardNode.InnerXml = "0";
+                    pstandardNode.InnerXml = chk_pstandard.EditValue.ToString();
                     xNode.AppendChild(pstandardNode);
 
                     System.Xml.XmlNode pdstandardNode = XmlDoc.CreateElement("barcode_pdstandard");
-                    pdstandardNode.InnerXml = "0";
+                    pdstandardNode.InnerXml = chk_pdstandard.EditValue.ToString();
                     xNode.AppendChild(pdstandardNode);
 
                     System.Xml.XmlNode wonNode = XmlDoc.CreateElement("barcode_won");
-                    wonNode.InnerXml = "0";
+                    wonNode.InnerXml = chk_won.EditValue.ToString();
                     xNode.AppendChild(wonNode);
                 }
 
