@@ -1191,7 +1191,9 @@ namespace selvalin
         private void EmpSalary_Load(object sender, EventArgs e)
         {
             init();
-           
+            // The list was bound with the focus handler detached, so the employee focused when the
+            // window opens is loaded here.
+            changed_user_select(gridMainView.FocusedRowHandle);
         }
 
         private void btn_benefitDel_Click(object sender, EventArgs e)
@@ -1783,12 +1785,14 @@ namespace selvalin
             Console.WriteLine("DataTable Clear");
             isSaveStatus = false;
             // The focused row is remembered because init and the list reload reset the editor.
-            // Restoring focus then reloads the saved employee.
+            // Restoring focus then reloads the employee of that row; the list was bound with the
+            // focus handler detached, so the row is loaded here when the focus stays on it.
             int index = gridMainView.FocusedRowHandle;
             DevExpress.XtraEditors.XtraMessageBox.Show("저장되었습니다.");
             init();
             getUserList();
             gridMainView.FocusedRowHandle = index;
+            changed_user_select(gridMainView.FocusedRowHandle);
         }
         #endregion
         /// <summary>
