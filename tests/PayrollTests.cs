@@ -245,6 +245,11 @@ namespace selvalin.Tests
             List<string> lines = Previewed(() => Click(paid, "Button_print_Click"));
             Assert.Contains("급여지급현황", lines);
             Assert.Contains(lines, l => l.Contains("2026-03") && l.Contains("김철수") && l.Contains("3106000"));
+            // 연도별 sums the year per employee.
+            Get<ComboBoxEdit>(paid, "Combobox_choice").SelectedIndex = 1;
+            Click(paid, "Button_search_Click");
+            row = Rows(paid).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "2026", "김철수", 3300000L }, new[] { row["yy"], row["uname"], Convert.ToInt64(row["price_total"]) });
 
             Focus(list, "gviewMain", "uname", "김철수");
             Click(list, "Button_paycancel_Click");

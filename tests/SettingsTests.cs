@@ -84,6 +84,10 @@ namespace selvalin.Tests
             Get<ListView>(f, "Listview_tran").Items[0].Checked = false;
             Get<ComboBoxEdit>(f, "Combo_sunit1").SelectedIndex = 1;
             Get<Control>(f, "Textbox_print_1").Text = "감사합니다";
+            // What the stamp button reads from the picture file it lets the user choose (80x40).
+            var picture = new MemoryStream();
+            new System.Drawing.Bitmap(80, 40).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            f.GetType().GetField("byteImage", Any).SetValue(f, picture.ToArray());
             Click(f, "Button_ok_Click");
             Assert.Equal(DialogResult.OK, f.DialogResult);
 
@@ -94,6 +98,7 @@ namespace selvalin.Tests
             Assert.False(Get<ListView>(g, "Listview_tran").Items[0].Checked);
             Assert.Equal(1, Get<ComboBoxEdit>(g, "Combo_sunit1").SelectedIndex);
             Assert.Equal("감사합니다", Get<Control>(g, "Textbox_print_1").Text);
+            Assert.Equal(new System.Drawing.Size(50, 25), Get<PictureBox>(g, "Picture_stamp").Image.Size);
 
             // MAIN reloads the settings after the window closes; the amounts then show 2 decimals.
             db.xml_setting();
@@ -257,7 +262,10 @@ namespace selvalin.Tests
                 main.Menu_click("환경설정");
 
                 Assert.Equal(folder + "\\office.mdb", DBCONN_Helper.mdbconn.mdbpoint);
-                Assert.Equal(folder + "\\office.mdb", new DBCONN(false).mdbpoint);
+                // The next start opens it too.
+                var next = new DBCONN(false);
+                Assert.Equal(folder + "\\office.mdb", next.mdbpoint);
+                next.Disconnect();
             }
             finally
             {
