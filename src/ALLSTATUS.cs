@@ -83,8 +83,12 @@ namespace selvalin
             try
             {
                 DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
-                gridMain.DataSource = dbconn5.db_total_statement(
+                DataTable table = dbconn5.db_total_statement(
                     Datetime_start.DateTime.ToString("yyyy-MM-dd"), Datetime_end.DateTime.ToString("yyyy-MM-dd"), Combobox_choice.SelectedIndex.ToString());
+                // The amounts come as plain numbers; they are shown with thousands separators.
+                foreach (DataRow row in table.Rows)
+                    for (int i = 1; i < table.Columns.Count; i++) row[i] = Dbconn.com(row[i].ToString(), true, "price");
+                gridMain.DataSource = table;
             }
             catch (Exception ex)
             {
@@ -92,9 +96,18 @@ namespace selvalin
             }
         }
 
+        /// <summary>The rows shown, in the print preview (nothing before a search).</summary>
         private void print()
         {
-            throw new NotImplementedException("reports: 기간별통계분석 인쇄");
+            try
+            {
+                if (gridMain.DataSource == null) return;
+                Print_diagram.Grid(this, gridMain, type, "검색기간: " + Datetime_start.DateTime.ToString("yyyy-MM-dd") + " 부터 " + Datetime_end.DateTime.ToString("yyyy-MM-dd") + " 까지", Dbconn);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         private void Button_search_Click(object sender, EventArgs e)
