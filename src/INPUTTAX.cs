@@ -12,9 +12,11 @@ using DevExpress.XtraEditors;
 namespace selvalin
 {
     /// <summary>
-    /// The old-style statement/invoice document (tables Tax, Tax_office, Tax_products) that
-    /// REGISTER_TAX's 거래명세서관리 enters, fixes and prints: the counterpart through
-    /// DBCONN.tax_load_office, the lines through tax_load_product.
+    /// The statement document that REGISTER_TAX's 거래명세서관리 enters, fixes and prints (kind 4:
+    /// tables Tran, Tran_office, Tran_products, whose nums that list holds): the counterpart through
+    /// DBCONN.tran_load_office, the lines through tran_load_product. The other kinds are the
+    /// old-style documents of tables Tax, Tax_office and Tax_products (tax_load_office,
+    /// tax_load_product).
     /// </summary>
     public class INPUTTAX : DevExpress.XtraEditors.XtraForm
     {
@@ -49,7 +51,7 @@ namespace selvalin
                 this.num = num;
                 // Slots: 0 date, 1 amount, 2 amount_option, 3 onames, 4 oname, 5 oserial,
                 // 6 oaddress1, 7 oaddress2, 8 ooption1, 9 ooption2.
-                string[] r = Dbconn.tax_load_office(num);
+                string[] r = tax_type == 4 ? Dbconn.tran_load_office((int)num) : Dbconn.tax_load_office(num);
                 DateTime date;
                 if (DateTime.TryParse(r[0], out date)) date_tdate.DateTime = date;
                 decimal amount;
@@ -79,7 +81,7 @@ namespace selvalin
             try
             {
                 this.num = num;
-                gridProduct.DataSource = Dbconn.tax_load_product(num);
+                gridProduct.DataSource = tax_type == 4 ? Dbconn.tran_load_product((int)num) : Dbconn.tax_load_product(num);
             }
             catch (Exception ex)
             {
@@ -88,12 +90,39 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Prints the loaded document; REGISTER_TAX prints the checked documents one after another
-        /// with preview false.
+        /// Prints the loaded document: its date, counterpart and total above its lines. preview
+        /// shows it in the print preview (REGISTER_TAX prints the checked statements so, one after
+        /// another); otherwise the print dialog opens.
         /// </summary>
         public void print_go(bool preview)
         {
-            throw new NotImplementedException("세금계산서(tax invoices): 거래명세서(Tax) 인쇄");
+            try
+            {
+                string name = tax_type == 4 ? "거래명세서" : "세금계산서";
+                string[] comp = Dbconn.Db_Admin();
+                string header = "일자: " + date_tdate.DateTime.ToString("yyyy-MM-dd") + "  합계금액: " + txt_amount.Text
+                    + "\\par 공급받는자: " + txt_onames.Text + " (" + txt_oname.Text + ")  사업자번호: " + txt_oserial.Text
+                    + "\\par 주소: " + (txt_oaddress1.Text + " " + txt_oaddress2.Text).Trim() + "  업태: " + txt_ooption1.Text + "  종목: " + txt_ooption2.Text;
+                DevExpress.XtraPrinting.PrintingSystem printTax = new DevExpress.XtraPrinting.PrintingSystem();
+                DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink();
+                link.Component = gridProduct;
+                link.PrintingSystem = printTax;
+                link.RtfReportHeader = "{\\rtf1\\ansi\\ansicpg949\\deff0{\\fonttbl{\\f0\\fnil\\fcharset129 Gulim;}}\\f0\\fs18 " + header + "}";
+                link.PageHeaderFooter = new DevExpress.XtraPrinting.PageHeaderFooter(
+                    new DevExpress.XtraPrinting.PageHeaderArea(new string[3] { "", name, "" }, new Font("굴림", 14.0F, FontStyle.Bold), DevExpress.XtraPrinting.BrickAlignment.Center),
+                    new DevExpress.XtraPrinting.PageFooterArea(new string[3] { "[Page # of Pages #]", "", "공급자: " + comp[0] + ", " + comp[1] }, new Font("굴림", 9.0F), DevExpress.XtraPrinting.BrickAlignment.Far));
+                if (preview)
+                {
+                    using (Print_diagram print = new Print_diagram(printTax, name, false))
+                        print.ShowDialog(this);
+                }
+                else
+                    printTax.PrintDlg();
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
         }
 
         /// <summary>
@@ -105,11 +134,40 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Stores the document: a new one through DBCONN.tax_add, a loaded one through tax_update.
+        /// Stores the document: a statement's date and counterpart through DBCONN.tran_save_office
+        /// (a new one has no lines yet); an old-style document through tax_add or tax_update.
         /// </summary>
         private bool save_tax()
         {
-            throw new NotImplementedException("세금계산서(tax invoices): 거래명세서(Tax) 저장");
+            try
+            {
+                if (txt_onames.Text.Trim() == "")
+                {
+                    MessageBox.Show("상호를 입력해 주십시요.", "확인");
+                    return false;
+                }
+                string date = date_tdate.DateTime.ToString("yyyy-MM-dd");
+                if (tax_type == 4)
+                {
+                    long saved = Dbconn.tran_save_office(num, date, new string[] { txt_onames.Text, txt_oname.Text, txt_oserial.Text,
+                        txt_oaddress1.Text, txt_oaddress2.Text, txt_ooption1.Text, txt_ooption2.Text });
+                    if (saved == 0) return false;
+                    num = saved;
+                    return true;
+                }
+                string amount = txt_amount.Text.Replace(",", "");
+                if (amount == "") amount = "0";
+                if (num == 0)
+                    Dbconn.tax_add(0, tax_type, "0", amount, cmb_amount_option.SelectedIndex + 1, "10", date, new System.Collections.ArrayList());
+                else
+                    Dbconn.tax_update(num, tax_type, "0", amount, cmb_amount_option.SelectedIndex + 1, "10", date);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+            return false;
         }
 
         private void Button_print_Click(object sender, EventArgs e)
@@ -499,22 +557,22 @@ namespace selvalin
             // 
             // gcol_p_price
             // 
-            this.gcol_p_price.Caption = "단가";
+            this.gcol_p_price.Caption = "공급가액";
             this.gcol_p_price.FieldName = "p_price";
             this.gcol_p_price.Name = "gcol_p_price";
             this.gcol_p_price.OptionsColumn.AllowEdit = false;
             this.gcol_p_price.Visible = true;
-            this.gcol_p_price.VisibleIndex = 5;
+            this.gcol_p_price.VisibleIndex = 6;
             this.gcol_p_price.Width = 80;
             // 
             // gcol_p_stock
             // 
-            this.gcol_p_stock.Caption = "공급가액";
+            this.gcol_p_stock.Caption = "단가";
             this.gcol_p_stock.FieldName = "p_stock";
             this.gcol_p_stock.Name = "gcol_p_stock";
             this.gcol_p_stock.OptionsColumn.AllowEdit = false;
             this.gcol_p_stock.Visible = true;
-            this.gcol_p_stock.VisibleIndex = 6;
+            this.gcol_p_stock.VisibleIndex = 5;
             this.gcol_p_stock.Width = 90;
             // 
             // gcol_p_tax

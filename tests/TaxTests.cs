@@ -149,12 +149,12 @@ namespace selvalin.Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        /// <summary>How many pixels of the rows from y0 to y1 of a page are of a colour.</summary>
+        /// <summary>How many pixels of the rows from y0 to y1 of a page are of a colour (every second one counted).</summary>
         static int Inked(System.Drawing.Bitmap page, int y0, int y1, Func<System.Drawing.Color, bool> colour)
         {
             int n = 0;
-            for (int y = y0; y < y1; y++)
-                for (int x = 0; x < page.Width; x++)
+            for (int y = y0; y < y1; y += 2)
+                for (int x = 0; x < page.Width; x += 2)
                     if (colour(page.GetPixel(x, y))) n++;
             return n;
         }
@@ -282,8 +282,8 @@ namespace selvalin.Tests
             NoFailures();
             Assert.Equal(DateTime.Today.ToString("yyyy MM dd"), date["year"] + " " + date["month"] + " " + date["day"]);
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-") + "0001", date["tran_number"].ToString());
-            Assert.True(Inked(page, 0, 500, c => c.R > 200 && c.G < 100 && c.B < 100) > 2000);
-            Assert.True(Inked(page, 500, 1169, c => c.B > 200 && c.R < 100 && c.G < 100) > 2000);
+            Assert.True(Inked(page, 0, 500, c => c.R > 200 && c.G < 100 && c.B < 100) > 500);
+            Assert.True(Inked(page, 500, 1169, c => c.B > 200 && c.R < 100 && c.G < 100) > 500);
             reg.Close();
         }
 
@@ -381,6 +381,47 @@ namespace selvalin.Tests
             Assert.Equal(11000m, Convert.ToDecimal(tax["total_price"]));
             Assert.Equal(0, Rows(reg).Rows.Count);
             reg.Close();
+        }
+
+        [Fact]
+        public void StatementIsFixedAndPrinted()
+        {
+            var main = Start("tester");
+            long slip = Slip(Office, DateTime.Today, 10000, 1000);
+            Statement(Office, slip, 10000, 1000);
+            var tran = new REGISTER_TAX("거래명세서관리", main, "관리자", Db);
+            Rows(tran);
+            tran.Show();
+            Field<MyGridView>(tran, "gviewMain").FocusedRowHandle = 0;
+
+            // 수정 (INPUTTAX): the statement's customer and lines are loaded, the name is changed and stored.
+            OnDialog<INPUTTAX>(f =>
+            {
+                Assert.Equal("220-81-62517", Field<DevExpress.XtraEditors.TextEdit>(f, "txt_oserial").Text);
+                Assert.Equal("볼펜", ((DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "gridProduct").DataSource).Rows[0]["p_name"].ToString());
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txt_onames").Text = "가나상회 본점";
+                Click(f, "Button_add");
+            });
+            Field<ToolStripMenuItem>(tran, "Menuitem_fix").PerformClick();
+            NoFailures();
+            Assert.Equal("가나상회 본점", Rows(tran).Rows[0]["onames"].ToString());
+
+            // 인쇄: each ticked statement in the print preview.
+            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            Field<ToolStripMenuItem>(tran, "Menuitem_CheckAll").PerformClick();
+            string printed = null;
+            OnDialog<Print_diagram>(p =>
+            {
+                var link = ((DevExpress.XtraPrinting.PrintingSystem)Field<DevExpress.XtraPrinting.Control.PrintControl>(p, "printControlMain").PrintingSystem).Links[0];
+                printed = p.Text + "|" + link.RtfReportHeader;
+                p.Close();
+            });
+            Command(tran, "barButtonPreviewTran_ItemClick");
+            NoFailures();
+            Assert.StartsWith("거래명세서|", printed);
+            Assert.Contains("가나상회 본점", printed);
+            Assert.Contains("11,000", printed);
+            tran.Close();
         }
 
         // ---- 전송 ---------------------------------------------------------------------------------
