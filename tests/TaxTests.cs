@@ -167,6 +167,21 @@ namespace selvalin.Tests
             return table;
         }
 
+        [Fact]
+        public void EachMenuOpensItsWindowFromTheMainWindow()
+        {
+            var main = Start("tester");
+            foreach (string menu in new[] { "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "견적서관리", "발주서관리" })
+            {
+                main.Menu_click(menu);
+                Form shown = Application.OpenForms.Cast<Form>().Last();
+                Assert.IsType(menu.EndsWith("서관리") && menu != "거래명세서관리" ? typeof(frmOrder) : typeof(REGISTER_TAX), shown);
+                Assert.True(shown.Visible, menu);
+                Assert.StartsWith(menu == "매출세금계산서" ? "전자세금계산서" : menu, shown.Text);
+                shown.Close();
+            }
+        }
+
         // ---- 견적서 / 발주서 ---------------------------------------------------------------------------
 
         [Theory]
