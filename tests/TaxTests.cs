@@ -79,10 +79,12 @@ namespace selvalin.Tests
         /// Each waits on its own timer, so a handler may open and answer further windows.</summary>
         static void OnDialog<T>(Action<T> act) where T : Form
         {
+            // Windows of that type already open (some other test may have left one) are not it.
+            var before = new HashSet<Form>(Application.OpenForms.OfType<T>());
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible && !before.Contains(x));
                 if (f == null) return;
                 timer.Stop();
                 timer.Dispose();
@@ -173,8 +175,9 @@ namespace selvalin.Tests
             var main = Start("tester");
             foreach (string menu in new[] { "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "견적서관리", "발주서관리" })
             {
+                var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
                 main.Menu_click(menu);
-                Form shown = Application.OpenForms.Cast<Form>().Last();
+                Form shown = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
                 Assert.IsType(menu.EndsWith("서관리") && menu != "거래명세서관리" ? typeof(frmOrder) : typeof(REGISTER_TAX), shown);
                 Assert.True(shown.Visible, menu);
                 Assert.StartsWith(menu == "매출세금계산서" ? "전자세금계산서" : menu, shown.Text);
