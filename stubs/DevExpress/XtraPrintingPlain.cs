@@ -444,7 +444,7 @@ namespace DevExpress.XtraPrinting
                         DrawPage(g, l, p, 0, p * pageH, scale);
                     }
                 }
-                bmp.Save(path, format);
+                using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Create)) bmp.Save(fs, format);
             }
         }
 

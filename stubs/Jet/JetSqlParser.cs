@@ -722,7 +722,7 @@ namespace System.Data.OleDb
             string name = Name();
             if (AcceptOp("."))
             {
-                string col = Name();
+                string col = Cur.Kind == JetTok.Ident ? toks[p++].Text : Name();
                 return new JCol { Qual = name, Name = col };
             }
             return new JCol { Name = name };
