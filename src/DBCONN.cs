@@ -739,6 +739,7 @@ namespace selvalin
                     //--------------------------
                     Oledbcomm.CommandText = "select num from Margin_group";
                     Oledbadapter.SelectCommand = Oledbcomm;
+                    dt = new DataTable("num"); // a fresh table: the shared dt may hold the caller's list
                     Oledbadapter.Fill(dt);
                     //--------------------------
                     Oledbcomm.CommandText = "insert into Category(ccode,cname) values(@code,@name)";
@@ -802,6 +803,7 @@ namespace selvalin
                     //--------------------------
                     Oledbcomm.CommandText = "select num from Category";
                     Oledbadapter.SelectCommand = Oledbcomm;
+                    dt = new DataTable("num"); // a fresh table: the shared dt may hold the caller's list
                     Oledbadapter.Fill(dt);
                     //--------------------------
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -853,6 +855,7 @@ namespace selvalin
                     //--------------------------
                     Oledbcomm.CommandText = "select num from Margin_group";
                     Oledbadapter.SelectCommand = Oledbcomm;
+                    dt = new DataTable("num"); // a fresh table: the shared dt may hold the caller's list
                     Oledbadapter.Fill(dt);
                     //--------------------------
                     Oledbcomm.CommandText = "insert into Tcategory(tcode,tname) values(@code,@name)";

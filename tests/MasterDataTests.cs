@@ -16,16 +16,28 @@ namespace selvalin.Tests
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
         static void Click(Form f, string handler) { Call(f, handler, f, EventArgs.Empty); }
         static void Text(Form f, string field, string text) { ((Control)Get(f, field)).Text = text; }
+        static string Text(Form f, string field) { return ((Control)Get(f, field)).Text; }
 
-        /// <summary>The next time a window of type T opens on this thread, act runs on it (it is then closed if act left it open).</summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
+        /// <summary>Windows WhenShown answered. The list's fix leaves them undisposed, and Mono's Form finalizer, run after
+        /// their owner is gone, can fail and end the whole run; so each test disposes them (Shown).</summary>
+        static readonly System.Collections.Generic.List<Form> shown = new System.Collections.Generic.List<Form>();
+
+        static void Shown()
+        {
+            foreach (Form f in shown) f.Dispose();
+            shown.Clear();
+        }
+
+        /// <summary>The next time a window named window opens on this thread, act runs on it (it is then closed if act left it open).</summary>
+        static void WhenShown(string window, Action<Form> act)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == window && x.Visible);
                 if (f == null) return;
                 t.Stop(); t.Dispose();
+                shown.Add(f);
                 act(f);
                 if (!f.IsDisposed && f.Visible) f.Close();
             };
@@ -47,10 +59,41 @@ namespace selvalin.Tests
             return Rows(list).Rows.Cast<DataRow>().FirstOrDefault(r => r[column].ToString() == value);
         }
 
+        /// <summary>The list's 추가 (insert) with window answered by act.</summary>
+        static void Insert(INPUTBASIC list, string window, Action<Form> act)
+        {
+            WhenShown(window, act);
+            Call(list, "Menuitem_insert_Click", null, EventArgs.Empty);
+            Shown();
+        }
+
+        /// <summary>The list's 수정 (fix) of row with window answered by act.</summary>
+        static void Fix(INPUTBASIC list, DataRow row, string window, Action<Form> act)
+        {
+            Focus(list, row);
+            WhenShown(window, act);
+            Call(list, "Menuitem_fix_Click", null, EventArgs.Empty);
+            Shown();
+        }
+
+        /// <summary>The list's 삭제 (delete) of row, its question answered 예.</summary>
+        static void Delete(INPUTBASIC list, DataRow row)
+        {
+            Focus(list, row);
+            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            Call(list, "Menuitem_del_Click", null, EventArgs.Empty);
+        }
+
         static void Focus(INPUTBASIC list, DataRow row)
         {
             var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(list, "gviewMain");
             view.FocusedRowHandle = Rows(list).Rows.IndexOf(row);
+        }
+
+        /// <summary>A code and name entered through window and saved with its 저장 (save) handler.</summary>
+        static Action<Form> Entry(string code, string name, string save, string codeText, string nameText)
+        {
+            return f => { if (code != null) Text(f, code, codeText); Text(f, name, nameText); Click(f, save); };
         }
 
         /// <summary>
@@ -58,58 +101,86 @@ namespace selvalin.Tests
         /// entered through its window is listed by INPUTBASIC's search, fixed through the same window and deleted.
         /// </summary>
         [Theory]
-        [InlineData("부서등록", "INPUTUPART", "txt_code", "txt_name", "part_name")]
-        [InlineData("부서별사원등록", "INPUTUSER", "txt_ucode", "txt_uname", "uname")]
-        [InlineData("거래처등록", "INPUTOFFICE", "txt_ocode", "txt_onames", "onames")]
-        [InlineData("상품등록", "INPUTPRODUCT", "txt_pcode", "txt_pname", "pname")]
-        [InlineData("자사은행계좌등록", "INPUTBANK", "txt_code", "txt_name", "baname")]
-        [InlineData("신용카드등록", "INPUTCARD", "txt_code", "txt_name", "baname")]
-        [InlineData("입출금항목등록", "INPUTINOUT", "txt_code", "txt_iuname", "iuname")]
-        [InlineData("분류등록", "INPUTPPART", "txt_code", "txt_name", "cname")]
-        [InlineData("테마등록", "INPUTTEMA", "txt_code", "txt_name", "tname")]
-        [InlineData("마진율그룹정보", "INPUT_M_GROUP", "txt_code", "txt_name", "mg_name")]
-        public void RecordEnteredThroughItsWindowIsListedFixedAndDeleted(string kind, string window, string code, string name, string column)
+        [InlineData("부서등록", "INPUTUPART", "txt_code", "txt_name", "Button_add_Click", "part_name")]
+        [InlineData("부서별사원등록", "INPUTUSER", "txt_ucode", "txt_uname", "Button_add_Click", "uname")]
+        [InlineData("거래처등록", "INPUTOFFICE", "txt_ocode", "txt_onames", "Button_add_Click", "onames")]
+        [InlineData("상품등록", "INPUTPRODUCT", "txt_pcode", "txt_pname", "Button_add_Click", "pname")]
+        [InlineData("자사은행계좌등록", "INPUTBANK", "txt_code", "txt_name", "Button_add_Click", "baname")]
+        [InlineData("신용카드등록", "INPUTCARD", "txt_code", "txt_name", "Button_add_Click", "baname")]
+        [InlineData("입출금항목등록", "INPUTINOUT", "txt_code", "txt_iuname", "Button_add_Click", "iuname")]
+        [InlineData("분류등록", "INPUTPPART", "txt_code", "txt_name", "Button_add_Click", "cname")]
+        [InlineData("테마등록", "INPUTTEMA", "txt_code", "txt_name", "Button_add_Click", "tname")]
+        [InlineData("마진율그룹정보", "INPUT_M_GROUP", "txt_code", "txt_name", "Button_add_Click", "mg_name")]
+        [InlineData("수당항목등록", "INPUTEmpAttr", null, "insert_attr_name", "btn_insert_Click", "attr_name")]
+        [InlineData("공제항목등록", "INPUTEmpAttr", null, "insert_attr_name", "btn_insert_Click", "attr_name")]
+        public void RecordEnteredThroughItsWindowIsListedFixedAndDeleted(string kind, string window, string code, string name, string save, string column)
         {
             var db = TestSupport.FreshDb();
-            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
             var list = OpenList(db, kind);
-            Type type = typeof(INPUTBASIC).Assembly.GetType("selvalin." + window);
             bool refused = false;
-
-            Action<Form> enter = f =>
+            Insert(list, window, f =>
             {
-                Text(f, code, "T01");
-                Click(f, "Button_add_Click");
-                refused = f.Visible && !f.IsDisposed;
-                Text(f, name, "시험항목");
-                Click(f, "Button_add_Click");
-            };
-            typeof(MasterDataTests).GetMethod("WhenShown", BindingFlags.NonPublic | BindingFlags.Static)
-                .MakeGenericMethod(type).Invoke(null, new object[] { enter });
-            Call(list, "Menuitem_insert_Click", null, EventArgs.Empty);
-            Assert.True(refused, "an empty name was saved");
-            Assert.Contains(TestSupport.Messages, m => m.Contains("필수"));
+                Entry(code, name, save, "T01", "")(f);
+                refused = f.Visible && !f.IsDisposed && TestSupport.Messages.Count == 1;
+                Entry(code, name, save, "T01", "시험항목")(f);
+            });
+            Assert.True(refused, "an empty name was not refused");
             DataRow row = Find(list, column, "시험항목");
             Assert.NotNull(row);
 
-            Focus(list, row);
-            Action<Form> fix = f =>
+            Fix(list, row, window, f =>
             {
-                Assert.Equal("시험항목", ((Control)Get(f, name)).Text);
-                Text(f, name, "고친항목");
-                Click(f, "Button_add_Click");
-            };
-            typeof(MasterDataTests).GetMethod("WhenShown", BindingFlags.NonPublic | BindingFlags.Static)
-                .MakeGenericMethod(type).Invoke(null, new object[] { fix });
-            Call(list, "Menuitem_fix_Click", null, EventArgs.Empty);
+                Assert.Equal("시험항목", Text(f, name));
+                Entry(code, name, save, "T02", "고친항목")(f);
+            });
             Assert.Null(Find(list, column, "시험항목"));
             row = Find(list, column, "고친항목");
             Assert.NotNull(row);
 
-            Focus(list, row);
-            Call(list, "Menuitem_del_Click", null, EventArgs.Empty);
+            Delete(list, row);
             Assert.Null(Find(list, column, "고친항목"));
+            Assert.Equal(0, Rows(list).Rows.Count);
             list.Dispose();
+        }
+
+        /// <summary>
+        /// 상품분류별마진정보 / 테마분류별마진정보 have no rows of their own: each margin group gets one row per category
+        /// (theme) when either is entered, the margin is fixed through INPUT_M_CATE, and the rows go with their category.
+        /// </summary>
+        [Theory]
+        [InlineData("상품분류별마진정보", "분류등록", "INPUTPPART", "cname")]
+        [InlineData("테마분류별마진정보", "테마등록", "INPUTTEMA", "tname")]
+        public void MarginRowsFollowGroupsAndCategoriesAndAreFixed(string kind, string cateKind, string window, string column)
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var groups = OpenList(db, "마진율그룹정보");
+            Insert(groups, "INPUT_M_GROUP", Entry("txt_code", "txt_name", "Button_add_Click", "G1", "그룹1"));
+            var cates = OpenList(db, cateKind);
+            Insert(cates, window, Entry("txt_code", "txt_name", "Button_add_Click", "C1", "분류1"));
+            Insert(cates, window, Entry("txt_code", "txt_name", "Button_add_Click", "C2", "분류2"));
+            Insert(groups, "INPUT_M_GROUP", Entry("txt_code", "txt_name", "Button_add_Click", "G2", "그룹2"));
+
+            var margins = OpenList(db, kind);
+            Assert.Equal(new[] { "그룹1/분류1", "그룹1/분류2", "그룹2/분류1", "그룹2/분류2" },
+                Rows(margins).Rows.Cast<DataRow>().Select(r => r["mg"] + "/" + r["cate"]).OrderBy(s => s));
+
+            DataRow row = Rows(margins).Rows.Cast<DataRow>().First(r => r["mg"].ToString() == "그룹2" && r["cate"].ToString() == "분류1");
+            Fix(margins, row, "INPUT_M_CATE", f =>
+            {
+                Assert.Equal("분류1", Text(f, "txt_cate"));
+                ((DevExpress.XtraEditors.SpinEdit)Get(f, "sp_margin")).Value = 12.5m;
+                Click(f, "Button_add_Click");
+            });
+            row = Rows(margins).Rows.Cast<DataRow>().First(r => r["mg"].ToString() == "그룹2" && r["cate"].ToString() == "분류1");
+            Assert.Equal(12.5, Convert.ToDouble(row["margin"]));
+
+            Delete(cates, Find(cates, column, "분류1"));
+            margins.Button_search_Click(null, EventArgs.Empty);
+            Assert.Equal(new[] { "그룹1/분류2", "그룹2/분류2" },
+                Rows(margins).Rows.Cast<DataRow>().Select(r => r["mg"] + "/" + r["cate"]).OrderBy(s => s));
+            foreach (var l in new[] { groups, cates, margins }) l.Dispose();
         }
     }
 }
