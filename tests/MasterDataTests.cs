@@ -129,11 +129,13 @@ namespace selvalin.Tests
             DataRow row = Find(list, column, "시험항목");
             Assert.NotNull(row);
 
+            string loaded = null;
             Fix(list, row, window, f =>
             {
-                Assert.Equal("시험항목", Text(f, name));
+                loaded = Text(f, name);
                 Entry(code, name, save, "T02", "고친항목")(f);
             });
+            Assert.Equal("시험항목", loaded);
             Assert.Null(Find(list, column, "시험항목"));
             row = Find(list, column, "고친항목");
             Assert.NotNull(row);
@@ -167,12 +169,14 @@ namespace selvalin.Tests
                 Rows(margins).Rows.Cast<DataRow>().Select(r => r["mg"] + "/" + r["cate"]).OrderBy(s => s));
 
             DataRow row = Rows(margins).Rows.Cast<DataRow>().First(r => r["mg"].ToString() == "그룹2" && r["cate"].ToString() == "분류1");
+            string loaded = null;
             Fix(margins, row, "INPUT_M_CATE", f =>
             {
-                Assert.Equal("분류1", Text(f, "txt_cate"));
+                loaded = Text(f, "txt_cate");
                 ((DevExpress.XtraEditors.SpinEdit)Get(f, "sp_margin")).Value = 12.5m;
                 Click(f, "Button_add_Click");
             });
+            Assert.Equal("분류1", loaded);
             row = Rows(margins).Rows.Cast<DataRow>().First(r => r["mg"].ToString() == "그룹2" && r["cate"].ToString() == "분류1");
             Assert.Equal(12.5, Convert.ToDouble(row["margin"]));
 
@@ -181,6 +185,92 @@ namespace selvalin.Tests
             Assert.Equal(new[] { "그룹1/분류2", "그룹2/분류2" },
                 Rows(margins).Rows.Cast<DataRow>().Select(r => r["mg"] + "/" + r["cate"]).OrderBy(s => s));
             foreach (var l in new[] { groups, cates, margins }) l.Dispose();
+        }
+
+        /// <summary>
+        /// 상품등록's BOM button: components found by name are added with their quantity (the product itself is
+        /// refused), stored, read back when the window opens again, and the product becomes an assembled one.
+        /// </summary>
+        [Fact]
+        public void ProductBomIsStoredAndReadBack()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var list = OpenList(db, "상품등록");
+            foreach (var p in new[] { "완성품", "부품갑", "부품을" })
+                Insert(list, "INPUTPRODUCT", Entry("txt_pcode", "txt_pname", "Button_add_Click", p, p));
+            Focus(list, Find(list, "pname", "완성품"));
+
+            Action<Form, string, decimal> add = (f, name, unit) =>
+            {
+                Text(f, "txt_search", name);
+                Click(f, "Button_search_Click");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(f, "gview_search");
+                view.FocusedRowHandle = 0;
+                ((DevExpress.XtraEditors.SpinEdit)Get(f, "sp_unit")).Value = unit;
+                Click(f, "Button_addbom_Click");
+            };
+            WhenShown("INPUTPRODUCT_BOM", f =>
+            {
+                add(f, "완성품", 1);
+                add(f, "부품갑", 2);
+                add(f, "부품을", 1);
+                add(f, "부품을", 3);
+                Click(f, "Button_add_Click");
+            });
+            Call(list, "BarButtonBox_ItemClick", null, null);
+            Assert.Equal(new[] { "완성품 자신은 구성품으로 등록할 수 없습니다." }, TestSupport.Messages);
+
+            string stored = null;
+            WhenShown("INPUTPRODUCT_BOM", f => stored = string.Join(",",
+                ((DataTable)Get(f, "dt_bom")).Rows.Cast<DataRow>().Select(r => r["pname"] + "x" + r["unit"])));
+            Call(list, "BarButtonBox_ItemClick", null, null);
+            Assert.Equal("부품갑x2,부품을x3", stored);
+            Assert.Equal(new[] { "완성품" }, db.Db_search_bom("").Rows.Cast<DataRow>().Select(r => r["pname"].ToString()));
+            list.Dispose();
+        }
+
+        /// <summary>
+        /// The picker (MULTISEARCH "거래처매출"): customers entered through its 관련작업 menu (INPUTOFFICE) are found by
+        /// the search, sorted by a header click (up, then down), and the double-clicked one is handed back.
+        /// </summary>
+        [Fact]
+        public void MultiSearchFindsAndReturnsACustomer()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var ms = new MULTISEARCH("거래처매출", "", db);
+            string[] found = null, up = null, down = null;
+            WhenShown("MULTISEARCH", f =>
+            {
+                foreach (var c in new[] { "A1 가나상사", "A2 가나다마트", "A3 다라상회" })
+                {
+                    WhenShown("INPUTOFFICE", Entry("txt_ocode", "txt_onames", "Button_add_Click", c.Split(' ')[0], c.Split(' ')[1]));
+                    Call(f, "menuItem1_Click", f, EventArgs.Empty);
+                }
+                var lv = (ListView)Get(f, "Listview_result");
+                Func<string[]> names = () => lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                Text(f, "Textbox_search", "가나");
+                Click(f, "Button_submit_Click");
+                found = names();
+                Call(f, "Listview_result_ColumnClick", f, new ColumnClickEventArgs(1));
+                up = names();
+                Call(f, "Listview_result_ColumnClick", f, new ColumnClickEventArgs(1));
+                down = names();
+                lv.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "가나상사").Selected = true;
+                Click(f, "Listview_result_DoubleClick");
+            });
+            DialogResult result = ms.ShowDialog();
+            Shown();
+
+            Assert.Equal(new[] { "가나상사", "가나다마트" }, found);
+            Assert.Equal(new[] { "가나다마트", "가나상사" }, up);
+            Assert.Equal(new[] { "가나상사", "가나다마트" }, down);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("가나상사", ms.selectname);
+            Assert.Equal("A1", ms.selectcode);
+            Assert.Equal(db.Db_search_office("가나상사", "매출", 0).Rows[0]["num"].ToString(), ms.select_num);
+            ms.Dispose();
         }
     }
 }
