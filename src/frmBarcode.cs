@@ -108,13 +108,174 @@ namespace selvalin
             print_labels();
         }
 
+        // The label sheet: 3 x 8 labels of 64 x 34 mm on A4, in millimetres. The page is drawn in its
+        // default unit (1/100 inch, see mm): Mono's GDI+ does not place text drawn in millimetres.
+        private const int label_cols = 3, label_rows = 8;
+        private const float label_w = 64f, label_h = 34f, sheet_left = 9f, sheet_top = 12.5f;
+
+        /// <summary>
+        /// The labels of the print under way, count labels per listed item in list order, and the
+        /// first one of the next page.
+        /// </summary>
+        private System.Collections.Generic.List<DataRow> labels;
+        private int next_label;
+
         /// <summary>
         /// Prints count labels per listed item: the barcode symbol and the name and options that
-        /// frmBarcodeOption turns on.
+        /// frmBarcodeOption turns on. As the program's other prints, the preview setting of probe.xml
+        /// chooses between the preview window and the print dialog.
         /// </summary>
         private void print_labels()
         {
-            throw new NotImplementedException("기초자료(master data): 바코드 라벨 인쇄");
+            try
+            {
+                gviewMain.CloseEditor();
+                using (System.Drawing.Printing.PrintDocument doc = label_document())
+                {
+                    if (read_preview())
+                    {
+                        using (PrintPreviewDialog preview = new PrintPreviewDialog())
+                        {
+                            preview.Document = doc;
+                            preview.Text = Text;
+                            preview.ShowDialog(this);
+                        }
+                    }
+                    else
+                    {
+                        using (PrintDialog dialog = new PrintDialog())
+                        {
+                            dialog.Document = doc;
+                            if (dialog.ShowDialog(this) == DialogResult.OK)
+                                doc.Print();
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                SelvaLin_Common.exception(ex.ToString());
+                MessageBox.Show("바코드를 인쇄하지 못했습니다.\n" + ex.Message, "확인");
+            }
+        }
+
+        /// <summary>
+        /// The document of the listed labels, a page per sheet of label_cols x label_rows.
+        /// </summary>
+        private System.Drawing.Printing.PrintDocument label_document()
+        {
+            labels = new System.Collections.Generic.List<DataRow>();
+            foreach (DataRow dr in dt_items.Rows)
+            {
+                int count = dr["count"] == DBNull.Value ? 0 : Convert.ToInt32(dr["count"]);
+                for (int i = 0; i < count; i++) labels.Add(dr);
+            }
+            string[] options = read_options();
+            System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument();
+            doc.DocumentName = Text;
+            doc.BeginPrint += delegate { next_label = 0; };
+            doc.PrintPage += delegate (object sender, System.Drawing.Printing.PrintPageEventArgs e)
+            {
+                for (int i = 0; i < label_cols * label_rows && next_label < labels.Count; i++, next_label++)
+                {
+                    RectangleF r = new RectangleF(mm(sheet_left + (i % label_cols) * label_w), mm(sheet_top + (i / label_cols) * label_h), mm(label_w), mm(label_h));
+                    draw_label(e.Graphics, r, labels[next_label], options);
+                }
+                e.HasMorePages = next_label < labels.Count;
+            };
+            return doc;
+        }
+
+        /// <summary>
+        /// One label: the name (a product's with its spec and detail spec when the options say so),
+        /// the bars with the code under them, and a product's price (with 원 when the option says so).
+        /// An item without a barcode, or with one Code 128 cannot hold, gets its text only.
+        /// </summary>
+        private void draw_label(Graphics g, RectangleF r, DataRow item, string[] options)
+        {
+            bool product = item["type"].ToString() == "상품";
+            string name = item["name"].ToString();
+            if (product && options[0] == "1" && item["option2"].ToString() != "") name += " " + item["option2"];
+            if (product && options[1] == "1" && item["option3"].ToString() != "") name += " " + item["option3"];
+            StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
+            using (Font font = new Font("굴림", 9f, FontStyle.Bold))
+            using (Font small = new Font("굴림", 7f))
+            {
+                g.DrawString(name, font, Brushes.Black, new RectangleF(r.X + mm(2), r.Y + mm(2), r.Width - mm(4), mm(6)), center);
+                string code = item["barcode"].ToString();
+                string modules = "";
+                try
+                {
+                    if (code != "") modules = new BarcodeLib.Code128(code).Encoded_Value;
+                }
+                catch (Exception ex)
+                {
+                    SelvaLin_Common.exception(ex.ToString());
+                }
+                if (modules != "")
+                {
+                    // Ten modules of quiet zone each side; a module no wider than 0.5 mm.
+                    float module = Math.Min(mm(0.5f), (r.Width - mm(4)) / (modules.Length + 20));
+                    float x = r.X + (r.Width - modules.Length * module) / 2;
+                    for (int i = 0; i < modules.Length; i++)
+                        if (modules[i] == '1') g.FillRectangle(Brushes.Black, x + i * module, r.Y + mm(9), module, mm(14));
+                    g.DrawString(code, small, Brushes.Black, new RectangleF(r.X + mm(2), r.Y + mm(23), r.Width - mm(4), mm(4)), center);
+                }
+                if (product && item["option1"].ToString() != "")
+                    g.DrawString(item["option1"] + (options[2] == "1" ? "원" : ""), font, Brushes.Black, new RectangleF(r.X + mm(2), r.Y + mm(27), r.Width - mm(4), mm(5)), center);
+            }
+        }
+
+        /// <summary>Millimetres in the page's unit, 1/100 inch.</summary>
+        private static float mm(float millimetres)
+        {
+            return millimetres * 100f / 25.4f;
+        }
+
+        /// <summary>
+        /// frmBarcodeOption's settings in probe.xml: barcode_pstandard, barcode_pdstandard and
+        /// barcode_won, each "1" when on.
+        /// </summary>
+        private static string[] read_options()
+        {
+            string[] options = { "0", "0", "0" };
+            string[] names = { "barcode_pstandard", "barcode_pdstandard", "barcode_won" };
+            try
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(Application.StartupPath + "\\probe.xml");
+                for (int i = 0; i < names.Length; i++)
+                {
+                    System.Xml.XmlNode node = doc.SelectSingleNode("//" + names[i]);
+                    if (node != null) options[i] = node.InnerText.Trim();
+                }
+            }
+            catch (Exception ex)
+            {
+                SelvaLin_Common.exception(ex.ToString());
+            }
+            return options;
+        }
+
+        /// <summary>
+        /// The preview setting of probe.xml, as INPUTBASIC reads it; off when it cannot be read.
+        /// </summary>
+        private static bool read_preview()
+        {
+            try
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(Application.StartupPath + "\\probe.xml");
+                System.Xml.XmlNode node = doc.SelectSingleNode("//preview");
+                return node != null && node.InnerText.Trim().ToLower() == "true";
+            }
+            catch (Exception ex)
+            {
+                SelvaLin_Common.exception(ex.ToString());
+            }
+            return false;
         }
 
         private void Button_exit_Click(object sender, EventArgs e)

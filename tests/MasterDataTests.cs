@@ -272,5 +272,37 @@ namespace selvalin.Tests
             Assert.Equal(db.Db_search_office("가나상사", "매출", 0).Rows[0]["num"].ToString(), ms.select_num);
             ms.Dispose();
         }
+        /// <summary>
+        /// 바코드출력 (frmBarcode's print): each listed item gives as many labels as its 매수, 24 to a sheet, drawn
+        /// on the pages of its print document (here without a printer, as the preview does).
+        /// </summary>
+        [Fact]
+        public void BarcodeLabelsComeCountPerItemOnSheetsOf24()
+        {
+            var form = new frmBarcode("바코드출력");
+            var items = (DataTable)Get(form, "dt_items");
+            items.Rows.Add("1", "상품", "8801234567890", "새우깡", "1,200", "90g", "", 20);
+            items.Rows.Add("2", "상품", "12345678", "라면", "900", "", "", 5);
+            items.Rows.Add("3", "거래처", "", "가나상사", "홍길동", "", "", 2);
+            var doc = (System.Drawing.Printing.PrintDocument)Call(form, "label_document");
+            typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnBeginPrint", Any).Invoke(doc, new object[] { new System.Drawing.Printing.PrintEventArgs() });
+            int pages = 0;
+            bool more = true;
+            while (more && pages < 5)
+            {
+                using (var page = new System.Drawing.Bitmap(827, 1169))
+                using (var g = System.Drawing.Graphics.FromImage(page))
+                {
+                    var e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), null);
+                    typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnPrintPage", Any).Invoke(doc, new object[] { e });
+                    more = e.HasMorePages;
+                    pages++;
+                }
+            }
+            Assert.Equal(2, pages);
+            Assert.Equal(27, ((System.Collections.IList)Get(form, "labels")).Count);
+            Assert.Equal(27, (int)Get(form, "next_label"));
+            form.Dispose();
+        }
     }
 }
