@@ -2802,7 +2802,16 @@ namespace selvalin
 
         private void BarButtonExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\iexcel.exe");
+            // iexcel.exe is a separate program; when it is not beside this one the start fails.
+            try
+            {
+                System.Diagnostics.Process.Start(Application.StartupPath + "\\iexcel.exe");
+            }
+            catch (Exception ex)
+            {
+                exception(ex.ToString());
+                MessageBox.Show("엑셀입력 프로그램(iexcel.exe)을 실행할 수 없습니다.", "확인");
+            }
         }
 
         private void BarButtonBarcode_ItemClick(object sender, ItemClickEventArgs e)

@@ -272,6 +272,18 @@ namespace selvalin.Tests
             Assert.Equal(db.Db_search_office("가나상사", "매출", 0).Rows[0]["num"].ToString(), ms.select_num);
             ms.Dispose();
         }
+        /// <summary>상품등록's 엑셀입력 starts iexcel.exe, a program that is not shipped: the failure is told, not thrown.</summary>
+        [Fact]
+        public void ExcelInputWithoutIexcelIsReported()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var list = OpenList(db, "상품등록");
+            Call(list, "BarButtonExcel_ItemClick", null, null);
+            Assert.Equal(new[] { "엑셀입력 프로그램(iexcel.exe)을 실행할 수 없습니다." }, TestSupport.Messages);
+            list.Dispose();
+        }
+
         /// <summary>
         /// 바코드출력 (frmBarcode's print): each listed item gives as many labels as its 매수, 24 to a sheet, drawn
         /// on the pages of its print document (here without a printer, as the preview does).
