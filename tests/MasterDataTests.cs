@@ -285,17 +285,36 @@ namespace selvalin.Tests
         }
 
         /// <summary>
-        /// 바코드출력 (frmBarcode's print): each listed item gives as many labels as its 매수, 24 to a sheet, drawn
-        /// on the pages of its print document (here without a printer, as the preview does).
+        /// 바코드출력 (INPUTBASIC's barcode button, frmBarcode): products entered through the picker's own menu
+        /// (frmSearchItem, INPUTPRODUCT) are checked and added, each gives as many labels as its 매수, 24 to a
+        /// sheet, drawn on the pages of the print document (here without a printer, as the preview does).
         /// </summary>
         [Fact]
         public void BarcodeLabelsComeCountPerItemOnSheetsOf24()
         {
+            TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
             var form = new frmBarcode("바코드출력");
+            WhenShown("frmSearchItem", s =>
+            {
+                foreach (var p in new[] { "8801234567890 새우깡", "12345678 라면" })
+                {
+                    WhenShown("INPUTPRODUCT", f =>
+                    {
+                        Text(f, "txt_pbacode", p.Split(' ')[0]);
+                        Entry("txt_pcode", "txt_pname", "Button_add_Click", p.Split(' ')[0], p.Split(' ')[1])(f);
+                    });
+                    Call(s, "menuItem1_Click", s, EventArgs.Empty);
+                }
+                foreach (ListViewItem i in ((ListView)Get(s, "Listview_result")).Items) i.Checked = true;
+                Click(s, "btn_ok_Click");
+            });
+            Click(form, "Button_addproduct_Click");
+            Shown();
             var items = (DataTable)Get(form, "dt_items");
-            items.Rows.Add("1", "상품", "8801234567890", "새우깡", "1,200", "90g", "", 20);
-            items.Rows.Add("2", "상품", "12345678", "라면", "900", "", "", 5);
-            items.Rows.Add("3", "거래처", "", "가나상사", "홍길동", "", "", 2);
+            Assert.Equal(new[] { "라면/12345678", "새우깡/8801234567890" }, items.Rows.Cast<DataRow>().Select(r => r["name"] + "/" + r["barcode"]));
+            items.Rows[0]["count"] = 7;
+            items.Rows[1]["count"] = 20;
             var doc = (System.Drawing.Printing.PrintDocument)Call(form, "label_document");
             typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnBeginPrint", Any).Invoke(doc, new object[] { new System.Drawing.Printing.PrintEventArgs() });
             int pages = 0;
