@@ -98,7 +98,8 @@ namespace selvalin.Tests
 
         /// <summary>
         /// For each registration kind: 저장 with an empty name is refused and the window stays open; the record
-        /// entered through its window is listed by INPUTBASIC's search, fixed through the same window and deleted.
+        /// entered through its window is listed by INPUTBASIC's search (whole and by name, with the quick-search
+        /// suggestions where the kind has them), fixed through the same window and deleted.
         /// </summary>
         [Theory]
         [InlineData("부서등록", "INPUTUPART", "txt_code", "txt_name", "Button_add_Click", "part_name")]
@@ -128,6 +129,22 @@ namespace selvalin.Tests
             Assert.True(refused, "an empty name was not refused");
             DataRow row = Find(list, column, "시험항목");
             Assert.NotNull(row);
+
+            // Typing in the search box: the kinds with a quick search suggest the name, and Enter lists what matches.
+            var box = (Control)Get(list, "Textbox_search");
+            box.Text = "시험";
+            Call(list, "Textbox_search_KeyUp", box, new KeyEventArgs(Keys.A));
+            var suggested = ((ListBox)Get(list, "Listbox_office")).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+            if (new[] { "상품등록", "부서별사원등록", "거래처등록", "자사은행계좌등록", "신용카드등록", "입출금항목등록" }.Contains(kind))
+                Assert.Equal(new[] { "시험항목" }, suggested);
+            Call(list, "Textbox_search_KeyUp", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(1, Rows(list).Rows.Count);
+            box.Text = "없는이름";
+            Call(list, "Textbox_search_KeyUp", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal(0, Rows(list).Rows.Count);
+            box.Text = "";
+            list.Button_search_Click(null, EventArgs.Empty);
+            row = Find(list, column, "시험항목");
 
             string loaded = null;
             Fix(list, row, window, f =>
