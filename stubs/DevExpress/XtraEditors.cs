@@ -82,6 +82,9 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        // A window that was never disposed is left to the collector: under Mono, Form's finalizer path can fail in GDI+
+        // once its owner is gone and end the process.
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(true); }
     }
 
     public partial class XtraUserControl : System.Windows.Forms.UserControl
