@@ -11,8 +11,15 @@ namespace selvalin.Tests
     /// The slips (issue 10): sales and purchase (INPUTTRADE), receipt, payment and expense (INPUTOTHER),
     /// assembly (INPUTBOM), the daily list's fix, copy and delete, and the statement print data.
     /// </summary>
-    public class SlipTests
+    public class SlipTests : IDisposable
     {
+        /// <summary>The first-run setup answer ends with the test (other classes fill INPUTCONFIG in).</summary>
+        public void Dispose()
+        {
+            if (setup != null) setup.Dispose();
+            setup = null;
+        }
+
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         static object Call(object o, string name, params object[] args)

@@ -15,8 +15,11 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>The start of the program (licence state, login) and the main window's own jobs.</summary>
-    public class StartTests
+    public class StartTests : IDisposable
     {
+        /// <summary>The answers to modal windows end with the test, so they touch no window of another class.</summary>
+        public void Dispose() { Window.StopAnswering(); }
+
         static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
         static readonly string Yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
 
@@ -480,6 +483,13 @@ namespace selvalin.Tests
                 finally { busy = false; }
             };
             timer.Start();
+        }
+
+        public static void StopAnswering()
+        {
+            if (timer != null) timer.Dispose();
+            timer = null;
+            handler = null;
         }
 
         /// <summary>
