@@ -20,11 +20,15 @@ namespace selvalin.Tests
     public class PayrollTests : IDisposable
     {
         readonly List<Form> opened = new List<Form>();
+        static readonly string Probe = Path.Combine(TestSupport.Dir, "probe.xml");
+        readonly byte[] probe = File.Exists(Probe) ? File.ReadAllBytes(Probe) : null;
 
-        /// <summary>The windows the menu names opened are closed after each test.</summary>
+        /// <summary>The windows the menu names opened are closed after each test, and probe.xml (whose site name
+        /// the company settings' 확인 changes) is put back.</summary>
         public void Dispose()
         {
             foreach (Form f in opened) f.Close();
+            if (probe == null) File.Delete(Probe); else File.WriteAllBytes(Probe, probe);
         }
 
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
