@@ -395,6 +395,7 @@ namespace selvalin.Tests
         public void NewSiteIsNotMadeOverAnExistingDataFile()
         {
             var db = TestSupport.FreshDb();
+            string before = File.ReadAllText(Probe);
             Directory.CreateDirectory(SiteDir);
             File.WriteAllText(Path.Combine(SiteDir, "office.mdb"), "");
             using (var form = new MOVEOFFICE("새사업장구성", null, "관리자", db))
@@ -404,7 +405,7 @@ namespace selvalin.Tests
                 Click(form, "Button_run");
                 Assert.NotEqual(DialogResult.Yes, form.DialogResult);
             }
-            Assert.Equal(probe, File.ReadAllText(Probe));
+            Assert.Equal(before, File.ReadAllText(Probe));
             Assert.Contains(TestSupport.Messages, m => m.Contains("이미 자료파일"));
         }
 

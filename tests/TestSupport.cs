@@ -17,6 +17,11 @@ namespace selvalin.Tests
         /// the program's own DBCONN and upgrades it with the program's own ChecK_db_version, as MAIN does at start.</summary>
         public static DBCONN FreshDb()
         {
+            // The settings files start as shipped: config.xml as at the first fresh database of the run (the
+            // build puts the shipped one in place), probe.xml as the program writes it when there is none.
+            string cfg = Path.Combine(Dir, "config.xml");
+            if (config == null) config = File.ReadAllBytes(cfg); else File.WriteAllBytes(cfg, config);
+            File.Delete(Path.Combine(Dir, "probe.xml"));
             string data = Path.Combine(Dir, "Data");
             Directory.CreateDirectory(data);
             string mdb = Path.Combine(data, "office.mdb");
@@ -29,6 +34,8 @@ namespace selvalin.Tests
             if (!db.ChecK_db_version()) throw new InvalidOperationException("upgrade failed");
             return db;
         }
+
+        static byte[] config;
 
         /// <summary>Texts of the message boxes answered so far.</summary>
         public static readonly List<string> Messages = new List<string>();
