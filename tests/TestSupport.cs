@@ -22,6 +22,13 @@ namespace selvalin.Tests
             string cfg = Path.Combine(Dir, "config.xml");
             if (config == null) config = File.ReadAllBytes(cfg); else File.WriteAllBytes(cfg, config);
             File.Delete(Path.Combine(Dir, "probe.xml"));
+            // Windows an earlier test left open are gone, and the program starts as a later start of the trial:
+            // it has run on this computer before (the registry mark), and this process has not asked yet.
+            foreach (Form old in Application.OpenForms.Cast<Form>().ToList()) old.Dispose();
+            FieldInfo state = typeof(SYSCHECK).GetField("run_state", BindingFlags.NonPublic | BindingFlags.Static);
+            state.SetValue(null, 0);
+            new SYSCHECK().check_version();
+            state.SetValue(null, 0);
             string data = Path.Combine(Dir, "Data");
             Directory.CreateDirectory(data);
             string mdb = Path.Combine(data, "office.mdb");
