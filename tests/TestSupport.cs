@@ -17,6 +17,18 @@ namespace selvalin.Tests
         /// the program's own DBCONN and upgrades it with the program's own ChecK_db_version, as MAIN does at start.</summary>
         public static DBCONN FreshDb()
         {
+            // The settings files start as shipped: config.xml as at the first fresh database of the run (the
+            // build puts the shipped one in place), probe.xml as the program writes it when there is none.
+            string cfg = Path.Combine(Dir, "config.xml");
+            if (config == null) config = File.ReadAllBytes(cfg); else File.WriteAllBytes(cfg, config);
+            File.Delete(Path.Combine(Dir, "probe.xml"));
+            // Windows an earlier test left open are gone, and the program starts as a later start of the trial:
+            // it has run on this computer before (the registry mark), and this process has not asked yet.
+            foreach (Form old in Application.OpenForms.Cast<Form>().ToList()) old.Dispose();
+            FieldInfo state = typeof(SYSCHECK).GetField("run_state", BindingFlags.NonPublic | BindingFlags.Static);
+            state.SetValue(null, 0);
+            new SYSCHECK().check_version();
+            state.SetValue(null, 0);
             string data = Path.Combine(Dir, "Data");
             Directory.CreateDirectory(data);
             string mdb = Path.Combine(data, "office.mdb");
@@ -29,6 +41,8 @@ namespace selvalin.Tests
             if (!db.ChecK_db_version()) throw new InvalidOperationException("upgrade failed");
             return db;
         }
+
+        static byte[] config;
 
         /// <summary>Texts of the message boxes answered so far.</summary>
         public static readonly List<string> Messages = new List<string>();
