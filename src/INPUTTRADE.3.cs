@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -874,8 +875,54 @@ namespace selvalin
         private void save_tax()
         {
             // The invoice's parties, write and pay kinds and tax option are the codes the tax
-            // invoice windows (NewTax2) keep in New_tax.
-            throw new NotImplementedException("세금계산서(tax invoices): 전표에서 세금계산서 저장 (New_tax)");
+            // invoice windows (NewTax2, FORMTAX) keep in New_tax.
+            string atype = type.Substring(0, 2) == "매입" ? "1" : "2";
+            DataRow t = Dt_tax.Rows[0];
+            if (tax_number == "") t["tax_number"] = tax_number = Dbconn.Db_tax_serial(dateTimePicker1.DateTime.ToString("yyyy-MM-"), atype);
+            // A new invoice takes this company (s*) and the partner (c*) from Crystal_member, the
+            // supplier (mo*) being this company on a sale; an existing one keeps its saved parties.
+            DataTable saved = load_office ? null : Dbconn.Db_tax_load((int)tax_out);
+            DataRow u = Dbconn.Crystal_member(office_num, (int)tax_out, false).Rows[0];
+            string[] party = { "serial", "names", "name", "address1", "address2", "option1", "option2", "email" };
+            string[] member = { "number", "names", "name", "address", "", "option1", "option2", "" };
+            OleDbCommand comm = new OleDbCommand();
+            comm.Connection = Dbconn.Oledbconn;
+            foreach (string side in new string[] { "mo", "o" })
+            {
+                string from = (side == "mo") == (atype == "2") ? "s" : "c";
+                for (int i = 0; i < party.Length; i++)
+                {
+                    object value = member[i] != "" ? u[from + member[i]] : (from == "c" && party[i] == "email" ? u["email"] : "");
+                    if (saved != null && saved.Rows.Count > 0) value = saved.Rows[0][side + party[i]];
+                    comm.Parameters.AddWithValue("@" + side + party[i], value.ToString());
+                }
+            }
+            long vat = Dbconn.ConvertInt64(t["tax_price"]);
+            comm.Parameters.AddWithValue("@pdate", t["pdate"].ToString());
+            comm.Parameters.AddWithValue("@tax_number", tax_number);
+            comm.Parameters.AddWithValue("@write_type", 2);
+            comm.Parameters.AddWithValue("@pay_type", 2);
+            comm.Parameters.AddWithValue("@search_date1", t["pdate"].ToString());
+            comm.Parameters.AddWithValue("@search_date2", t["pdate"].ToString());
+            comm.Parameters.AddWithValue("@search_option1", 1);
+            comm.Parameters.AddWithValue("@search_option2", 5);
+            comm.Parameters.AddWithValue("@o_num", Dbconn.ConvertInt64(office_num));
+            comm.Parameters.AddWithValue("@detail_type", 0L);
+            comm.Parameters.AddWithValue("@memos", t["memos"].ToString());
+            comm.Parameters.AddWithValue("@tax_option", vat == 0 ? 3L : 1L);
+            comm.Parameters.AddWithValue("@tax", vat == 0 ? 0 : 10);
+            comm.Parameters.AddWithValue("@supply_price", Dbconn.ConvertInt64(t["supply_price"]));
+            comm.Parameters.AddWithValue("@tax_price", vat);
+            comm.Parameters.AddWithValue("@total_price", Dbconn.ConvertInt64(t["total_price"]));
+            for (int i = 0; i < 4; i++)
+                foreach (string c in new string[] { "month_", "day_", "product_", "unit_", "price_", "supply_", "tax_" })
+                    comm.Parameters.AddWithValue("@" + c + i, t[c + i].ToString());
+            comm.Parameters.AddWithValue("@bfo_issu_seqno", "");
+            comm.Parameters.AddWithValue("@bfo_issu_id", "");
+            comm.Parameters.AddWithValue("@MODY_CODE", "");
+            comm.Parameters.AddWithValue("@tax_option_sub", 0);
+            Dbconn.Db_tax_buysell(keyindex.ToString(), tax_out);
+            Dbconn.Db_New_tax_save(comm, tax_out, atype);
         }
         #endregion
 
