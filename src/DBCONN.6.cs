@@ -723,6 +723,10 @@ namespace selvalin
                 }
 
 
+                Oledbcomm.CommandText = "select IIF(sub_type=8,unit*-1,unit) as units,p_num,sub_type from BuySell_products where keyindex=" + keyindex_now + " order by bsdate,keyindex,num desc";
+                Oledbadapter.SelectCommand = Oledbcomm;
+                Oledbadapter.Fill(dt);
+
                 Oledbcomm.CommandText = "delete from BuySell_products where keyindex=" + keyindex_now;
                 // The restore work runs only when at least one product row was deleted and
                 // bool_stack_price is set. The method always returns true; errors are only logged.
@@ -730,10 +734,6 @@ namespace selvalin
                 {
                     if (this.bool_stack_price)
                     {
-                        Oledbcomm.CommandText = "select IIF(sub_type=8,unit*-1,unit) as units,p_num,sub_type from BuySell_products where keyindex=" + keyindex_now + " order by bsdate,keyindex,num desc";
-                        Oledbadapter.SelectCommand = Oledbcomm;
-                        Oledbadapter.Fill(dt);
-
                         double cost, total_rest;
                         int rcnt;
 

@@ -390,6 +390,31 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void FixingOrDeletingASaleGivesItsUnitsBackToThePurchaseFirstInFirstOut()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            Office(db, "도매상", 1, "O2");
+            Office(db, "가게", 2, "O1");
+            long a = Product(db, "사과", 700, 1000, "P1");
+            Save(Trade(main, db, "매입전표", "O2", new object[] { "P1", 10, 700 }));
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 4, 1000 });
+            Save(f);
+            Func<long> remain = () => Num(db, "select remain_unit from BuySell_products where atype=1");
+            Assert.Equal(6, remain());
+
+            string[] p = db.Db_search_pbacode("P1", "", "0");
+            Call(f, "put_product", new[] { p[0], p[1], p[2], p[3], p[4], p[5], "3", "1000", "", "", "" }, 0);
+            Save(f);
+            Assert.Equal(7, remain());
+
+            Focus(main, Key(f));
+            Call(main, "menuDelete_Click", null, EventArgs.Empty);
+            Assert.Equal(10, remain());
+            Assert.Equal(10, Stock(db, a));
+        }
+
+        [Fact]
         public void PosSaleIsASalesSlipPaidInCash()
         {
             DBCONN db;
