@@ -65,6 +65,7 @@ namespace selvalin
             label22 = new DevExpress.XtraEditors.LabelControl();
             groupBox10 = new DevExpress.XtraEditors.GroupControl();
             webBrowser = new System.Windows.Forms.WebBrowser();
+            webBrowser.Stop(); // asked at once, as MAIN's Browser is (MAIN.Designer.cs)
             Textbox_office_zipcode = new DevExpress.XtraEditors.TextEdit();
             Button_office_search = new DevExpress.XtraEditors.SimpleButton();
             Textbox_office_fax = new DevExpress.XtraEditors.TextEdit();

@@ -292,6 +292,10 @@ namespace selvalin
             this.Button_help_search = new DevExpress.XtraEditors.SimpleButton();
             this.checkNewPage = new DevExpress.XtraEditors.CheckEdit();
             this.Browser = new System.Windows.Forms.WebBrowser();
+            // Under Mono a browser without an engine asks once whether it was created, and answers no for good when
+            // another browser was disposed before (the first-run company page's); Refresh, which Mono runs on every
+            // change of Enabled (ShowDialog's), then throws. Asked here, at once, it answers yes.
+            this.Browser.Stop();
 
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.dateNavigator1 = new DevExpress.XtraScheduler.DateNavigator();

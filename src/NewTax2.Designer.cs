@@ -196,6 +196,8 @@ namespace selvalin
             this.spReceivable = new TextEdit();
             this.webBrowserTx = new WebBrowser();
             this.webBrowserRx = new WebBrowser();
+            this.webBrowserTx.Stop(); // asked at once, as MAIN's Browser is (MAIN.Designer.cs)
+            this.webBrowserRx.Stop();
             this.SuspendLayout();
 
             Font gulim = new Font("굴림", 9F);

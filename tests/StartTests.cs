@@ -44,6 +44,34 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void AfterTheFirstRunCompanyPageADialogOpensFromTheMainWindowAndGivesItBack()
+        {
+            TestSupport.FreshDb();
+            Window.NeverRan();
+            // The company page is saved (its first 저 장 asks for the web ID, the second saves); the customer entry is cancelled.
+            MAIN main = Window.Start(f =>
+            {
+                INPUTCONFIG config = f as INPUTCONFIG;
+                if (config == null) return false;
+                config.Textbox_office_names.Text = "테스트상사";
+                Window.Call(config, "Button_ok_Click", config, EventArgs.Empty);
+                return true;
+            }, false);
+            try
+            {
+                Assert.Equal("테스트상사", Window.Get<DBCONN>(main, "Dbconn").office_title);
+                main.Menu_click("거래처등록");
+                INPUTBASIC list = Application.OpenForms.OfType<INPUTBASIC>().Single();
+                Window.Call(list, "Menuitem_insert_Click", null, EventArgs.Empty);
+                Assert.Contains("INPUTOFFICE", Window.Seen);
+                Assert.True(list.Enabled);
+                Assert.True(main.Enabled);
+                list.Close();
+            }
+            finally { Window.Close(main); }
+        }
+
+        [Fact]
         public void CheckVersionSaysFirstRunOnceAndTrialOnEveryLaterStart()
         {
             Window.NeverRan();
