@@ -473,9 +473,9 @@ namespace selvalin {
 			this.lbl_Point.BackColor = System.Drawing.Color.LightYellow;
 			this.lbl_Point.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.lbl_Point.Font = new System.Drawing.Font("굴림", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_Point.Location = new System.Drawing.Point(107, 48);
+			this.lbl_Point.Location = new System.Drawing.Point(107, 46);
 			this.lbl_Point.Name = "lbl_Point";
-			this.lbl_Point.Size = new System.Drawing.Size(126, 18);
+			this.lbl_Point.Size = new System.Drawing.Size(126, 22);
 			this.lbl_Point.TabIndex = 17;
 			this.lbl_Point.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
@@ -484,9 +484,9 @@ namespace selvalin {
 			this.lbl_webID.BackColor = System.Drawing.Color.LightYellow;
 			this.lbl_webID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.lbl_webID.Font = new System.Drawing.Font("굴림", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_webID.Location = new System.Drawing.Point(107, 21);
+			this.lbl_webID.Location = new System.Drawing.Point(107, 19);
 			this.lbl_webID.Name = "lbl_webID";
-			this.lbl_webID.Size = new System.Drawing.Size(126, 18);
+			this.lbl_webID.Size = new System.Drawing.Size(126, 22);
 			this.lbl_webID.TabIndex = 15;
 			this.lbl_webID.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 

@@ -137,6 +137,22 @@ namespace selvalin
       catch (Exception ex) { exception(ex.ToString()); }
     }
 
+    /// <summary>
+    /// Shows, of a list bound to a query, only the given fields, in their order and under their captions (pairs of
+    /// field name and caption); a field the query did not return is passed over.
+    /// </summary>
+    public static void Set_Columns(GridView view, params string[] fieldsAndCaptions)
+    {
+      foreach (GridColumn column in view.Columns) column.Visible = false;
+      for (int i = 0, shown = 0; i + 1 < fieldsAndCaptions.Length; i += 2)
+      {
+        GridColumn column = view.Columns[fieldsAndCaptions[i]];
+        if (column == null) continue;
+        column.Caption = fieldsAndCaptions[i + 1];
+        column.VisibleIndex = shown++;
+      }
+    }
+
     // 예외 처리
     public static void exception(string ex)
     { 

@@ -58,6 +58,9 @@ namespace selvalin
             try
             {
                 gridMain.DataSource = Dbconn.Db_EmpSalaryBatchList(Datetime_start.DateTime, Datetime_end.DateTime, "");
+                SelvaLin_Common.Set_Columns(gviewMain, "yymm", "급여년월", "ucode", "사번", "uname", "사원명", "part_name", "부서", "ustatus", "직책",
+                    "sDate", "급여일", "price_basic", "기본급", "price_benefit", "수당총액", "price_total", "지급총액", "price_deduct", "공제총액",
+                    "price_recv", "차인지급액", "complete_recv", "지급일자", "Account", "계좌번호");
             }
             catch (Exception ex)
             {

@@ -1037,7 +1037,7 @@ namespace selvalin
             this.label_save.BackColor = System.Drawing.Color.Transparent;
             this.label_save.Location = new System.Drawing.Point(505, 444);
             this.label_save.Name = "label_save";
-            this.label_save.Size = new System.Drawing.Size(76, 12);
+            this.label_save.Size = new System.Drawing.Size(76, 15);
             this.label_save.Text = "F5";
             this.label_save.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label_save.MouseEnter += new System.EventHandler(this.label_MouseEnter);
@@ -1048,7 +1048,7 @@ namespace selvalin
             this.label_cancel.BackColor = System.Drawing.Color.Transparent;
             this.label_cancel.Location = new System.Drawing.Point(597, 444);
             this.label_cancel.Name = "label_cancel";
-            this.label_cancel.Size = new System.Drawing.Size(76, 12);
+            this.label_cancel.Size = new System.Drawing.Size(76, 15);
             this.label_cancel.Text = "Esc";
             this.label_cancel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label_cancel.MouseEnter += new System.EventHandler(this.label_MouseEnter);

@@ -497,7 +497,7 @@ namespace selvalin
             System.Windows.Forms.LinkLabel linkLabel = new System.Windows.Forms.LinkLabel();
             linkLabel.Font = new System.Drawing.Font("굴림", 9f);
             linkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
-            linkLabel.Height = 13;
+            linkLabel.Height = 15; // a line of its font, as the labels above have: under Mono a shorter box shows no text
             linkLabel.Width = 570;
             linkLabel.Location = new System.Drawing.Point(16, yy);
             linkLabel.UseMnemonic = false;

@@ -62,8 +62,12 @@ namespace selvalin
             try
             {
                 DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
+                bool year = Combobox_choice.SelectedIndex == 1;
                 gridMain.DataSource = dbconn5.Db_EmpSalaryTotal(Datetime_start.DateTime, Datetime_end.DateTime,
-                    Combobox_choice.SelectedIndex == 1 ? "y" : "m", Textbox_search.Text);
+                    year ? "y" : "m", Textbox_search.Text);
+                SelvaLin_Common.Set_Columns(gviewMain, year ? "yy" : "yymm", year ? "년도" : "급여년월", "stype", "급여구분", "part_name", "부서",
+                    "ustatus", "직책", "uname", "사원명", "price_basic", "기본급", "price_benefit", "수당총액", "price_total", "지급총액",
+                    "price_deduct", "공제총액", "price_recv", "차인지급액");
             }
             catch (Exception ex)
             {

@@ -62,6 +62,7 @@ namespace selvalin
                 DBCONN5 dbconn5 = new DBCONN5(Dbconn.Oledbconn);
                 gridMain.DataSource = dbconn5.Print_EmpSalaryTotalAttr(Datetime_start.DateTime, Datetime_end.DateTime,
                     Combobox_group.SelectedIndex == 1 ? "ded" : "rec");
+                SelvaLin_Common.Set_Columns(gviewMain, "attr_name", "항목명", "yy", "년", "mm", "월", "price_total", "금액");
             }
             catch (Exception ex)
             {

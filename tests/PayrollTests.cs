@@ -248,6 +248,9 @@ namespace selvalin.Tests
             Assert.Equal(3106000L, Convert.ToInt64(row["price_recv"]));
             List<string> lines = Previewed(() => Click(paid, "Button_print_Click"));
             Assert.Contains("급여지급현황", lines);
+            // The columns carry the window's captions (the list's too), not the query's field names.
+            Assert.Contains(lines, l => l.Contains("급여년월") && l.Contains("사원명") && l.Contains("차인지급액") && !l.Contains("price"));
+            Assert.Equal("차인지급액", Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gviewMain").Columns["price_recv"].Caption);
             Assert.Contains(lines, l => l.Contains("2026-03") && l.Contains("김철수") && l.Contains("3106000"));
             // 연도별 sums the year per employee.
             Get<ComboBoxEdit>(paid, "Combobox_choice").SelectedIndex = 1;
@@ -279,6 +282,7 @@ namespace selvalin.Tests
             Assert.Equal(100000L, Convert.ToInt64(Rows(items).Rows.Cast<DataRow>().Single(r => r["attr_name"].ToString() == "식대")["price_total"]));
             List<string> lines = Previewed(() => Click(items, "Button_print_Click"));
             Assert.Contains(lines, l => l.Contains("직책수당") && l.Contains("200000") && l.Contains("2026"));
+            Assert.Contains(lines, l => l.Contains("항목명") && l.Contains("금액"));
 
             Get<ComboBoxEdit>(items, "Combobox_group").SelectedIndex = 1;
             Click(items, "Button_search_Click");

@@ -485,6 +485,10 @@ namespace selvalin.Tests
             var sales = Report(b, "매출명세서");
             Call(sales, "BarButtonPreview_ItemClick", null, null);
             var preview = Application.OpenForms.OfType<Print_diagram>().Last();
+            // The print's header (RTF written by a RichTextBox) carries the same period line above the rows.
+            var ps = Get<DevExpress.XtraPrinting.Control.PrintControl>(preview, "printControlMain").PrintingSystem;
+            object doc = typeof(DevExpress.XtraPrinting.PrintingSystemBase).GetProperty("Document", Any).GetValue(ps);
+            Assert.Contains((List<string>)doc.GetType().GetField("First").GetValue(doc), l => l.StartsWith("검색기간: " + Today));
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "report_" + Guid.NewGuid().ToString("N") + ".xlsx");
             AnswerFileDialog(file);
             Call(preview, "Button_excel_Click", null, EventArgs.Empty);

@@ -470,10 +470,14 @@ namespace selvalin.Tests
             typeof(SYSCHECK).GetField("run_state", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
         }
 
-        /// <summary>The user's registry as on a computer where the program never ran.</summary>
+        /// <summary>
+        /// The user's registry as on a computer where the program never ran. The values go through the key itself:
+        /// Mono writes a key's values to disk a few seconds after they change, so a deleted key could come back.
+        /// </summary>
         public static void NeverRan()
         {
-            Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\WellaZo", false);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\WellaZo"))
+                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
         }
 
         /// <summary>Modal windows seen since the last start, by type name.</summary>

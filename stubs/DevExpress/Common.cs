@@ -74,7 +74,7 @@ namespace DevExpress.Utils
             string fs = FormatString;
             try
             {
-                if (fs.StartsWith("{") && fs.EndsWith("}")) return string.Format(fs, value);
+                if (fs.Contains("{0")) return string.Format(fs, value);
                 return f.ToString(fs, null);
             }
             catch (System.FormatException) { return value.ToString(); }

@@ -69,6 +69,16 @@ namespace DevExpress.XtraEditors
             return p == null ? null : p.GetValue(row);
         }
 
+        /// <summary>Draws text on one line, centred on the box's height and cut at its edges, aligned across as align says.</summary>
+        internal static void DrawText(Graphics g, string text, Font font, Color color, Rectangle box, ContentAlignment align)
+        {
+            int a = (int)align;
+            using (var brush = new SolidBrush(color))
+            using (var format = new StringFormat(StringFormatFlags.NoWrap) { LineAlignment = StringAlignment.Center,
+                Alignment = (a & 0x444) != 0 ? StringAlignment.Far : (a & 0x222) != 0 ? StringAlignment.Center : StringAlignment.Near })
+                g.DrawString(text, font, brush, box, format);
+        }
+
         /// <summary>Enter moves on to the next control when the editor asks for it.</summary>
         internal static void EnterMoves(Control c, bool enabled, KeyEventArgs e)
         {
@@ -116,12 +126,30 @@ namespace DevExpress.XtraEditors
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
         protected override void OnCreateControl() { base.OnCreateControl(); Appearance.ApplyTo(this, true); }
+
+        /// <summary>Mono draws no line taller than the label's box; DevExpress draws it, cut at the box's edges.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (AutoSize || Height >= TextRenderer.MeasureText(Text, Font).Height) { base.OnPaint(e); return; }
+            Dx.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, TextAlign);
+        }
     }
 
     public partial class SimpleButton : System.Windows.Forms.Button
     {
+        bool captionHidden;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public override string Text { get { return captionHidden ? "" : base.Text; } set { base.Text = value; } }
         protected override void OnCreateControl() { base.OnCreateControl(); Appearance.ApplyTo(this, true); }
+
+        /// <summary>Mono draws no caption taller than the button's inside; DevExpress draws it, cut at the edges.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Height - 8 >= TextRenderer.MeasureText(Text, Font).Height) { base.OnPaint(e); return; }
+            captionHidden = true;
+            try { base.OnPaint(e); } finally { captionHidden = false; }
+            Dx.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, ContentAlignment.MiddleCenter);
+        }
     }
 
     /// <summary>A toggle button: a CheckBox drawn as a button.</summary>
@@ -328,6 +356,7 @@ namespace DevExpress.XtraEditors
             {
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = true };
                 pc.Visible = true;
+                pc.Location = Point.Empty;
                 dropDown.Items.Add(new ToolStripControlHost(pc) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = pc.Size });
             }
             dropDown.Show(this, new Point(0, Height));
@@ -518,7 +547,18 @@ namespace DevExpress.XtraEditors
 
         Form IPopupControl.PopupWindow { get { return popupForm ?? (popupForm = new PopupDateEditForm(this)); } }
 
-        protected override void OnCreateControl() { base.OnCreateControl(); properties.Appearance.ApplyTo(this, true); }
+        /// <summary>
+        /// Mono's drop-down calendar gives a day the height of its font's Height and draws no day whose line is taller:
+        /// the calendar takes the editor's font, made smaller until a day's line fits.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            properties.Appearance.ApplyTo(this, true);
+            Font font = Font;
+            while (font.Size > 6 && TextRenderer.MeasureText("30", font).Height > font.Height) font = new Font(font.FontFamily, font.Size - 0.25f, font.Style);
+            CalendarFont = font;
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -535,6 +575,8 @@ namespace DevExpress.XtraEditors
         public SpinEdit()
         {
             Minimum = -Limit; Maximum = Limit; TextAlign = HorizontalAlignment.Right;
+            // Mono docks the text box before the spin buttons, under them; docked after them it ends where they begin.
+            Controls[1].BringToFront();
             properties.Changed = ApplyProperties;
         }
 

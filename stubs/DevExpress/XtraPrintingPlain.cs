@@ -204,6 +204,7 @@ namespace DevExpress.XtraPrinting
             var skip = new Stack<bool>();
             bool skipping = false;
             int codePage = 949, uc = 1, ucPending = 0;
+            bool mono = rtf.Contains("{\\*\\generator Mono RichTextBox;}");
             Action flush = () =>
             {
                 if (bytes.Count == 0) return;
@@ -229,6 +230,15 @@ namespace DevExpress.XtraPrinting
                 i++;
                 if (i >= rtf.Length) break;
                 char next = rtf[i];
+                int code;
+                // Mono's RichTextBox writes a character past ASCII as \' and its code in hex (Korean takes four digits),
+                // not as RTF's bytes of the code page: such a code is read as the character.
+                if (next == '\'' && mono && i + 4 < rtf.Length && int.TryParse(rtf.Substring(i + 1, 4), NumberStyles.HexNumber, null, out code)
+                    && code >= 0x1000)
+                {
+                    emit(((char)code).ToString());
+                    i += 5; continue;
+                }
                 if (next == '\'')
                 {
                     byte b;
