@@ -146,6 +146,7 @@ namespace selvalin.Tests
         {
             var f = Application.OpenForms.OfType<DIAGRAM>().LastOrDefault(x => Get<string>(x, "type_sub") == name);
             Assert.True(f != null, name + " did not open: " + string.Join(" | ", TestSupport.Messages));
+            Assert.Empty(TestSupport.Messages);   // no failure box on opening (the report's icon is in the program)
             return f;
         }
 

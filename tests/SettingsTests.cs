@@ -99,6 +99,10 @@ namespace selvalin.Tests
             Assert.Equal(1, Get<ComboBoxEdit>(g, "Combo_sunit1").SelectedIndex);
             Assert.Equal("감사합니다", Get<Control>(g, "Textbox_print_1").Text);
             Assert.Equal(new System.Drawing.Size(50, 25), Get<PictureBox>(g, "Picture_stamp").Image.Size);
+            // 인감 이미지 삭제 shows the picture of no stamp in its place.
+            var stamp = Get<PictureBox>(g, "Picture_stamp").Image;
+            Click(g, "simpleButton1_Click");
+            Assert.NotSame(stamp, Get<PictureBox>(g, "Picture_stamp").Image);
 
             // MAIN reloads the settings after the window closes; the amounts then show 2 decimals.
             db.xml_setting();
