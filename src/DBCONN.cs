@@ -486,6 +486,9 @@ namespace selvalin
                     }
                 }
                 Oledbreader.Close();
+                // The administrator (Admin's aid / apass from the 기타 page) logs in as user 0.
+                Oledbcomm.CommandText = "select count(*) from Admin where aid=? and apass=?";
+                if (result < 0 && Convert.ToInt32(Oledbcomm.ExecuteScalar()) > 0) result = 0;
             }catch (Exception e){
                 exception(e.ToString());
             }

@@ -164,8 +164,8 @@ namespace selvalin
                 }
 
                 // Runs before the XML is written; if it throws, neither the file nor the database
-                // is updated and the dialog stays open.
-                save_admin_salary();
+                // is updated and the dialog stays open. Types 1 and 2 have no payroll page to save.
+                if (types != 1 && types != 2) save_admin_salary();
 
                 // 이 자료 저장을 체크하면 백업 카운트를 한회로 변경 한다.
                 if (ChkDataSaveInfo.Checked) Checkbox_basic_backup.Checked = true;

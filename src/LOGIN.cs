@@ -14,7 +14,8 @@ namespace selvalin
     /// <summary>
     /// 사용자 로그인. MAIN shows it at start and after a site change while Admin.login is on; only
     /// OK lets the program go on, so OK is returned only for a name and password that
-    /// DBCONN.Login finds in Users. On OK the user's name and number are set on MAIN.
+    /// DBCONN.Login finds in Users or as Admin's aid / apass (user 0). On OK the user's name and
+    /// number are set on MAIN.
     /// </summary>
     public class LOGIN : XtraForm
     {
@@ -43,8 +44,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// DBCONN.Login returns the user's num, or -1 when no Users row has this name and
-        /// password.
+        /// DBCONN.Login returns the user's num, 0 for the administrator, or -1 when neither a
+        /// Users row nor Admin has this name and password.
         /// </summary>
         private void login_check()
         {

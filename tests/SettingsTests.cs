@@ -132,6 +132,26 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void CompanyInformationKeepsThePayrollSettings()
+        {
+            MAIN main = NewMain();
+            OnShown<INPUTCONFIG>(f =>
+            {
+                Get<TextEdit>(f, "txt_salary_date").EditValue = "25";
+                Get<TextEdit>(f, "txt_pension_A").EditValue = "4.5";
+                Click(f, "Button_ok_Click");
+            });
+            main.Menu_click("환경설정");
+            Assert.Equal(25, DB_Admin.Select_Salary_Date());
+
+            // 저 장 with nothing changed: the first asks for the web ID, the second saves.
+            OnShown<INPUTCONFIG>(f => { Click(f, "Button_ok_Click"); Click(f, "Button_ok_Click"); });
+            main.Menu_click("자사정보등록");
+            Assert.Equal(25, DB_Admin.Select_Salary_Date());
+            Assert.Equal(0.045, Convert.ToDouble(DB_Admin.Select_rate().Rows[0]["rate_pension_A"]), 6);
+        }
+
+        [Fact]
         public void FirstStartPageAsksOnceForTheWebId()
         {
             TestSupport.FreshDb();

@@ -152,6 +152,35 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void LoginTakesTheAdministratorsIdAndPasswordAsUserZero()
+        {
+            DBCONN db = TestSupport.FreshDb();
+            // What the 기타 page stores with 사용자확인 on.
+            db.Db_admin_input("", "", "", "", "", "", "", "", "", "", 1, "admin", "9999", "", "", "", null, "", "", "", "", "", "", "", "", "", "0");
+            int tries = 0;
+            MAIN main = Window.Start(f =>
+            {
+                LOGIN login = f as LOGIN;
+                if (login == null) return false;
+                // The right password refused as well: the start goes on without it, and the test fails below.
+                if (tries == 2) { tries++; login.DialogResult = DialogResult.OK; return true; }
+                Window.Get<Control>(login, "Textbox_id").Text = "admin";
+                Window.Get<Control>(login, "Textbox_pass").Text = tries++ == 0 ? "1111" : "9999";
+                Window.Call(login, "Button_ok_Click", login, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                Assert.Equal(2, tries);
+                Assert.Contains("사용자 ID 또는 비밀번호가 올바르지 않습니다.", TestSupport.Messages);
+                Assert.Equal("admin", main.id);
+                Assert.Equal(0, main.user_num);
+                Assert.False(Window.Get<DBCONN>(main, "Dbconn").login);
+            }
+            finally { Window.Close(main); }
+        }
+
+        [Fact]
         public void DailyListFiltersByTypeAndDateAndKeepsColumnWidths()
         {
             DBCONN db = TestSupport.FreshDb();
