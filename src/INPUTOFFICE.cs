@@ -110,7 +110,8 @@ namespace selvalin
                 txt_oserial.Text.Trim(), selected_num(cmb_user, user_nums), num_text(sp_limit.Value), num, "",
                 txt_ooption1.Text.Trim(), txt_ooption2.Text.Trim(), selected_num(cmb_group, group_nums), txt_opass.Text,
                 chk_tcate.Checked ? "1" : "0", txt_obank.Text.Trim(), txt_obanknumber.Text.Trim(), txt_obankowner.Text.Trim(),
-                txt_obacode.Text.Trim(), memo_memos.Text, txt_zipcode.Text.Trim(), txt_onamed.Text.Trim(),
+                txt_obacode.Text.Trim(), memo_memos.Text, txt_zipcode.Text.Trim(),
+                num == -1 && txt_onamed.Text.Trim() == "" ? txt_onames.Text.Trim() : txt_onamed.Text.Trim(),
                 chk_use.Checked ? "1" : "0", num_text(sp_commision.Value),
                 cmb_price_sell.SelectedIndex < 0 ? "0" : cmb_price_sell.SelectedIndex.ToString(),
                 cmb_price_buy.SelectedIndex < 0 ? "0" : cmb_price_buy.SelectedIndex.ToString()))
@@ -658,7 +659,7 @@ namespace selvalin
             this.lbl_onamed.Name = "lbl_onamed";
             this.lbl_onamed.Size = new System.Drawing.Size(68, 12);
             this.lbl_onamed.TabIndex = 131;
-            this.lbl_onamed.Text = "담당자:";
+            this.lbl_onamed.Text = "등록상호:";
             // 
             // txt_onamed
             // 

@@ -247,6 +247,50 @@ namespace selvalin.Tests
             list.Dispose();
         }
 
+        /// <summary>부서별사원등록: staff entered one after the other (저장후추가), each with a department chosen in the 부서 combo.</summary>
+        [Fact]
+        public void StaffAreSavedWithTheDepartmentChosen()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var parts = OpenList(db, "부서등록");
+            Insert(parts, "INPUTUPART", Entry("txt_code", "txt_name", "Button_add_Click", "D1", "영업부"));
+            Insert(parts, "INPUTUPART", Entry("txt_code", "txt_name", "Button_add_Click", "D2", "관리부"));
+            var staff = OpenList(db, "부서별사원등록");
+            Insert(staff, "INPUTUSER", f =>
+            {
+                foreach (var s in new[] { "홍길동 영업부", "김철수 관리부" })
+                {
+                    Text(f, "txt_uname", s.Split(' ')[0]);
+                    ((DevExpress.XtraEditors.ComboBoxEdit)Get(f, "cmb_part")).SelectedItem = s.Split(' ')[1];
+                    Click(f, "Button_conadd_Click");
+                }
+            });
+            Assert.Equal(new[] { "김철수 관리부", "홍길동 영업부" },
+                Rows(staff).Rows.Cast<DataRow>().Select(r => r["uname"] + " " + r["part_name"]).OrderBy(s => s));
+            parts.Dispose();
+            staff.Dispose();
+        }
+
+        /// <summary>신용카드등록 lists each card's 수수료율 as entered, with its decimals.</summary>
+        [Fact]
+        public void CardListShowsTheFeeRateAsEntered()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var list = OpenList(db, "신용카드등록");
+            foreach (var c in new[] { "K1 0.5", "K2 1.5" })
+                Insert(list, "INPUTCARD", f =>
+                {
+                    ((DevExpress.XtraEditors.SpinEdit)Get(f, "sp_amount")).Value = decimal.Parse(c.Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture);
+                    Entry("txt_code", "txt_name", "Button_add_Click", c.Split(' ')[0], "카드" + c.Split(' ')[0])(f);
+                });
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(list, "gviewMain");
+            var rate = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "수수료율");
+            Assert.Equal(new[] { "0.5", "1.5" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellDisplayText(i, rate)));
+            list.Dispose();
+        }
+
         /// <summary>
         /// The picker (MULTISEARCH "거래처매출"): customers entered through its 관련작업 menu (INPUTOFFICE) are found by
         /// the search, sorted by a header click (up, then down), and the double-clicked one is handed back.

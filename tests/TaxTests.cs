@@ -305,6 +305,36 @@ namespace selvalin.Tests
             reg.Close();
         }
 
+        /// <summary>A customer entered through 거래처등록 (INPUTOFFICE) with its 상호 alone is the buyer's 상호 on a new invoice.</summary>
+        [Fact]
+        public void NewCustomerShowsItsNameOnANewInvoice()
+        {
+            var main = Start();
+            var list = new INPUTBASIC("거래처등록", main, "관리자", Db);
+            OnDialog<INPUTOFFICE>(f =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txt_onames").Text = "다라상사";
+                Call(f, "Button_add_Click", f, EventArgs.Empty);
+            });
+            Call(list, "Menuitem_insert_Click", null, EventArgs.Empty);
+            NoFailures();
+
+            var reg = new REGISTER_TAX("매출세금계산서", main, "관리자", Db);
+            string shown = null;
+            OnDialog<NewTax2>(t =>
+            {
+                OnDialog<MULTISEARCH>(m => { m.select_num = Office; m.selectname = "다라상사"; m.DialogResult = DialogResult.OK; });
+                Click(t, "btnRxCustSearch");
+                shown = Field<DevExpress.XtraEditors.TextEdit>(t, "txtRxCustName").Text;
+                t.Close();
+            });
+            Call(reg, "item_insert_Click", null, null);
+            NoFailures();
+            Assert.Equal("다라상사", shown);
+            list.Dispose();
+            reg.Dispose();
+        }
+
         /// <summary>What the e-tax service records once it has issued the invoice num.</summary>
         static void Issued(long num)
         {
