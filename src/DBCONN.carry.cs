@@ -156,8 +156,9 @@ namespace selvalin
         /// The balances at the end of date, in the carry-over forms: "product" (p_num, unit, price by
         /// the cost method), "office" (o_num, onames, nright as tran_office_nright counts it, ngive
         /// the same on the purchase side), "bank" (num, baname, banumber, remain as bank_now counts
-        /// it), "cash" (price as cash_now counts it) and "bill" (the notes of call_type 21 and 22 not
-        /// settled by then: call_type, number, price, end_date, o_num).
+        /// it), "cash" (price as cash_now counts it), "bill" (the notes of call_type 21 and 22 not
+        /// settled by then: call_type, number, price, end_date, o_num) and "inout" (the receivables and
+        /// payables left: kind, igname, ref_num, i_num, relative, price).
         /// </summary>
         public DataSet Move_balance(DateTime date)
         {
@@ -200,6 +201,13 @@ namespace selvalin
                 + " and not exists (select num from Inout I where I.ref_num=C.num and I.iuact in (3,5) and I.adate<=cdate(?))"
                 + " and not exists (select num from Call D where D.call_type=23 and D.in_num=C.num and D.cdate<=cdate(?)) order by cdate,num", end, end, end);
             ds.Tables.Add(bill);
+
+            // What is left of each receivable (iuact 2 up, 3 down) and payable (4 up, 5 down) by then, per item and
+            // reference, as 채권채무이월 enters it; the notes (relation 5) go with "bill".
+            ds.Tables.Add(fill_table("inout", "select IIF(iuact in (2,3),'채권이월','채무이월') AS kind,igname,ref_num,i_num,"
+                + "IIF(relation=2,'거래처',IIF(relation=3,'사원',IIF(relation=4,'신용카드','없음'))) AS relative,sum(IIF(iuact in (2,4),total_price,-total_price)) AS price"
+                + " from Inout where iuact in (2,3,4,5) and relation<>5 and adate<=cdate(?)"
+                + " group by IIF(iuact in (2,3),'채권이월','채무이월'),igname,ref_num,i_num,relation", end));
             return ds;
         }
 
@@ -245,6 +253,13 @@ namespace selvalin
                 foreach (DataRow old in Db_move_bill("").Rows) Db_move_bill_delete(ConvertInt64(old["num"]));
                 foreach (DataRow b in balance.Tables["bill"].Rows)
                     Db_move_bill_update(b["call_type"].ToString(), b["number"].ToString(), ConvertInt64(b["price"]).ToString(), "", b["end_date"].ToString(), date, b["o_num"].ToString(), -1);
+            }
+            if (balance.Tables.Contains("inout"))
+            {
+                foreach (DataRow old in Db_move_inout("").Rows) Db_move_inout_delete(ConvertInt64(old["num"]));
+                foreach (DataRow i in balance.Tables["inout"].Rows)
+                    if (to_double(i["price"]) != 0)
+                        Db_move_inout_update(new string[] { i["kind"].ToString(), i["igname"].ToString(), i["ref_num"].ToString(), "", ConvertInt64(i["price"]).ToString(), date, "-1", i["i_num"].ToString(), i["relative"].ToString() });
             }
         }
 

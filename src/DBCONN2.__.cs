@@ -552,7 +552,7 @@ namespace selvalin
 
                 try
                 {
-                    Oledbcomm.CommandText = "SELECT ap.adate,ap.keyindex,ap.atype,bs.total_price,o_bs.ocode,o_bs.onames,sy.total_price,(sy.sale_price*-1) as price,o_sy.ocode,o_sy.onames FROM ";
+                    Oledbcomm.CommandText = "SELECT ap.adate,ap.keyindex,ap.atype,bs.total_price,o_bs.ocode,o_bs.onames,sy.total_price,(sy.sale_price*-1) as price,o_sy.ocode,o_sy.onames,bs.right_price FROM ";
                     Oledbcomm.CommandText += "(((Appear AS ap ";
                     Oledbcomm.CommandText += "LEFT JOIN BuySell AS bs ON ap.keyindex=bs.keyindex) ";
                     Oledbcomm.CommandText += "LEFT JOIN supply AS sy ON ap.keyindex=sy.keyindex) ";
@@ -607,6 +607,8 @@ namespace selvalin
                                 dr["atype"] = "매입";
                                 p3 = ConvertInt64(Oledbreader["bs.total_price"].ToString());
                                 dr["p3"] = com_clong(p3.ToString(), true);
+                                p4 = ConvertInt64(Oledbreader["right_price"].ToString());
+                                dr["p4"] = com_clong(p4.ToString(), true);
                                 dr["ocode"] = Oledbreader["o_bs.ocode"];
                                 dr["onames"] = Oledbreader["o_bs.onames"];
                                 dr["date"] = Oledbreader.GetDateTime(0).ToString("u").Substring(0, 10);
@@ -629,6 +631,8 @@ namespace selvalin
                                 dr["atype"] = "매출";
                                 p1 = ConvertInt64(Oledbreader["bs.total_price"].ToString());
                                 dr["p1"] = com_clong(p1.ToString(), true);
+                                p2 = ConvertInt64(Oledbreader["right_price"].ToString());
+                                dr["p2"] = com_clong(p2.ToString(), true);
                                 dr["ocode"] = Oledbreader["o_bs.ocode"];
                                 dr["onames"] = Oledbreader["o_bs.onames"];
                                 dr["date"] = Oledbreader.GetDateTime(0).ToString("u").Substring(0, 10);

@@ -692,7 +692,7 @@ WHERE EmpAttr.group=@group
             Oledbcomm.Parameters.Clear();
             if (search_txt.Trim() != "")
             {
-                search_add = "and Users.uname Like @search_txt";
+                search_add = "and EmpSalary.uname Like @search_txt";
                 Oledbcomm.Parameters.AddWithValue("@search_txt", "%" + search_txt + "%");
             }
             dt.Columns.Add("price_recv", typeof(Int64));

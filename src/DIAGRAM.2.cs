@@ -1231,6 +1231,7 @@ namespace selvalin
             this.gviewMain.ColumnPositionChanged += new System.EventHandler(this.gviewMain_ColumnPositionChanged);
             this.gviewMain.CustomColumnSort += new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler(this.gviewMain_CustomColumnSort);
             this.gviewMain.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gviewMain_CustomColumnDisplayText);
+            this.gviewMain.DoubleClick += new System.EventHandler(this.Listview_DoubleClick);
             // 
             // gridColumn1
             // 

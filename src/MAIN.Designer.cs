@@ -851,6 +851,9 @@ namespace selvalin
             this.Text = "이지판매재고관리";
 
             this.Activated += new EventHandler(this.MAIN_Activated);
+            // A window manager that does not announce the active window (twm) never activates the window at its start
+            // under Mono: then its first showing does what the first activation does (the bill alert included).
+            this.Shown += delegate { if (bill) MAIN_Activated(this, EventArgs.Empty); };
             this.FormClosing += new FormClosingEventHandler(this.MAIN_Closing);
             this.FormClosed += new FormClosedEventHandler(this.MAIN_Closed);
             this.SizeChanged += new EventHandler(this.MAIN_SizeChanged);

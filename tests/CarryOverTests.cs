@@ -392,6 +392,47 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void NewSiteCarriesTheReceivablesAndPayablesLeft()
+        {
+            var db = TestSupport.FreshDb();
+            Assert.True(db.Db_card_input("K1", "국민카드", 3, -1, ""));
+            using (var form = new INPUTMOVE("채권채무이월", null, "관리자", db))
+            {
+                foreach (string[] carry in new[] { new[] { "0", "카드 [카드채권]", "100000" }, new[] { "1", "카드 [카드채무]", "70000" } })
+                {
+                    Get<DevExpress.XtraEditors.ComboBoxEdit>(form, "Combo_kind").SelectedIndex = int.Parse(carry[0]);
+                    var item = Get<DevExpress.XtraEditors.ComboBoxEdit>(form, "Combo_item");
+                    item.SelectedIndex = item.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == carry[1]);
+                    Get<DevExpress.XtraEditors.ComboBoxEdit>(form, "Combo_ref").SelectedIndex = 0;
+                    Get<DevExpress.XtraEditors.TextEdit>(form, "Text_price").Text = carry[2];
+                    Get<DevExpress.XtraEditors.DateEdit>(form, "Datetime_date").DateTime = new DateTime(2025, 1, 1);
+                    Click(form, "Button_save");
+                }
+                Assert.Equal(2, Grid(form).Rows.Count);
+            }
+
+            using (var form = new MOVEOFFICE("새사업장구성", null, "관리자", db))
+            {
+                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_name").Text = "2026년";
+                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_folder").Text = SiteDir;
+                Get<DevExpress.XtraEditors.DateEdit>(form, "Datetime_date").DateTime = new DateTime(2026, 1, 1);
+                Click(form, "Button_run");
+                Assert.Equal(DialogResult.Yes, form.DialogResult);
+            }
+
+            var next = new DBCONN(false);
+            try
+            {
+                Assert.True(next.ChecK_db_version());
+                Assert.Contains("carry_site", next.mdbpoint);
+                // The new site's 채권채무이월 list, as its window shows it.
+                Assert.Equal(new[] { "채권 카드채권 국민카드 100,000 2026-01-01", "채무 카드채무 국민카드 70,000 2026-01-01" },
+                    next.Db_move_inout("").Rows.Cast<DataRow>().Select(r => string.Join(" ", r["part"], r["igname"], r["iname"], r["price"], r["date"])).OrderBy(x => x));
+            }
+            finally { next.Disconnect(); }
+        }
+
+        [Fact]
         public void NewSiteIsNotMadeOverAnExistingDataFile()
         {
             var db = TestSupport.FreshDb();

@@ -265,6 +265,25 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void PaymentReportFindsTheEmployeeByName()
+        {
+            DBCONN db;
+            MAIN main = NewMain(out db);
+            INPUTEmpSALARY list = EnterMarch(main, db);
+            foreach (string name in new[] { "김철수", "이영희" })
+            {
+                Focus(list, "gviewMain", "uname", name);
+                Click(list, "Button_pay_Click");
+            }
+            main.Menu_click("급여지급현황");
+            Print_salary paid = Opened<Print_salary>();
+            Get<TextEdit>(paid, "Textbox_search").Text = "영희";
+            Click(paid, "Button_search_Click");
+            DataRow row = Rows(paid).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "이영희", 1910000L }, new[] { row["uname"], Convert.ToInt64(row["price_recv"]) });
+        }
+
+        [Fact]
         public void ItemTotalsReportListsTheMonthsItems()
         {
             DBCONN db;

@@ -395,6 +395,19 @@ namespace selvalin.Tests
             Assert.Equal(b.Sale, Get<long>(slip, "keyindex"));
         }
 
+        [Fact]
+        public void DoubleClickOnASlipListRowOpensTheSlip()
+        {
+            var b = Open();
+            var all = Report(b, "종합전표현황");
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(all, "gviewMain").FocusedRowHandle = Index(all, "거래구분", "매출");
+            // A double-click on the grid's rows, as the mouse gives it.
+            Call(Get<DataGridView>(Get<DevExpress.XtraGrid.GridControl>(all, "gridMain"), "Grid"), "OnDoubleClick", EventArgs.Empty);
+            var slip = Application.OpenForms.OfType<INPUTTRADE>().LastOrDefault();
+            Assert.True(slip != null, "no slip opened");
+            Assert.Equal(b.Sale, Get<long>(slip, "keyindex"));
+        }
+
         static T Window<T>(Books b, string menu) where T : Form
         {
             b.Main.Menu_click(menu);
@@ -421,6 +434,22 @@ namespace selvalin.Tests
             Call(detail, "Button_search_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "매입", "매출", "수금", "지급" }, Grid(detail).Rows.Cast<DataRow>().Where(r => r.RowError == "").Select(r => r["atype"].ToString()).OrderBy(x => x));
             Assert.Equal("300", Line(Grid(detail), "atype", "수금")["p2"]);
+        }
+
+        [Fact]
+        public void DailyDetailCountsWhatTheSlipsPaidAsTheDailyReportDoes()
+        {
+            var b = Open();
+            Trade(b.Db, 2, b.Shop, b.User, new[] { new object[] { b.Pear, 2, 500 } }, Cash(1100, true));   // a cash sale
+            var daily = Window<DAILY_NEW>(b, "일계표");
+            Call(daily, "Button_search_Click", null, EventArgs.Empty);
+            DataRow day = Grid(daily).Rows.Cast<DataRow>().Single(r => r.RowError == "누계");
+            var detail = Window<DAILYDETAIL_NEW>(b, "일계표_상세");
+            Call(detail, "Button_search_Click", null, EventArgs.Empty);
+            DataRow sum = Grid(detail).Rows.Cast<DataRow>().Single(r => r.RowError == "누계");
+            // 수금: 1,500 paid in the card and bill sale, 1,100 in the cash sale, 300 collected; 지급: 2,000 in the purchase, 1,000 paid.
+            Assert.Equal(new[] { "2,900", "3,000" }, new[] { sum["p2"].ToString(), sum["p4"].ToString() });
+            Assert.Equal(new[] { day["right"], day["give"] }, new[] { sum["p2"], sum["p4"] });
         }
 
         [Fact]

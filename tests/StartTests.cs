@@ -340,6 +340,33 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void CarriedBillDueTodayIsShownAtAStartTheWindowSystemDoesNotActivate()
+        {
+            DBCONN db = TestSupport.FreshDb();
+            Data.Office(db, "A001", "한빛상사");
+            using (INPUTMOVE form = new INPUTMOVE("어음이월", null, "관리자", db))
+            {
+                Window.Get<DevExpress.XtraEditors.TextEdit>(form, "Text_number").Text = "가1001";
+                Window.Get<DevExpress.XtraEditors.ComboBoxEdit>(form, "Combo_ref").SelectedIndex = 0;
+                Window.Get<DevExpress.XtraEditors.TextEdit>(form, "Text_price").Text = "50000";
+                Window.Call(form, "Button_save_Click", null, EventArgs.Empty);   // due today, as the window proposes
+            }
+            using (new Restore("probe.xml"))
+            {
+                Window.Probe(x => x.SelectSingleNode("/probe/print/billalert").InnerText = "True");
+                MAIN main = Window.Start(null, true, false);
+                try
+                {
+                    BillAlert alert = Application.OpenForms.OfType<BillAlert>().SingleOrDefault();
+                    Assert.True(alert != null, "no BillAlert");
+                    Assert.Equal(new[] { Today }, Window.Column(Window.Get<GridView>(alert, "gviewMain"), "만기일"));
+                    alert.Close();
+                }
+                finally { Window.Close(main); }
+            }
+        }
+
+        [Fact]
         public void EveryMenuItemReachesMenuClickAndEveryJobHasAnItem()
         {
             TestSupport.FreshDb();
@@ -523,9 +550,9 @@ namespace selvalin.Tests
         /// <summary>
         /// Starts as Main() does with no arguments, as a later start (trial) or as the first one, answering the
         /// modal windows with the handler; then shows the window and activates it, as the window system does when
-        /// it gets the focus.
+        /// it gets the focus (unless activate is false: a window manager that does not announce the active window).
         /// </summary>
-        public static MAIN Start(Func<Form, bool> answer, bool trial = true)
+        public static MAIN Start(Func<Form, bool> answer, bool trial = true, bool activate = true)
         {
             if (trial)
             {
@@ -537,7 +564,7 @@ namespace selvalin.Tests
             AnswerModals(answer);
             MAIN main = new MAIN(true, false, "-1", "");
             main.Show();
-            typeof(Form).GetMethod("OnActivated", Any).Invoke(main, new object[] { EventArgs.Empty });
+            if (activate) typeof(Form).GetMethod("OnActivated", Any).Invoke(main, new object[] { EventArgs.Empty });
             Application.DoEvents();
             return main;
         }
