@@ -44,6 +44,19 @@ namespace selvalin.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        /// <summary>새사업장구성 run as its window is filled: the site "2026년" in SiteDir from 2026-01-01.</summary>
+        static DialogResult NewSite(DBCONN db)
+        {
+            using (var form = new MOVEOFFICE("새사업장구성", null, "관리자", db))
+            {
+                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_name").Text = "2026년";
+                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_folder").Text = SiteDir;
+                Get<DevExpress.XtraEditors.DateEdit>(form, "Datetime_date").DateTime = new DateTime(2026, 1, 1);
+                Click(form, "Button_run");
+                return form.DialogResult;
+            }
+        }
+
         static void Click(object form, string button)
         {
             Call(form, button + "_Click", null, EventArgs.Empty);
@@ -360,14 +373,7 @@ namespace selvalin.Tests
             db.Db_move_cash_update("7000", "2025-01-01", "");
             string old = db.num;
 
-            using (var form = new MOVEOFFICE("새사업장구성", null, "관리자", db))
-            {
-                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_name").Text = "2026년";
-                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_folder").Text = SiteDir;
-                Get<DevExpress.XtraEditors.DateEdit>(form, "Datetime_date").DateTime = new DateTime(2026, 1, 1);
-                Click(form, "Button_run");
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
-            }
+            Assert.Equal(DialogResult.Yes, NewSite(db));
 
             DataSet probe = DBCONN.probe_load();
             DataRow site = probe.Tables["office"].Rows.Cast<DataRow>().Single(r => r["name"].ToString() == "2026년");
@@ -411,14 +417,7 @@ namespace selvalin.Tests
                 Assert.Equal(2, Grid(form).Rows.Count);
             }
 
-            using (var form = new MOVEOFFICE("새사업장구성", null, "관리자", db))
-            {
-                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_name").Text = "2026년";
-                Get<DevExpress.XtraEditors.TextEdit>(form, "Textbox_folder").Text = SiteDir;
-                Get<DevExpress.XtraEditors.DateEdit>(form, "Datetime_date").DateTime = new DateTime(2026, 1, 1);
-                Click(form, "Button_run");
-                Assert.Equal(DialogResult.Yes, form.DialogResult);
-            }
+            Assert.Equal(DialogResult.Yes, NewSite(db));
 
             var next = new DBCONN(false);
             try

@@ -130,19 +130,11 @@ namespace selvalin.Tests
             db.Db_admin_input("", "", "", "", "", "", "", "", "", "", 1, "", "", "", "", "", null, "", "", "", "", "", "", "", "", "", "0");
             Assert.True(db.Db_user_input("U01", "1234", "0", "홍길동", "", "", "", "", "", Today, 0, "", -1, "", "", "", "",
                 "a", 0, 0, 0, "", 1, 0, "", "", "", 0, 0, 0, "", "", "", ""));
-            int tries = 0;
-            MAIN main = Window.Start(f =>
-            {
-                LOGIN login = f as LOGIN;
-                if (login == null) return false;
-                Window.Get<Control>(login, "Textbox_id").Text = "홍길동";
-                Window.Get<Control>(login, "Textbox_pass").Text = tries++ == 0 ? "4321" : "1234";
-                Window.Call(login, "Button_ok_Click", login, EventArgs.Empty);
-                return true;
-            });
+            int[] tries = { 0 };
+            MAIN main = LogIn("홍길동", "4321", "1234", tries);
             try
             {
-                Assert.Equal(2, tries);
+                Assert.Equal(2, tries[0]);
                 Assert.Contains("사용자 ID 또는 비밀번호가 올바르지 않습니다.", TestSupport.Messages);
                 Assert.Equal("홍길동", main.id);
                 Assert.Equal(db.Login("홍길동", "1234"), main.user_num);
@@ -157,27 +149,35 @@ namespace selvalin.Tests
             DBCONN db = TestSupport.FreshDb();
             // What the 기타 page stores with 사용자확인 on.
             db.Db_admin_input("", "", "", "", "", "", "", "", "", "", 1, "admin", "9999", "", "", "", null, "", "", "", "", "", "", "", "", "", "0");
-            int tries = 0;
-            MAIN main = Window.Start(f =>
-            {
-                LOGIN login = f as LOGIN;
-                if (login == null) return false;
-                // The right password refused as well: the start goes on without it, and the test fails below.
-                if (tries == 2) { tries++; login.DialogResult = DialogResult.OK; return true; }
-                Window.Get<Control>(login, "Textbox_id").Text = "admin";
-                Window.Get<Control>(login, "Textbox_pass").Text = tries++ == 0 ? "1111" : "9999";
-                Window.Call(login, "Button_ok_Click", login, EventArgs.Empty);
-                return true;
-            });
+            int[] tries = { 0 };
+            MAIN main = LogIn("admin", "1111", "9999", tries);
             try
             {
-                Assert.Equal(2, tries);
+                Assert.Equal(2, tries[0]);
                 Assert.Contains("사용자 ID 또는 비밀번호가 올바르지 않습니다.", TestSupport.Messages);
                 Assert.Equal("admin", main.id);
                 Assert.Equal(0, main.user_num);
                 Assert.False(Window.Get<DBCONN>(main, "Dbconn").login);
             }
             finally { Window.Close(main); }
+        }
+
+        /// <summary>
+        /// A later start with login on: LOGIN is given id with the wrong password, then with the right one; tries counts
+        /// them. A right password refused as well ends the dialog, so that the start goes on and the test fails.
+        /// </summary>
+        static MAIN LogIn(string id, string wrong, string right, int[] tries)
+        {
+            return Window.Start(f =>
+            {
+                LOGIN login = f as LOGIN;
+                if (login == null) return false;
+                if (tries[0] == 2) { tries[0]++; login.DialogResult = DialogResult.OK; return true; }
+                Window.Get<Control>(login, "Textbox_id").Text = id;
+                Window.Get<Control>(login, "Textbox_pass").Text = tries[0]++ == 0 ? wrong : right;
+                Window.Call(login, "Button_ok_Click", login, EventArgs.Empty);
+                return true;
+            });
         }
 
         [Fact]
