@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections;
 using System.Data;
 using System.Data.OleDb;
@@ -906,12 +906,35 @@ namespace selvalin
         #region 거래명세서
 
         /// <summary>
-        /// Statement number of the slip keyindex, as tax_list_add records it in Tax; the same
-        /// lookup as tax_check ("yyyyMM-00042", "" when none).
+        /// Statement number of the slip keyindex, as tran_list_add records it in Tran (b_num), in
+        /// tax_check's form ("yyyyMM-00042", "" when none).
         /// </summary>
         public string tran_check(string keyindex)
         {
-            return tax_check(keyindex);
+            DataTable t = fill_table("tran", "select t_date,num from Tran where b_num=?", ConvertInt64(keyindex));
+            if (t.Rows.Count == 0) return "";
+            return Convert.ToDateTime(t.Rows[0][0]).ToString("yyyyMM") + "-" + t.Rows[0][1].ToString().PadLeft(5, '0');
+        }
+
+        /// <summary>
+        /// Records the statement printed from the slip b_num: its Tran row (b_num the slip's
+        /// keyindex) with the partner, supply, tax and date; a second print rewrites the same row.
+        /// Returns its number as tran_check gives it.
+        /// </summary>
+        public string tran_list_add(long b_num, string o_num, long supply_price, long tax_price, string t_date)
+        {
+            object num = run_scalar("select num from Tran where b_num=?", b_num);
+            if (num == null)
+            {
+                run_query("insert into Tran(t_date,o_num,b_num,total_price,supply_price,tax_price,nright_price,right_price,total_nright_price,memos,stat_code,company_state) values(cdate(?),?,?,?,?,?,0,0,0,'','',0)",
+                    t_date, ConvertInt64(o_num), b_num, supply_price + tax_price, supply_price, tax_price);
+                num = run_scalar("select max(num) from Tran");
+                run_query("update Tran set t_num=? where num=?", num, num);
+            }
+            else
+                run_query("update Tran set t_date=cdate(?),o_num=?,total_price=?,supply_price=?,tax_price=? where num=?",
+                    t_date, ConvertInt64(o_num), supply_price + tax_price, supply_price, tax_price, num);
+            return tran_check(b_num.ToString());
         }
 
         /// <summary>

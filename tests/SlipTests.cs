@@ -459,7 +459,6 @@ namespace selvalin.Tests
             Assert.Equal(new[] { "2,000", "1,500" }, lines.Select(r => (string)r["공급가액"]));
             Assert.Equal("가게", data.Tables["users"].Rows[0]["cnames"]);
             Assert.Equal("3,850", data.Tables["other"].Rows[0]["tran_remain"]);
-            Assert.Equal(1, Num(db, "select d_type from Tax where b_num=?", Key(f)));
 
             using (var print = new Print_tran(main))
             {
@@ -468,6 +467,39 @@ namespace selvalin.Tests
                 Assert.Single(pages);
                 if (Environment.GetEnvironmentVariable("SLIP_PNG") != null) pages[0].Save(Environment.GetEnvironmentVariable("SLIP_PNG"));
             }
+        }
+
+        [Fact]
+        public void StatementPrintedFromASlipIsItsTranRowAndLeavesItsInvoiceLinkAlone()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            Office(db, "가게", 2, "O1");
+            Product(db, "사과", 700, 1000, "P1");
+            var other = Trade(main, db, "매출전표", "O1", new object[] { "P1", 1, 1000 });
+            Save(other);
+            db.Db_tax_buysell(Key(other).ToString(), 77);
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 2, 1000 });
+            // Each link saves the new slip (answered Yes) and shows the statement; the preview is closed with its number kept.
+            var printed = new System.Collections.Generic.List<string>();
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += delegate { foreach (var p in Application.OpenForms.OfType<Print_tran>().Where(x => x.Visible).ToList()) { printed.Add(Get<string>(p, "user_info")); p.Close(); } };
+            closer.Start();
+            Call(f, "Link_tran1_Click", null, EventArgs.Empty);
+            Call(f, "Link_tran2_Click", null, EventArgs.Empty);
+            closer.Dispose();
+
+            Assert.Equal(2, printed.Count);
+            Assert.Matches(@"^\d{6}-\d{5}$", printed[0]);
+            Assert.Equal(printed[0], printed[1]);
+            Assert.Equal(0, Num(db, "select tax_out from BuySell where keyindex=?", Key(f)));
+            Assert.Equal(77, Num(db, "select tax_out from BuySell where keyindex=?", Key(other)));
+            Assert.Equal(2200, Num(db, "select total_price from Tran where b_num=?", Key(f)));
+            Assert.Equal(1, Convert.ToInt32(db.new_tax_notpublish_list("2000-01-01", "2100-12-31", "").Rows[0]["sum1"]));
+            main.update_list(-1);
+            DataRow daily = Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["keyindex"]) == Key(f));
+            Assert.Equal("0", daily["tax_create_yn"].ToString());
+            Assert.Equal("1", daily["tran_create_yn"].ToString());
         }
 
         /// <summary>Splits an amount as the slip's tax kind (0 부가세별도, 1 부가세포함, 2 면세) does, at dot decimals.</summary>
