@@ -940,6 +940,8 @@ namespace selvalin
 
         private void Button_search_office_Click(object sender, EventArgs e)
         {
+            // A click is no key's release: the guard a save leaves for the customer box is not for it.
+            keyup_block = false;
             Textbox_office_KeyUp(sender, new KeyEventArgs(Keys.F12));
         }
 

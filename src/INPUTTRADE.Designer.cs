@@ -1035,7 +1035,7 @@ namespace selvalin
             // 
             this.label_save.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.label_save.BackColor = System.Drawing.Color.Transparent;
-            this.label_save.Location = new System.Drawing.Point(505, 444);
+            this.label_save.Location = new System.Drawing.Point(505, 446);
             this.label_save.Name = "label_save";
             this.label_save.Size = new System.Drawing.Size(76, 15);
             this.label_save.Text = "F5";
@@ -1046,7 +1046,7 @@ namespace selvalin
             // 
             this.label_cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.label_cancel.BackColor = System.Drawing.Color.Transparent;
-            this.label_cancel.Location = new System.Drawing.Point(597, 444);
+            this.label_cancel.Location = new System.Drawing.Point(597, 446);
             this.label_cancel.Name = "label_cancel";
             this.label_cancel.Size = new System.Drawing.Size(76, 15);
             this.label_cancel.Text = "Esc";
@@ -1055,6 +1055,7 @@ namespace selvalin
             // 
             // Button_savego
             // 
+            this.Button_savego.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
             this.Button_savego.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.Button_savego.Location = new System.Drawing.Point(500, 428);
             this.Button_savego.Name = "Button_savego";
@@ -1066,6 +1067,7 @@ namespace selvalin
             // 
             // Button_cancel
             // 
+            this.Button_cancel.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
             this.Button_cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.Button_cancel.Location = new System.Drawing.Point(592, 428);
             this.Button_cancel.Name = "Button_cancel";

@@ -539,7 +539,7 @@ namespace selvalin
             linkLabel.Font = new System.Drawing.Font("굴림", 9f);
             linkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
             linkLabel.UseMnemonic = false;
-            linkLabel.Height = 13;
+            linkLabel.Height = 15;
             linkLabel.Width = 450;
             linkLabel.Location = new System.Drawing.Point(16, yy);
             linkLabel.Text = "상품별업체단가표ㅣ입출고명세서ㅣ입고명세서ㅣ출고명세서ㅣ재고현황ㅣ";

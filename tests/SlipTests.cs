@@ -125,7 +125,10 @@ namespace selvalin.Tests
         /// <summary>A trade slip with a partner (by its barcode, as the window takes it) and lines of {pnum, quantity, price}.</summary>
         static INPUTTRADE Trade(MAIN main, DBCONN db, string type, string obacode, params object[][] lines)
         {
-            var f = new INPUTTRADE(type, main, "관리자", db);
+            return Fill(new INPUTTRADE(type, main, "관리자", db), db, obacode, lines);
+        }
+        static INPUTTRADE Fill(INPUTTRADE f, DBCONN db, string obacode, params object[][] lines)
+        {
             Text(f, "Textbox_obacode", obacode);
             Call(f, "Textbox_obacode_KeyUp", null, new KeyEventArgs(Keys.Return));
             foreach (var l in lines)
@@ -500,6 +503,48 @@ namespace selvalin.Tests
             DataRow daily = Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["keyindex"]) == Key(f));
             Assert.Equal("0", daily["tax_create_yn"].ToString());
             Assert.Equal("1", daily["tran_create_yn"].ToString());
+        }
+
+        [Fact]
+        public void AfterASaveTheFirstCustomerSearchClickOpensThePickerAndAReleasedKeyDoesNot()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            Office(db, "가게", 2, "O1");
+            Product(db, "사과", 700, 1000, "P1");
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 1, 1000 });
+            int pickers = 0;
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += delegate { foreach (var m in Application.OpenForms.OfType<MULTISEARCH>().Where(x => x.Visible).ToList()) { pickers++; m.Close(); } };
+            closer.Start();
+            Call(f, "Button_savego_Click", null, EventArgs.Empty);
+            Call(f, "Button_search_office_Click", Get<Control>(f, "Button_search_office"), EventArgs.Empty);
+            Assert.Equal(1, pickers);
+
+            // Saved by F5: the key's release in the cleared customer box starts nothing.
+            Fill(f, db, "O1", new object[] { "P1", 1, 1000 });
+            Call(f, "Button_savego_Click", null, EventArgs.Empty);
+            Call(f, "Textbox_office_KeyUp", Get<Control>(f, "Textbox_office"), new KeyEventArgs(Keys.F12));
+            closer.Dispose();
+            Assert.Equal(1, pickers);
+        }
+
+        [Fact]
+        public void SlipWindowKeepsItsSizeAndColumnWidthsForTheNextOne()
+        {
+            DBCONN db;
+            var main = NewMain(out db);
+            var f = new INPUTTRADE("매입전표", main, "관리자", db);
+            f.Show();
+            f.Size = new System.Drawing.Size(820, 560);
+            Get<DevExpress.XtraGrid.Columns.GridColumn>(f, "gColumnName").Width = 240;
+            f.Close();
+
+            var g = new INPUTTRADE("매입전표", main, "관리자", db);
+            g.Show();
+            Assert.Equal(new System.Drawing.Size(820, 560), g.Size);
+            Assert.Equal(240, Get<DevExpress.XtraGrid.Columns.GridColumn>(g, "gColumnName").Width);
+            g.Close();
         }
 
         /// <summary>Splits an amount as the slip's tax kind (0 부가세별도, 1 부가세포함, 2 면세) does, at dot decimals.</summary>

@@ -8,19 +8,13 @@ namespace selvalin.Properties
     /// </summary>
     internal class Resources
     {
-        /// <summary>INFORMATION 배경 (stretched over the window).</summary>
+        /// <summary>INFORMATION 배경 (stretched over the window): a blank placeholder in one dark colour, on which its white lines read.</summary>
         internal static Bitmap loading
         {
             get
             {
                 Bitmap bmp = new Bitmap(400, 240);
-                using (Graphics g = Graphics.FromImage(bmp))
-                using (LinearGradientBrush back = new LinearGradientBrush(new Rectangle(0, 0, 400, 240), Color.FromArgb(248, 250, 253), Color.FromArgb(214, 225, 240), LinearGradientMode.Vertical))
-                using (Pen line = new Pen(Color.FromArgb(27, 41, 62), 2))
-                {
-                    g.FillRectangle(back, 0, 0, 400, 240);
-                    g.DrawLine(line, 24, 200, 376, 200);
-                }
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.FromArgb(27, 41, 62));
                 return bmp;
             }
         }

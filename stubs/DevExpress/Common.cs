@@ -43,6 +43,8 @@ namespace DevExpress.Utils
             if (!fontAndAlignment) return;
             if (Options.UseFont && Font != null) c.Font = Font;
             if (Options.UseForeColor && !ForeColor.IsEmpty) c.ForeColor = ForeColor;
+            var bb = c as ButtonBase;
+            if (bb != null && TextOptions.VAlignment == VertAlignment.Top) bb.TextAlign = ContentAlignment.TopCenter;
             HorizontalAlignment h = TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
                 : TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
             if (TextOptions.HAlignment == HorzAlignment.Default) return;

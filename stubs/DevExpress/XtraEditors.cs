@@ -42,6 +42,16 @@ namespace DevExpress.XtraEditors
             return a.ToString() == b.ToString();
         }
 
+        /// <summary>
+        /// A calendar's font under Mono: it gives a day the height of its font's Height and draws no day whose line
+        /// is taller, so the font is made smaller until a day's line fits.
+        /// </summary>
+        internal static Font DayFont(Font font)
+        {
+            while (font.Size > 6 && TextRenderer.MeasureText("30", font).Height > font.Height) font = new Font(font.FontFamily, font.Size - 0.25f, font.Style);
+            return font;
+        }
+
         internal static decimal ToDecimal(object v)
         {
             if (v == null || v == DBNull.Value) return 0m;
@@ -148,7 +158,7 @@ namespace DevExpress.XtraEditors
             if (Height - 8 >= TextRenderer.MeasureText(Text, Font).Height) { base.OnPaint(e); return; }
             captionHidden = true;
             try { base.OnPaint(e); } finally { captionHidden = false; }
-            Dx.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, ContentAlignment.MiddleCenter);
+            Dx.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, TextAlign);
         }
     }
 
@@ -547,17 +557,12 @@ namespace DevExpress.XtraEditors
 
         Form IPopupControl.PopupWindow { get { return popupForm ?? (popupForm = new PopupDateEditForm(this)); } }
 
-        /// <summary>
-        /// Mono's drop-down calendar gives a day the height of its font's Height and draws no day whose line is taller:
-        /// the calendar takes the editor's font, made smaller until a day's line fits.
-        /// </summary>
+        /// <summary>The drop-down calendar takes the editor's font, made small enough for Mono's day cell (Dx.DayFont).</summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
             properties.Appearance.ApplyTo(this, true);
-            Font font = Font;
-            while (font.Size > 6 && TextRenderer.MeasureText("30", font).Height > font.Height) font = new Font(font.FontFamily, font.Size - 0.25f, font.Style);
-            CalendarFont = font;
+            CalendarFont = Dx.DayFont(Font);
         }
         public void BeginInit() { }
         public void EndInit() { }
@@ -576,7 +581,11 @@ namespace DevExpress.XtraEditors
         {
             Minimum = -Limit; Maximum = Limit; TextAlign = HorizontalAlignment.Right;
             // Mono docks the text box before the spin buttons, under them; docked after them it ends where they begin.
-            Controls[1].BringToFront();
+            // Mono keeps a one-line box at its font's Height, a row short of the line it draws (a comma's tail is cut):
+            // a box of many lines without Enter or wrapping fills the editor and takes keys as the one-line box does.
+            var box = (TextBox)Controls[1];
+            box.BringToFront();
+            box.Multiline = true; box.AcceptsReturn = false; box.WordWrap = false;
             properties.Changed = ApplyProperties;
         }
 

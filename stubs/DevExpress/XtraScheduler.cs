@@ -406,6 +406,8 @@ namespace DevExpress.XtraScheduler
     public partial class DateNavigator : System.Windows.Forms.MonthCalendar, ISupportInitialize
     {
         public DateNavigator() { }
+        /// <summary>Days Mono would leave undrawn: the calendar takes a font whose day fits its cell (Dx.DayFont).</summary>
+        protected override void OnCreateControl() { base.OnCreateControl(); Font = DevExpress.XtraEditors.Dx.DayFont(Font); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
