@@ -111,6 +111,14 @@ namespace selvalin.Tests
         }
         /// <summary>The window the main window opened last of a kind.</summary>
         static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
+        /// <summary>From now on each window of type T that shows is handed to seen and closed, until the timer is disposed.</summary>
+        static Timer CloseEach<T>(Action<T> seen) where T : Form
+        {
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += delegate { foreach (var f in Application.OpenForms.OfType<T>().Where(x => x.Visible).ToList()) { seen(f); f.Close(); } };
+            closer.Start();
+            return closer;
+        }
         static long Key(object slip) { return Get<long>(slip, "keyindex"); }
         static long SalesSlip(MAIN main, DBCONN db)
         {
@@ -485,9 +493,7 @@ namespace selvalin.Tests
             var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 2, 1000 });
             // Each link saves the new slip (answered Yes) and shows the statement; the preview is closed with its number kept.
             var printed = new System.Collections.Generic.List<string>();
-            var closer = new Timer { Interval = 100 };
-            closer.Tick += delegate { foreach (var p in Application.OpenForms.OfType<Print_tran>().Where(x => x.Visible).ToList()) { printed.Add(Get<string>(p, "user_info")); p.Close(); } };
-            closer.Start();
+            var closer = CloseEach<Print_tran>(p => printed.Add(Get<string>(p, "user_info")));
             Call(f, "Link_tran1_Click", null, EventArgs.Empty);
             Call(f, "Link_tran2_Click", null, EventArgs.Empty);
             closer.Dispose();
@@ -514,9 +520,7 @@ namespace selvalin.Tests
             Product(db, "사과", 700, 1000, "P1");
             var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 1, 1000 });
             int pickers = 0;
-            var closer = new Timer { Interval = 100 };
-            closer.Tick += delegate { foreach (var m in Application.OpenForms.OfType<MULTISEARCH>().Where(x => x.Visible).ToList()) { pickers++; m.Close(); } };
-            closer.Start();
+            var closer = CloseEach<MULTISEARCH>(m => pickers++);
             Call(f, "Button_savego_Click", null, EventArgs.Empty);
             Call(f, "Button_search_office_Click", Get<Control>(f, "Button_search_office"), EventArgs.Empty);
             Assert.Equal(1, pickers);
