@@ -918,10 +918,11 @@ namespace selvalin
 
         /// <summary>
         /// Records the statement printed from the slip b_num: its Tran row (b_num the slip's
-        /// keyindex) with the partner, supply, tax and date; a second print rewrites the same row.
+        /// keyindex) with the partner, supply, tax and date, and its Tran_products lines from the
+        /// printed lines (the "datas" rows INPUTTRADE numbers); a second print rewrites both.
         /// Returns its number as tran_check gives it.
         /// </summary>
-        public string tran_list_add(long b_num, string o_num, long supply_price, long tax_price, string t_date)
+        public string tran_list_add(long b_num, string o_num, long supply_price, long tax_price, string t_date, DataTable lines)
         {
             object num = run_scalar("select num from Tran where b_num=?", b_num);
             if (num == null)
@@ -934,6 +935,11 @@ namespace selvalin
             else
                 run_query("update Tran set t_date=cdate(?),o_num=?,total_price=?,supply_price=?,tax_price=? where num=?",
                     t_date, ConvertInt64(o_num), supply_price + tax_price, supply_price, tax_price, num);
+            run_query("delete from Tran_products where t_num=?", num);
+            foreach (DataRow r in lines.Rows)
+                if (r["numbers"].ToString() != "")
+                    run_query("insert into Tran_products(t_num,p_name,p_standard,p_unit,p_stock,p_price,p_tax,memos) values(?,?,?,?,?,?,?,?)",
+                        num, r["상품명"].ToString(), r["규격"].ToString(), r["수량"].ToString(), r["단가"].ToString(), r["공급가액"].ToString(), r["세액"].ToString(), r["메모"].ToString());
             return tran_check(b_num.ToString());
         }
 

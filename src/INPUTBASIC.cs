@@ -1114,6 +1114,7 @@ namespace selvalin
 				input_PRODUCT.ShowDialog(this);
 				if(input_PRODUCT.DialogResult==DialogResult.OK)
 					Button_search_Click(new object(), new System.EventArgs());
+				input_PRODUCT.Dispose();
 			}
 			catch(Exception f)
 			{
@@ -1288,6 +1289,7 @@ namespace selvalin
                 input_MCATE.ShowDialog(this);
                 if (input_MCATE.DialogResult == DialogResult.OK)
                     Button_search_Click(new object(), new System.EventArgs());
+                input_MCATE.Dispose();
             }
             catch (Exception f)
             {
@@ -1305,6 +1307,7 @@ namespace selvalin
                 input_MCATE.ShowDialog(this);
                 if (input_MCATE.DialogResult == DialogResult.OK)
                     Button_search_Click(new object(), new System.EventArgs());
+                input_MCATE.Dispose();
             }
             catch (Exception f)
             {
@@ -1324,6 +1327,7 @@ namespace selvalin
                 emp_attr.ShowDialog(this);
                 if (emp_attr.DialogResult == DialogResult.OK)
                     Button_search_Click(new object(), new System.EventArgs());
+                emp_attr.Dispose();
             }
             catch (Exception f)
             {
@@ -1341,6 +1345,7 @@ namespace selvalin
                 emp_attr.ShowDialog(this);
                 if (emp_attr.DialogResult == DialogResult.OK)
                     Button_search_Click(new object(), new System.EventArgs());
+                emp_attr.Dispose();
 
             }
             catch (Exception f)

@@ -826,13 +826,13 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Records the statement of the slip (its Tran row, as the daily list reads it) and puts
-        /// its number into the print data.
+        /// Records the statement of the slip (its Tran row, as the daily list reads it, with the
+        /// printed lines) and puts its number into the print data.
         /// </summary>
         private void tran_list_add()
         {
             Ds_data.Tables["other"].Rows[0]["tran_number"] = Dbconn.tran_list_add(keyindex, office_num, Dbconn.ConvertInt64(decom(Textbox_bsupply_price.Text)),
-                Dbconn.ConvertInt64(decom(Textbox_amount.Text)), dateTimePicker1.DateTime.ToString("u").Substring(0, 10));
+                Dbconn.ConvertInt64(decom(Textbox_amount.Text)), dateTimePicker1.DateTime.ToString("u").Substring(0, 10), Ds_data.Tables["datas"]);
         }
         #endregion
 

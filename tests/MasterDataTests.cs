@@ -18,8 +18,8 @@ namespace selvalin.Tests
         static void Text(Form f, string field, string text) { ((Control)Get(f, field)).Text = text; }
         static string Text(Form f, string field) { return ((Control)Get(f, field)).Text; }
 
-        /// <summary>Windows WhenShown answered. The list's fix leaves them undisposed, and Mono's Form finalizer, run after
-        /// their owner is gone, can fail and end the whole run; so each test disposes them (Shown).</summary>
+        /// <summary>Windows WhenShown answered. A window left undisposed is finalized by Mono after its owner is gone, which
+        /// can fail and end the whole run; so each test disposes them (Shown).</summary>
         static readonly System.Collections.Generic.List<Form> shown = new System.Collections.Generic.List<Form>();
 
         static void Shown()
@@ -202,6 +202,64 @@ namespace selvalin.Tests
             Assert.Equal(new[] { "그룹1/분류2", "그룹2/분류2" },
                 Rows(margins).Rows.Cast<DataRow>().Select(r => r["mg"] + "/" + r["cate"]).OrderBy(s => s));
             foreach (var l in new[] { groups, cates, margins }) l.Dispose();
+        }
+
+        /// <summary>
+        /// 수정 through 상품등록 (first refused for an empty name), 상품분류별마진정보, 수당항목등록 and 공제항목등록, each list then
+        /// closed: a collection after it finalizes no message box that lays out its dead edit window and ends the program.
+        /// </summary>
+        [Fact]
+        public void ListsClosedAfterAnEditLeaveNothingThatEndsTheProgram()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            Insert(OpenList(db, "마진율그룹정보"), "INPUT_M_GROUP", Entry("txt_code", "txt_name", "Button_add_Click", "G1", "그룹1"));
+            Insert(OpenList(db, "분류등록"), "INPUTPPART", Entry("txt_code", "txt_name", "Button_add_Click", "C1", "분류1"));
+            EditAndClose(db, "상품등록", "INPUTPRODUCT", Entry("txt_pcode", "txt_pname", "Button_add_Click", "P1", "상품1"),
+                f => { Entry("txt_pcode", "txt_pname", "Button_add_Click", "P1", "")(f); Entry("txt_pcode", "txt_pname", "Button_add_Click", "P1", "상품2")(f); });
+            EditAndClose(db, "상품분류별마진정보", "INPUT_M_CATE", null, f => Click(f, "Button_add_Click"));
+            EditAndClose(db, "수당항목등록", "INPUTEmpAttr", Entry(null, "insert_attr_name", "btn_insert_Click", "", "수당1"), f => Click(f, "btn_insert_Click"));
+            EditAndClose(db, "공제항목등록", "INPUTEmpAttr", Entry(null, "insert_attr_name", "btn_insert_Click", "", "공제1"), f => Click(f, "btn_insert_Click"));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        static void EditAndClose(DBCONN db, string kind, string window, Action<Form> add, Action<Form> edit)
+        {
+            var list = OpenList(db, kind);
+            list.Show();
+            if (add != null) Insert(list, window, add);
+            Focus(list, Rows(list).Rows[0]);
+            WhenShown(window, edit);
+            Call(list, "Menuitem_fix_Click", null, EventArgs.Empty);
+            shown.Clear();
+            list.Dispose();
+        }
+
+        /// <summary>A number typed with one key over a number box's 0 (상품등록's 입고가 and 적정재고) is what is stored.</summary>
+        [Fact]
+        public void NumberTypedWithOneKeyIsStored()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var list = OpenList(db, "상품등록");
+            Insert(list, "INPUTPRODUCT", f =>
+            {
+                Text(f, "txt_pcode", "P7");
+                Text(f, "txt_pname", "일곱");
+                foreach (var typed in new[] { Tuple.Create("sp_pstock_price", "7"), Tuple.Create("sp_pright_unit", "5") })
+                {
+                    var box = ((Control)Get(f, typed.Item1)).Controls.OfType<TextBox>().Single();
+                    box.SelectAll();
+                    box.SelectedText = typed.Item2;
+                }
+                Click(f, "Button_add_Click");
+            });
+            var command = db.Oledbconn.CreateCommand();
+            command.CommandText = "select pstock_price & '/' & pright_unit from Products where pname='일곱'";
+            var stored = command.ExecuteScalar();
+            Assert.Equal("7/5", stored);
+            list.Dispose();
         }
 
         /// <summary>

@@ -487,14 +487,18 @@ namespace selvalin.Tests
             var main = NewMain(out db);
             Office(db, "가게", 2, "O1");
             Product(db, "사과", 700, 1000, "P1");
+            Product(db, "배", 300, 500, "P2");
             var other = Trade(main, db, "매출전표", "O1", new object[] { "P1", 1, 1000 });
             Save(other);
             db.Db_tax_buysell(Key(other).ToString(), 77);
-            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 2, 1000 });
-            // Each link saves the new slip (answered Yes) and shows the statement; the preview is closed with its number kept.
+            var f = Trade(main, db, "매출전표", "O1", new object[] { "P1", 1, 1000 }, new object[] { "P2", 2, 500 });
+            // Each link saves the slip (answered Yes) and shows the statement; the preview is closed with its number kept.
+            // Between the two the first line's quantity becomes 2.
             var printed = new System.Collections.Generic.List<string>();
             var closer = CloseEach<Print_tran>(p => printed.Add(Get<string>(p, "user_info")));
             Call(f, "Link_tran1_Click", null, EventArgs.Empty);
+            string[] p1 = db.Db_search_pbacode("P1", "", "0");
+            Call(f, "put_product", new[] { p1[0], p1[1], p1[2], p1[3], p1[4], p1[5], "2", "1000", "", "", "" }, 0);
             Call(f, "Link_tran2_Click", null, EventArgs.Empty);
             closer.Dispose();
 
@@ -503,7 +507,13 @@ namespace selvalin.Tests
             Assert.Equal(printed[0], printed[1]);
             Assert.Equal(0, Num(db, "select tax_out from BuySell where keyindex=?", Key(f)));
             Assert.Equal(77, Num(db, "select tax_out from BuySell where keyindex=?", Key(other)));
-            Assert.Equal(2200, Num(db, "select total_price from Tran where b_num=?", Key(f)));
+            Assert.Equal(3300, Num(db, "select total_price from Tran where b_num=?", Key(f)));
+            // 거래명세서관리 shows, prints and sends the slip's lines.
+            var statement = new INPUTTAX(db, 4, main);
+            statement.update_product_setting(Num(db, "select num from Tran where b_num=?", Key(f)));
+            var lines = (DataTable)Get<DevExpress.XtraGrid.GridControl>(statement, "gridProduct").DataSource;
+            Assert.Equal(new[] { "사과 2 1,000 2,000 200", "배 2 500 1,000 100" },
+                lines.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["p_name"], r["p_unit"], r["p_stock"], r["p_price"], r["p_tax"])));
             Assert.Equal(1, Convert.ToInt32(db.new_tax_notpublish_list("2000-01-01", "2100-12-31", "").Rows[0]["sum1"]));
             main.update_list(-1);
             DataRow daily = Get<DataTable>(main, "dt").Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["keyindex"]) == Key(f));

@@ -633,6 +633,9 @@ namespace DevExpress.XtraEditors
         public override void UpButton() { ChangeTo(base.Value + Increment); }
         public override void DownButton() { ChangeTo(base.Value - Increment); }
 
+        /// <summary>Mono leaves ChangingText set when the text stays the same, and the next key typed is then not the user's.</summary>
+        protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
+
         protected override void ValidateEditText()
         {
             decimal d;
