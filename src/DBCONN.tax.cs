@@ -8,12 +8,12 @@ namespace selvalin
         #region 거래명세서
 
         /// <summary>
-        /// Stores the date and customer of statement num as INPUTTAX edits them (Tran.t_date and its
-        /// Tran_office row): office holds name, representative, serial, address1, address2, business
-        /// type and item. num 0 makes a new statement without lines or amounts. Returns the
-        /// statement's num, 0 when it fails.
+        /// Stores statement num as INPUTTAX edits it: its date and totals (Tran), its customer
+        /// (Tran_office: name, representative, serial, address1, address2, business type and item)
+        /// and its lines (Tran_products, written again from the p_name ... memos columns of lines).
+        /// num 0 makes a new statement. Returns the statement's num, 0 when it fails.
         /// </summary>
-        public long tran_save_office(long num, string t_date, string[] office)
+        public long tran_save_office(long num, string t_date, string[] office, long supply_price, long tax_price, DataTable lines)
         {
             try
             {
@@ -23,8 +23,11 @@ namespace selvalin
                     num = ConvertInt64(run_scalar("select max(num) from Tran"));
                     run_query("update Tran set t_num=? where num=?", num, num);
                 }
-                else
-                    run_query("update Tran set t_date=cdate(?) where num=?", t_date, num);
+                run_query("update Tran set t_date=cdate(?),total_price=?,supply_price=?,tax_price=? where num=?", t_date, supply_price + tax_price, supply_price, tax_price, num);
+                run_query("delete from Tran_products where t_num=?", num);
+                foreach (DataRow r in lines.Rows)
+                    run_query("insert into Tran_products(t_num,p_name,p_standard,p_unit,p_stock,p_price,p_tax,memos) values(?,?,?,?,?,?,?,?)",
+                        num, r["p_name"].ToString(), r["p_standard"].ToString(), r["p_unit"].ToString(), r["p_stock"].ToString(), r["p_price"].ToString(), r["p_tax"].ToString(), r["memos"].ToString());
                 run_query("delete from Tran_office where t_num=?", num);
                 if (run_query("insert into Tran_office(t_num,c_name,p_name,serial,address1,address2,cate1,cate2) values(?,?,?,?,?,?,?,?)",
                     num, office[0], office[1], office[2], office[3], office[4], office[5], office[6]) == 1) return num;

@@ -199,7 +199,7 @@ namespace selvalin
         /// Supply and VAT of an amount under the VAT option: 1 the VAT is added, 2 it is included,
         /// the others carry none.
         /// </summary>
-        private static decimal[] vat(decimal price, string option)
+        internal static decimal[] vat(decimal price, string option)
         {
             if (option == "1") return new decimal[] { price, Math.Truncate(price / 10) };
             if (option == "2")
@@ -222,7 +222,7 @@ namespace selvalin
             return new decimal[] { product_price, v[0], v[1], v[0] + v[1] - sp_sale_price.Value + sp_etc_price.Value };
         }
 
-        private static decimal to_decimal(object value)
+        internal static decimal to_decimal(object value)
         {
             decimal d;
             return decimal.TryParse(value.ToString(), out d) ? d : 0;

@@ -30,6 +30,10 @@ namespace selvalin
         /// Tax.num of the document shown, 0 for a new one.
         /// </summary>
         private long num = 0;
+        /// <summary>
+        /// The lines shown; 수량 (p_unit) and 단가 (p_stock) are edited in the grid.
+        /// </summary>
+        private DataTable dt_product;
 
         public INPUTTAX(DBCONN Dbconn, int tax_type, MAIN Main)
         {
@@ -39,6 +43,7 @@ namespace selvalin
             this.Main = Main;
             date_tdate.DateTime = DateTime.Today;
             cmb_amount_option.SelectedIndex = 0;
+            update_product_setting(0);
         }
 
         /// <summary>
@@ -81,7 +86,7 @@ namespace selvalin
             try
             {
                 this.num = num;
-                gridProduct.DataSource = tax_type == 4 ? Dbconn.tran_load_product((int)num) : Dbconn.tax_load_product(num);
+                gridProduct.DataSource = dt_product = tax_type == 4 ? Dbconn.tran_load_product((int)num) : Dbconn.tax_load_product(num);
             }
             catch (Exception ex)
             {
@@ -134,8 +139,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Stores the document: a statement's date and counterpart through DBCONN.tran_save_office
-        /// (a new one has no lines yet); an old-style document through tax_add or tax_update.
+        /// Stores the document: a statement's date, counterpart, lines and totals through
+        /// DBCONN.tran_save_office; an old-style document through tax_add or tax_update.
         /// </summary>
         private bool save_tax()
         {
@@ -149,8 +154,10 @@ namespace selvalin
                 string date = date_tdate.DateTime.ToString("yyyy-MM-dd");
                 if (tax_type == 4)
                 {
+                    gridProduct.EndEdit();
+                    decimal[] sum = totals();
                     long saved = Dbconn.tran_save_office(num, date, new string[] { txt_onames.Text, txt_oname.Text, txt_oserial.Text,
-                        txt_oaddress1.Text, txt_oaddress2.Text, txt_ooption1.Text, txt_ooption2.Text });
+                        txt_oaddress1.Text, txt_oaddress2.Text, txt_ooption1.Text, txt_ooption2.Text }, (long)sum[0], (long)sum[1], dt_product);
                     if (saved == 0) return false;
                     num = saved;
                     return true;
@@ -168,6 +175,79 @@ namespace selvalin
                 Dbconn.exception(ex.ToString());
             }
             return false;
+        }
+
+        /// <summary>
+        /// Supply and VAT of the line from its 수량 and 단가 under the window's VAT option
+        /// (INPUTORDER.vat).
+        /// </summary>
+        private void line_price(DataRow dr)
+        {
+            decimal[] line = INPUTORDER.vat(INPUTORDER.to_decimal(dr["p_unit"]) * INPUTORDER.to_decimal(dr["p_stock"]), (cmb_amount_option.SelectedIndex + 1).ToString());
+            dr["p_price"] = line[0].ToString("#,##0");
+            dr["p_tax"] = line[1].ToString("#,##0");
+        }
+
+        /// <summary>
+        /// Supply and VAT of the lines; 합계금액 shows their sum.
+        /// </summary>
+        private decimal[] totals()
+        {
+            decimal[] sum = new decimal[2];
+            foreach (DataRow dr in dt_product.Rows)
+            {
+                sum[0] += INPUTORDER.to_decimal(dr["p_price"]);
+                sum[1] += INPUTORDER.to_decimal(dr["p_tax"]);
+            }
+            txt_amount.Text = (sum[0] + sum[1]).ToString("#,##0");
+            return sum;
+        }
+
+        private void Button_product_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (MULTISEARCH inst = new MULTISEARCH("상품", "", Dbconn))
+                {
+                    inst.ShowDialog(this);
+                    if (inst.DialogResult != DialogResult.OK || inst.select_num == "") return;
+                    DataTable info = Dbconn.Db_load_productinfo(inst.select_num);
+                    if (info.Rows.Count == 0) return;
+                    DataRow dr = dt_product.NewRow();
+                    dr["p_name"] = info.Rows[0]["제품명"];
+                    dr["p_standard"] = info.Rows[0]["규격"];
+                    dr["p_unit"] = "1";
+                    dr["p_stock"] = "0";
+                    dr["memos"] = "";
+                    line_price(dr);
+                    dt_product.Rows.Add(dr);
+                }
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        private void Button_product_del_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gviewProduct.GetFocusedDataRow();
+            if (dr != null) dt_product.Rows.Remove(dr);
+            totals();
+        }
+
+        private void gviewProduct_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (e.Column != gcol_p_unit && e.Column != gcol_p_stock) return;
+            line_price(gviewProduct.GetDataRow(e.RowHandle));
+            totals();
+        }
+
+        private void cmb_amount_option_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (dt_product == null) return;
+            foreach (DataRow dr in dt_product.Rows) line_price(dr);
+            totals();
         }
 
         private void Button_print_Click(object sender, EventArgs e)
@@ -228,6 +308,8 @@ namespace selvalin
         private DevExpress.XtraGrid.Columns.GridColumn gcol_p_tax;
         private selvalin.UC.ucTitleLbl ucTitleLbl1;
         private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.SimpleButton Button_product;
+        private DevExpress.XtraEditors.SimpleButton Button_product_del;
         private DevExpress.XtraEditors.SimpleButton Button_print;
         private DevExpress.XtraEditors.SimpleButton Button_add;
         private DevExpress.XtraEditors.SimpleButton Button_exit;
@@ -276,6 +358,8 @@ namespace selvalin
             this.gcol_p_tax = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ucTitleLbl1 = new selvalin.UC.ucTitleLbl();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.Button_product = new DevExpress.XtraEditors.SimpleButton();
+            this.Button_product_del = new DevExpress.XtraEditors.SimpleButton();
             this.Button_print = new DevExpress.XtraEditors.SimpleButton();
             this.Button_add = new DevExpress.XtraEditors.SimpleButton();
             this.Button_exit = new DevExpress.XtraEditors.SimpleButton();
@@ -332,6 +416,7 @@ namespace selvalin
             this.cmb_amount_option.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cmb_amount_option.Size = new System.Drawing.Size(222, 20);
             this.cmb_amount_option.TabIndex = 1;
+            this.cmb_amount_option.SelectedIndexChanged += new System.EventHandler(this.cmb_amount_option_SelectedIndexChanged);
             // 
             // lbl_onames
             // 
@@ -502,7 +587,8 @@ namespace selvalin
             this.gcol_p_tax});
             this.gviewProduct.GridControl = this.gridProduct;
             this.gviewProduct.Name = "gviewProduct";
-            this.gviewProduct.OptionsBehavior.Editable = false;
+            this.gviewProduct.OptionsBehavior.Editable = true;
+            this.gviewProduct.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gviewProduct_CellValueChanged);
             this.gviewProduct.OptionsView.ShowGroupPanel = false;
             // 
             // gcol_p_code
@@ -550,7 +636,7 @@ namespace selvalin
             this.gcol_p_unit.Caption = "수량";
             this.gcol_p_unit.FieldName = "p_unit";
             this.gcol_p_unit.Name = "gcol_p_unit";
-            this.gcol_p_unit.OptionsColumn.AllowEdit = false;
+            this.gcol_p_unit.OptionsColumn.AllowEdit = true;
             this.gcol_p_unit.Visible = true;
             this.gcol_p_unit.VisibleIndex = 4;
             this.gcol_p_unit.Width = 60;
@@ -570,7 +656,7 @@ namespace selvalin
             this.gcol_p_stock.Caption = "단가";
             this.gcol_p_stock.FieldName = "p_stock";
             this.gcol_p_stock.Name = "gcol_p_stock";
-            this.gcol_p_stock.OptionsColumn.AllowEdit = false;
+            this.gcol_p_stock.OptionsColumn.AllowEdit = true;
             this.gcol_p_stock.Visible = true;
             this.gcol_p_stock.VisibleIndex = 5;
             this.gcol_p_stock.Width = 90;
@@ -622,6 +708,24 @@ namespace selvalin
             this.groupControl1.Size = new System.Drawing.Size(606, 370);
             this.groupControl1.TabIndex = 0;
             // 
+            // Button_product
+            // 
+            this.Button_product.Location = new System.Drawing.Point(8, 402);
+            this.Button_product.Name = "Button_product";
+            this.Button_product.Size = new System.Drawing.Size(75, 25);
+            this.Button_product.TabIndex = 48;
+            this.Button_product.Text = "상품추가";
+            this.Button_product.Click += new System.EventHandler(this.Button_product_Click);
+            // 
+            // Button_product_del
+            // 
+            this.Button_product_del.Location = new System.Drawing.Point(89, 402);
+            this.Button_product_del.Name = "Button_product_del";
+            this.Button_product_del.Size = new System.Drawing.Size(75, 25);
+            this.Button_product_del.TabIndex = 49;
+            this.Button_product_del.Text = "상품삭제";
+            this.Button_product_del.Click += new System.EventHandler(this.Button_product_del_Click);
+            // 
             // Button_print
             // 
             this.Button_print.Location = new System.Drawing.Point(377, 402);
@@ -657,6 +761,8 @@ namespace selvalin
             this.ClientSize = new System.Drawing.Size(622, 435);
             this.Controls.Add(this.groupControl1);
             this.Controls.Add(this.ucTitleLbl1);
+            this.Controls.Add(this.Button_product);
+            this.Controls.Add(this.Button_product_del);
             this.Controls.Add(this.Button_print);
             this.Controls.Add(this.Button_add);
             this.Controls.Add(this.Button_exit);

@@ -453,6 +453,8 @@ namespace selvalin.Tests
             Field<ToolStripMenuItem>(tran, "Menuitem_fix").PerformClick();
             NoFailures();
             Assert.Equal("가나상회 본점", Rows(tran).Rows[0]["onames"].ToString());
+            Assert.Equal(slip, Convert.ToInt64(Scalar("select b_num from Tran")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from Tran_products")));
 
             // 인쇄: each ticked statement in the print preview.
             TestSupport.AnswerMessageBoxes(DialogResult.Yes);
@@ -469,6 +471,58 @@ namespace selvalin.Tests
             Assert.StartsWith("거래명세서|", printed);
             Assert.Contains("가나상회 본점", printed);
             Assert.Contains("11,000", printed);
+            tran.Close();
+        }
+
+        [Fact]
+        public void StatementAddedWithProductsIsSavedWithItsLinesAndTotals()
+        {
+            var main = Start("tester");
+            Sql(Db, "insert into Products(pcode,pname,pstandard,pdstandard,punit) values('P2','공책','A4','','권')");
+            var tran = new REGISTER_TAX("거래명세서관리", main, "관리자", Db);
+            tran.Show();
+
+            // 추가: two products picked through the search, quantity and price typed in the grid; no name is refused.
+            OnDialog<INPUTTAX>(f =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gviewProduct");
+                foreach (string product in new[] { "min", "max" })
+                {
+                    string pick = Scalar("select " + product + "(num) from Products").ToString();
+                    OnDialog<MULTISEARCH>(m => { m.select_num = pick; m.DialogResult = DialogResult.OK; });
+                    Click(f, "Button_product");
+                }
+                view.SetRowCellValue(0, "p_unit", "3");
+                view.SetRowCellValue(0, "p_stock", "1000");
+                view.SetRowCellValue(1, "p_stock", "500");
+                Assert.Equal("3,850", Field<DevExpress.XtraEditors.TextEdit>(f, "txt_amount").Text);
+                Click(f, "Button_add");
+                Assert.Contains("상호를 입력해 주십시요.", TestSupport.Messages);
+                Field<DevExpress.XtraEditors.TextEdit>(f, "txt_onames").Text = "새봄상회";
+                Click(f, "Button_add");
+            });
+            Call(tran, "Menuitem_insert_Click", null, EventArgs.Empty);
+            NoFailures();
+            DataRow listed = Rows(tran).Rows.Cast<DataRow>().Single();
+            Assert.Equal("새봄상회", listed["onames"].ToString());
+            Assert.Equal(3500m, Convert.ToDecimal(listed["supply_price"]));
+            Assert.Equal(350m, Convert.ToDecimal(listed["tax_price"]));
+            Assert.Equal(3850m, Convert.ToDecimal(listed["total_price"]));
+
+            // 수정: the lines are loaded, one quantity changed and saved again under the same number.
+            Field<MyGridView>(tran, "gviewMain").FocusedRowHandle = 0;
+            OnDialog<INPUTTAX>(f =>
+            {
+                var lines = (DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "gridProduct").DataSource;
+                Assert.Equal(new[] { "볼펜 3 3,000", "공책 1 500" }, lines.Rows.Cast<DataRow>().Select(r => r["p_name"] + " " + r["p_unit"] + " " + r["p_price"]));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gviewProduct").SetRowCellValue(1, "p_unit", "4");
+                Click(f, "Button_add");
+            });
+            Field<ToolStripMenuItem>(tran, "Menuitem_fix").PerformClick();
+            NoFailures();
+            Assert.Equal(listed["num"].ToString(), Scalar("select max(num) from Tran").ToString());
+            Assert.Equal(5500m, Convert.ToDecimal(Scalar("select total_price from Tran")));
+            Assert.Equal("300/200", string.Join("/", Db.tran_load_product(Convert.ToInt32(listed["num"])).Rows.Cast<DataRow>().Select(r => r["p_tax"].ToString())));
             tran.Close();
         }
 
