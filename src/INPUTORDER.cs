@@ -252,29 +252,39 @@ namespace selvalin
         {
             try
             {
-                using (MULTISEARCH inst = new MULTISEARCH("상품", "", Dbconn))
-                {
-                    inst.ShowDialog(this);
-                    if (inst.DialogResult != DialogResult.OK || inst.select_num == "") return;
-                    DataTable info = Dbconn.Db_load_productinfo(inst.select_num);
-                    if (info.Rows.Count == 0) return;
-                    DataRow dr = dt_product.NewRow();
-                    dr["p_num"] = info.Rows[0]["num"];
-                    dr["pcode"] = info.Rows[0]["제품코드"];
-                    dr["pname"] = info.Rows[0]["제품명"];
-                    dr["pstandard"] = info.Rows[0]["규격"];
-                    dr["pdstandard"] = info.Rows[0]["상세규격"];
-                    dr["punit"] = info.Rows[0]["단위"];
-                    dr["sub_type"] = "1";
-                    dr["unit"] = "1";
-                    dr["unit_price"] = "0";
-                    dr["memo"] = "";
-                    dt_product.Rows.Add(dr);
-                }
+                DataRow info = pick_product(Dbconn, this);
+                if (info == null) return;
+                DataRow dr = dt_product.NewRow();
+                dr["p_num"] = info["num"];
+                dr["pcode"] = info["제품코드"];
+                dr["pname"] = info["제품명"];
+                dr["pstandard"] = info["규격"];
+                dr["pdstandard"] = info["상세규격"];
+                dr["punit"] = info["단위"];
+                dr["sub_type"] = "1";
+                dr["unit"] = "1";
+                dr["unit_price"] = "0";
+                dr["memo"] = "";
+                dt_product.Rows.Add(dr);
             }
             catch (Exception ex)
             {
                 Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The product picked in the search window (MULTISEARCH "상품") that owner opens, as
+        /// Db_load_productinfo gives it; null when none is picked.
+        /// </summary>
+        internal static DataRow pick_product(DBCONN Dbconn, Form owner)
+        {
+            using (MULTISEARCH inst = new MULTISEARCH("상품", "", Dbconn))
+            {
+                inst.ShowDialog(owner);
+                if (inst.DialogResult != DialogResult.OK || inst.select_num == "") return null;
+                DataTable info = Dbconn.Db_load_productinfo(inst.select_num);
+                return info.Rows.Count == 0 ? null : info.Rows[0];
             }
         }
 

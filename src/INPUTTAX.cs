@@ -207,21 +207,16 @@ namespace selvalin
         {
             try
             {
-                using (MULTISEARCH inst = new MULTISEARCH("상품", "", Dbconn))
-                {
-                    inst.ShowDialog(this);
-                    if (inst.DialogResult != DialogResult.OK || inst.select_num == "") return;
-                    DataTable info = Dbconn.Db_load_productinfo(inst.select_num);
-                    if (info.Rows.Count == 0) return;
-                    DataRow dr = dt_product.NewRow();
-                    dr["p_name"] = info.Rows[0]["제품명"];
-                    dr["p_standard"] = info.Rows[0]["규격"];
-                    dr["p_unit"] = "1";
-                    dr["p_stock"] = "0";
-                    dr["memos"] = "";
-                    line_price(dr);
-                    dt_product.Rows.Add(dr);
-                }
+                DataRow info = INPUTORDER.pick_product(Dbconn, this);
+                if (info == null) return;
+                DataRow dr = dt_product.NewRow();
+                dr["p_name"] = info["제품명"];
+                dr["p_standard"] = info["규격"];
+                dr["p_unit"] = "1";
+                dr["p_stock"] = "0";
+                dr["memos"] = "";
+                line_price(dr);
+                dt_product.Rows.Add(dr);
             }
             catch (Exception ex)
             {
