@@ -92,7 +92,8 @@ namespace selvalin {
 
 		private void btn_Fax_Send_Click(object sender, EventArgs e) {
 			sms_reflash();
-			int point = Convert.ToInt32(lbl_Point.Text);
+			int point;
+			if (!int.TryParse(lbl_Point.Text, out point)) return;
 			if (point < 100) {
 				MessageBox.Show("충전된 포인트를 모두 사용하셨습니다. '충전하기'버튼을 눌러 충전후 사용해주십시요.");
 				return;
