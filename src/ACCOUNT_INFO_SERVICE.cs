@@ -74,17 +74,21 @@ namespace selvalin
         public static bool Update(this ACCOUNT_INFO acc_info)
         {
             string strSql = string.Format(@"
-                UPDATE account_info
+                UPDATE ACCOUNT_INFO
                 SET        
-                    bacode = '{1}'
-                    , baname = '{2}'
-                    , banumber = '{3}'
-                    , baurl = '{4}'
-                    , baremain = {5}
-                    , baact = {6}
-                    , person = {7}
-                where num = {0}
-            ");
+                    WEB_ID = '{1}'
+                    , NAME = '{2}'
+                    , PRODNO = '{3}'
+                    , REGNO = '{4}'
+                    , COMPANY = '{5}'
+                where ACC_NUM = {0}
+            ", acc_info.ACC_NUM
+             , MySqlHelper.EscapeString(acc_info.WEB_ID ?? string.Empty)
+             , MySqlHelper.EscapeString(acc_info.NAME ?? string.Empty)
+             , MySqlHelper.EscapeString(acc_info.PRODNO ?? string.Empty)
+             , MySqlHelper.EscapeString(acc_info.REGNO ?? string.Empty)
+             , MySqlHelper.EscapeString(acc_info.COMPANY ?? string.Empty)
+             );
 
             return Mobile_DbHelper.ExcuteNonQuery(strSql);
         }
