@@ -78,9 +78,10 @@ namespace selvalin
                 "select iif(isnull(max(code_id)), 0, max(code_id)) from com_code where group_code_id = 'TaxFree'");
 
             // The next code is the highest existing code plus one, padded to three digits: a max
-            // of "7" gives "008". Convert.ToInt64 throws if a stored code is not numeric.
-            if (!(resultValue1 is DBNull))
-                txt_code_id.Text = (Convert.ToInt64(resultValue1) + 1).ToString().PadLeft(3, '0');
+            // of "7" gives "008". A stored code that is not numeric leaves the field empty.
+            long maxCodeId;
+            if (!(resultValue1 is DBNull) && long.TryParse(Convert.ToString(resultValue1), out maxCodeId))
+                txt_code_id.Text = (maxCodeId + 1).ToString().PadLeft(3, '0');
 
             txt_code_id.Focus();
         }
