@@ -82,6 +82,9 @@ namespace selvalin
       catch
       { MessageBox.Show("환경설정 파일을 읽을수 없습니다."); return; }
 
+      if (!dts.Tables.Contains("form"))
+        return;
+
       for (int i = 0; i < dts.Tables["form"].Rows.Count; i++)
       {
         if (dts.Tables["form"].Rows[i]["name"].ToString() == xml_type)
