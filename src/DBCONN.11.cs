@@ -626,9 +626,9 @@ namespace selvalin {
                     // column names such as price and amount can clash with other tables in joins.
                     Oledbcomm.CommandText = "ALTER TABLE Users ADD `stype` string(1),  `price` MONEY,  `amount` MONEY,  `sstep` int,  `odate` string(10),  `sdate` string(2) ,  `family_count` int ,  `account` string(50),  `email` string(50)";
                     Oledbcomm.ExecuteNonQuery();
-                    // This only fills rows whose new sdate is an empty string. A freshly added
-                    // column is null and not '', so this may update no rows.
-                    Oledbcomm.CommandText = "UPDATE Users SET stype='a', price=0, amount=0, sstep=0,sdate='01',family_count=0 where sdate=''";
+                    // This fills rows whose new sdate is still null or an empty string. A freshly
+                    // added column is null, so both cases are matched.
+                    Oledbcomm.CommandText = "UPDATE Users SET stype='a', price=0, amount=0, sstep=0,sdate='01',family_count=0 where sdate is null or sdate=''";
                     Oledbcomm.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -643,9 +643,8 @@ namespace selvalin {
                 {
                     Oledbcomm.CommandText = "ALTER TABLE Admin ADD memos string(10), stamp_image LONGBINARY";
                     Oledbcomm.ExecuteNonQuery();
-                    // The same applies here: memos is null right after the ALTER, so the '' filter
-                    // may leave existing rows unchanged.
-                    Oledbcomm.CommandText = "UPDATE Admin SET memos='메모' where memos=''";
+                    // The same applies here: memos is null right after the ALTER, so both cases are matched.
+                    Oledbcomm.CommandText = "UPDATE Admin SET memos='메모' where memos is null or memos=''";
                     Oledbcomm.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -981,8 +980,9 @@ namespace selvalin {
                     Oledbcomm.CommandText = "ALTER TABLE Category DROP COLUMN temp_num;";
                     Oledbcomm.ExecuteNonQuery();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    exception(ex.ToString());
                 }
 
                 version_up(20049);
