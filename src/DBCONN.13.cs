@@ -20,7 +20,7 @@ namespace selvalin
                 // The sample data is recognised only when there is exactly one Admin row and its
                 // name, web id and regdate all match the fixed sample values. Any failure, such as
                 // a null or unparsable regdate, counts as "not sample data".
-                if (dt_check != null && dt_check.Rows.Count == 1 && dt_check.Rows[0]["company_name"].ToString() == "이지판매상회" && dt_check.Rows[0]["web_id"].ToString() == "easypanme" && Convert.ToDateTime(dt_check.Rows[0]["regdate"].ToString()).ToString("yyyy-MM-dd") == "1900-01-01")
+                if (dt_check != null && dt_check.Rows.Count == 1 && dt_check.Rows[0]["company_name"].ToString() == "이지판매상회" && dt_check.Rows[0]["web_id"].ToString() == "easypanme" && Convert.ToDateTime(dt_check.Rows[0]["regdate"].ToString()).ToString("yyyy-MM-dd") == "1990-01-01")
                 {
                     return true;
                 }
@@ -175,9 +175,9 @@ namespace selvalin
                     // longer than one character would lengthen the string and shift every later
                     // position.
                     acceptcheck = acceptcheck.Substring(0, digit) + tranValue + acceptcheck.Substring(digit + 1);
-                    // The value is written without quotes, so the column receives it as a number.
+                    // The value is written in quotes, so the column receives it as text.
                     // The method succeeds only when exactly one admin row is updated.
-                    Oledbcomm.CommandText = "UPDATE admin SET accept_check=" + acceptcheck;
+                    Oledbcomm.CommandText = "UPDATE admin SET accept_check='" + acceptcheck + "'";
                     if (Oledbcomm.ExecuteNonQuery() == 1)
                         return true;
                 }
