@@ -497,7 +497,7 @@ namespace selvalin
                 dr["last_price"] = "0";
                 dr["price_sell"] = 0;
                 dr["price_buy"] = 0;
-                if (o_num != "0")
+                if ((o_num != "0")&&(o_num != ""))
                 {
                     Oledbcomm.CommandText = "select price_sell,price_buy from Office where num=" + SqlNum(o_num);
                     Oledbreader = Oledbcomm.ExecuteReader();
@@ -505,7 +505,7 @@ namespace selvalin
                         if (Oledbreader[0].ToString() != "")
                         {
                             dr["price_sell"] = Convert.ToDouble(Oledbreader["price_sell"].ToString());
-                            dr["price_buy"] = Convert.ToDouble(Oledbreader["price_buy"].ToString());
+                            if (Oledbreader["price_buy"].ToString() != "") dr["price_buy"] = Convert.ToDouble(Oledbreader["price_buy"].ToString());
                         }
                     }
                     Oledbreader.Close();
