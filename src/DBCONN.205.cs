@@ -161,7 +161,7 @@ namespace selvalin
 IIF(isnull(sum(EmpSalary.price_basic + EmpSalary.price_benefit)), 0, sum(EmpSalary.price_basic + EmpSalary.price_benefit)) as price_total 
   FROM (Users left join 
 (SELECT user_num, yy, mm, IIF(complete_recv > '{3}', 1, 0) as recv ,  price_basic, price_benefit FROM EmpSalary where yy='{0}' and mm='{1}' ) as EmpSalary ON (Users.num = EmpSalary.user_num))
-WHERE Users.udate <= #{2}# and Users.odate >= '{3}'", firstdate.ToString("yyyy"), firstdate.ToString("MM"), firstdate.ToString("dd/MM/yyyy").Replace('-'
+WHERE Users.udate <= #{2}# and Users.odate >= '{3}'", firstdate.ToString("yyyy"), firstdate.ToString("MM"), firstdate.ToString("yyyy-MM-dd").Replace('-'
                                 , '/'), firstdate.ToString("yyyy-MM-dd"));
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
@@ -226,7 +226,7 @@ WHERE Users.udate <= #{2}# and Users.odate >= '{3}'", firstdate.ToString("yyyy")
                 // replaced by the current values, edate becomes now, and the paid date and both
                 // memos are blanked.
                 Oledbcomm.CommandText = string.Format(@"SELECT num, list_num, user_num, '' as  complete_recv, NOW() as edate, '{3}' as yy, '{4}' as mm, '' as memo, '' as memo_admin, stype, price_ref, amount, amount_max, price_basic, price_recv, price_deduct, price_benefit 
-FROM EmpSalary WHERE yy={1:d4} and mm = {2:d2} and user_num={0}", user_num, before_yyyy, before_mm, current_yyyy, current_mm);
+FROM EmpSalary WHERE yy='{1:d4}' and mm = '{2:d2}' and user_num={0}", user_num, before_yyyy, before_mm, current_yyyy, current_mm);
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
             }
@@ -316,7 +316,7 @@ Left Outer Join Part On Users.part_num = Part.num",
             try
             {
                 Oledbcomm.CommandText = string.Format("SELECT num, list_num, user_num, part_name, ucode, uname, ustatus, " +
-                        " IIF(isnull(complete_recv), '') as complete_recv, edate, yy, mm, [memo], memo_admin, stype, price_ref, amount, amount_max, price_basic, price_recv, price_deduct, price_benefit" +
+                        " IIF(isnull(complete_recv), '', complete_recv) as complete_recv, edate, yy, mm, [memo], memo_admin, stype, price_ref, amount, amount_max, price_basic, price_recv, price_deduct, price_benefit" +
                         " FROM EmpSalary WHERE list_num={0} and user_num={1}", salaryNum, user_num);
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(dt);
@@ -407,11 +407,11 @@ where EmpSalary.num = {0}", salary_num).Replace("\r\n", " ");
             switch (recv_mod)
             {
                 case "recv":
-                    additionQuery = string.Format(@"and TRIM(both ' ' from EmpSalary.complete_recv) = ''");
+                    additionQuery = string.Format(@"and TRIM(EmpSalary.complete_recv & '') = ''");
                     break;
                 case "cancel":
                     additionQuery = string.Format(
-                        @" and TRIM(both ' ' from EmpSalary.complete_recv) >= '{0}' and TRIM(both ' ' from EmpSalary.complete_recv) <= '{1}'",
+                        @" and TRIM(EmpSalary.complete_recv) >= '{0}' and TRIM(EmpSalary.complete_recv) <= '{1}'",
                         startDT.ToString("yyyy-MM-dd"), endDT.ToString("yyyy-MM-dd"));
                     break;
             }
@@ -794,7 +794,7 @@ WHERE `EmpAttr`.`num`={0};", num, value_price, value_apply_amount, value_apply);
             {
                 dt.Columns.Add("price", typeof(Int64));
                 string q = string.Format(
-                    @"SELECT `num`, `group`, `edate`,`apply_amount`, `attr_name`, `apply`, (case `apply` when 1 then '적용' else '미적용' end) as `apply_s`, `price` FROM EmpAttr WHERE `group`=?");
+                    @"SELECT `num`, `group`, `edate`,`apply_amount`, `attr_name`, `apply`, IIF((`apply` & '') = '1', '적용', '미적용') as `apply_s`, `price` FROM EmpAttr WHERE `group`=?");
                 Oledbcomm.CommandText = q;
                 Oledbcomm.Parameters.Clear();
                 Oledbcomm.Parameters.AddWithValue("?", group ?? "");
