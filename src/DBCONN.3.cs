@@ -413,7 +413,7 @@ namespace selvalin
 
                     nright1 = nright - ngive1;
                 }
-                else
+                else if (type != "1")
                 {
                     nright1 = 0;
                 }
