@@ -200,12 +200,16 @@ namespace selvalin
                 if (end_date != "") Oledbcomm.Parameters.AddWithValue("@end_date", end_date);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    Oledbcomm.CommandText = "select count(*) from Call where call_type=23 and in_num='+@str+'";
+                    Oledbcomm.Parameters.Clear();
+                    Oledbcomm.Parameters.AddWithValue("@str", dt.Rows[i]["num"].ToString());
+                    if (end_date != "") Oledbcomm.Parameters.AddWithValue("@end_date", end_date);
+                    Oledbcomm.CommandText = "select count(*) from Call where call_type=23 and in_num=@str";
                     if (end_date != "") Oledbcomm.CommandText += " and cdate<cdate(@end_date) ";
                     if (Convert.ToInt32(Oledbcomm.ExecuteScalar().ToString()) > 0) { dt.Rows[i]["check"] = "true"; }
                     else
                     {
                         dt.Rows[i]["check"] = "false";
+                        Oledbcomm.Parameters.RemoveAt("@str");
                         Oledbcomm.CommandText = "select count(*) from Inout where ref_num=" + dt.Rows[i]["num"].ToString() + " and (iuact=3 or iuact=5)";
                         if (end_date != "")
                             Oledbcomm.CommandText += " and cdate<cdate(@end_date) ";
@@ -615,7 +619,7 @@ namespace selvalin
                 }
                 else
                 {
-                    Oledbcomm.CommandText = "select num from BuySell_products where num=(select max(bsdate) from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=" + _num + ")";
+                    Oledbcomm.CommandText = "select num from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=" + _num + " and bsdate=(select max(bsdate) from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=" + _num + ")";
                     Oledbreader = Oledbcomm.ExecuteReader();
                     while (Oledbreader.Read())
                     {
