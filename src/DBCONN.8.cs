@@ -272,6 +272,10 @@ namespace selvalin
         {
             long lnum = 0;
             string strcomm = "";
+            OleDbTransaction tran = Oledbcomm.Connection.BeginTransaction();
+            Oledbcomm.Transaction = tran;
+            try
+            {
 
             // 먼저 delete문으로 num이 -1이 아니면 데이터를 일단 지우고
             if (num != -1)
@@ -305,8 +309,6 @@ namespace selvalin
             strcomm += "@cdate,";
             strcomm += "99)";
             Oledbcomm.CommandText = strcomm;
-            try
-            {
                 Oledbcomm.ExecuteNonQuery();
                 // @@IDENTITY returns the num just created on this connection. It must run right
                 // after the insert and before any other insert.
@@ -334,8 +336,10 @@ namespace selvalin
                 strcomm = strcomm + lnum + ")";
                 Oledbcomm.CommandText = strcomm;
                 Oledbcomm.ExecuteNonQuery();
+                tran.Commit();
             }
-            catch (Exception d) { exception(d.ToString()); }
+            catch (Exception d) { tran.Rollback(); exception(d.ToString()); }
+            finally { Oledbcomm.Transaction = null; }
             
         }
 
@@ -503,6 +507,8 @@ namespace selvalin
         public void Db_move_inout_update(string[] data)
         {
             string strc = "";
+            OleDbTransaction tran = Oledbcomm.Connection.BeginTransaction();
+            Oledbcomm.Transaction = tran;
             try
             {
                 // An existing row is deleted and inserted again instead of updated, so the row
@@ -557,8 +563,10 @@ namespace selvalin
                 strc = strc + "99," + type_relation(data[8]) + ")";
                 Oledbcomm.CommandText = strc;
                 Oledbcomm.ExecuteNonQuery();
+                tran.Commit();
             }
-            catch (Exception d) { exception(d.ToString()); }
+            catch (Exception d) { tran.Rollback(); exception(d.ToString()); }
+            finally { Oledbcomm.Transaction = null; }
         }
 
         //-재고변경
@@ -618,7 +626,7 @@ namespace selvalin
             dt.Columns.Add("keyindex");
             long lremain_unit, lchange_unit, lafter_unit;
             try { Oledbreader = Oledbcomm.ExecuteReader(); }
-            catch (Exception e) { exception(e.ToString()); }
+            catch (Exception e) { exception(e.ToString()); return dt; }
             while (Oledbreader.Read())
             {
                 try
@@ -676,7 +684,7 @@ namespace selvalin
 					// bind by position after the SET values.
 					Oledbcomm.Parameters.AddWithValue("@p_num2", data[1]);
 					strcomm = "update BuySell_products set bsdate=@bsdate,p_num=@p_num,unit=@unit,unit_price=@unit_price,stock_price=@stock_price"
-							+ " where (bsdate between cdate('" + adatetime1 + "') and cdate('" + adatetime2 + "')) and p_num=@p_num2";
+							+ " where (bsdate between cdate('" + adatetime1 + "') and cdate('" + adatetime2 + "')) and p_num=@p_num2 and atype=93";
 				}
 
 				Oledbcomm.CommandText = strcomm;
@@ -936,7 +944,7 @@ namespace selvalin
                     Oledbcomm.Parameters.AddWithValue("@str", str ?? "");
                     // A search matches text anywhere in code, name, spec or unit, joined with
                     // commas.
-                    Oledbcomm.CommandText += " where pcode+','+pname+','+pstandard+','+punit like '%'+@str+'%'";
+                    Oledbcomm.CommandText += " where pcode&','&pname&','&pstandard&','&punit like '%'+@str+'%'";
                 }
                 Oledbcomm.CommandText += " Order BY pcode,pname,pstandard,pdstandard";
                 Oledbadapter.SelectCommand = Oledbcomm;
@@ -963,7 +971,7 @@ namespace selvalin
                 {
                     Oledbcomm.Parameters.Clear();
                     Oledbcomm.Parameters.AddWithValue("@str", str ?? "");
-                    Oledbcomm.CommandText += " where ocode+','+onames+','+oname+','+ophone like '%'+@str+'%'";
+                    Oledbcomm.CommandText += " where ocode&','&onames&','&oname&','&ophone like '%'+@str+'%'";
                 }
                 Oledbcomm.CommandText += " Order BY ocode,onames";
                 Oledbadapter.SelectCommand = Oledbcomm;
