@@ -447,6 +447,7 @@ namespace selvalin
             }
             else
             {
+                if (dt.Rows.Count == 0) dt.Rows.Add(dt.NewRow());
                 dt.Rows[0].RowError = "세금계산서 정보를 가져오지 못했습니다.";
                 return dt;
             }
@@ -570,6 +571,10 @@ namespace selvalin
                 else if (d_type == 2 || d_type == 6)
                 {
                     Oledbcomm.CommandText = "select c_name,p_name,serial,address1,address2,cate1,cate2 from Tax_office where t_num=" + num;
+                }
+                else
+                {
+                    return Res;
                 }
                 Oledbreader = Oledbcomm.ExecuteReader();
                 while (Oledbreader.Read())
