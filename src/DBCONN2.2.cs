@@ -49,12 +49,13 @@ namespace selvalin
                 Oledbcomm.Parameters.AddWithValue("@o1", office);
                 // The office argument is matched against "ocode,onames" and replaced by the Office
                 // num. If there is no match, ExecuteScalar returns null and ToString throws, so
-                // the catch returns dt as it stood before this call.
+                // the catch returns a new empty table.
                 Oledbcomm.CommandText = "select num from Office where ocode+','+onames=@o1 AND otype in " + (type == 1 ? "(1,3)" : "(2,3,4)");
                 office = Oledbcomm.ExecuteScalar().ToString();
             }
             catch
             {
+                dt = new DataTable("diagram");
                 return dt;
             }
             // s1[0] picks the records listed in the period, s1[1] the carry-over record type,
@@ -380,10 +381,24 @@ namespace selvalin
                     dt.Rows.Add(tr2);
                 }
 
-                // When the only row so far is the opening one, no record came after the carry day.
+                // When t_bs_date is still set, no record came after the carry day.
                 // The carry row is added here so it still appears.
-                if (dt.Rows.Count == 1 && t_bs_date != "")
+                if (t_bs_date != "")
                 {
+                    if (b_bs_date != "" && t_bs_date != b_bs_date)
+                    {
+                        diagram_office_statement(b_bs_date, t_total_price, t_right_price, "일계");
+                        total_t_total_price += t_total_price;
+                        total_t_right_price += t_right_price;
+                        t_total_price = t_right_price = 0;
+                    }
+                    if (b_bs_date != "" && t_bs_date.Substring(0, 7) != b_bs_date.Substring(0, 7))
+                    {
+                        diagram_office_statement(b_bs_date.Substring(0, 7), total_t_total_price, total_t_right_price, "월계");
+                        total_b_total_price += total_t_total_price;
+                        total_b_right_price += total_t_right_price;
+                        total_t_total_price = total_t_right_price = 0;
+                    }
                     tr = dt.NewRow();
                     tr["bsdate"] = t_bs_date;
                     if (type == 1)
