@@ -383,7 +383,7 @@ namespace selvalin
                         else if (calltype == "31") row["note"] = Oledbreader["cd.baname"];
                         else if (calltype == "32") row["note"] = Oledbreader["cd.baname"];
 
-                        if (income == "2") row["memo"] = Oledbreader["bs.addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
+                        if (income == "1") row["memo"] = Oledbreader["bs.addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
                         else row["memo"] = Oledbreader["su.addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
 
                         // This lets the form process messages while a long result is read.
