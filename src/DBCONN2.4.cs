@@ -694,6 +694,8 @@ namespace selvalin
                         {
                             // atype 5 rows take their memo and item number from Inout. The item
                             // name from get_item(...)[2] becomes the description.
+                            item_num = "";
+                            itemname = "";
                             sql = "select i_num,addinfo from Inout where keyindex=" + ConvertInt64(dt.Rows[i]["keyindex"].ToString()) + " AND atype=5";
                             Oledbcomm.CommandText = sql;
                             Oledbreader = Oledbcomm.ExecuteReader();
