@@ -200,7 +200,7 @@ namespace selvalin
                     Oledbcomm.Parameters.AddWithValue("@bank6", a);
                     Oledbcomm.Parameters.AddWithValue("@bank7", a);
                     Oledbcomm.Parameters.AddWithValue("@bank8", a);
-                    Oledbcomm.Parameters.AddWithValue("@date1", date_start);
+                    Oledbcomm.Parameters.AddWithValue("@date1", Convert.ToDateTime(date_start) > Convert.ToDateTime(date_end) ? date_end : date_start);
                     // The opening balance is everything received minus everything sent, charge
                     // included, before the start date. E.g. 500,000 in and 200,000 out with a
                     // 1,000 charge give 299,000.
@@ -620,9 +620,9 @@ namespace selvalin
                 {
                     date = 0;
                     date1 = 0;
-                    // This sums inflows per bank. Both this sum and the outflow sum add the
+                    // This sums inflows per bank. Only the outflow sum adds the
                     // charge.
-                    Oledbcomm.CommandText = "select sum(call_price+charge) from Call where ";
+                    Oledbcomm.CommandText = "select sum(call_price) from Call where ";
                     Oledbcomm.CommandText += "call_type>10 and call_type<20 and ";
                     // An empty start date defaults to today in "yyyy-MM-dd" form, and the balance
                     // is taken up to that day.
