@@ -42,9 +42,9 @@ namespace selvalin
 
         public long ConvertInt64(object aaa)
         {
-            // Only an empty string short-circuits to 0; whitespace and other text still go to the
+            // Only null or an empty string short-circuits to 0; whitespace and other text still go to the
             // conversion.
-            if ((aaa as string) == "") return 0;
+            if (aaa == null || (aaa as string) == "") return 0;
             try
             {
                 return Convert.ToInt64(Roundup(aaa.ToString(),0));
