@@ -63,11 +63,12 @@ namespace selvalin
                 Oledbcomm.CommandText = string.Format("select num from Office where ocode+','+onames=@o1 AND otype in {0}", type == 1 ? "(1,3)" : "(2,3,4)");
                 // Resolves "ocode,onames" to the partner's num, which later queries build into
                 // their SQL text directly. If no match is found, ExecuteScalar returns null,
-                // ToString throws, and the previous dt is returned unchanged.
+                // ToString throws, and an empty table is returned.
                 office = Oledbcomm.ExecuteScalar().ToString();
             }
             catch
             {
+                dt = new DataTable("diagram");
                 return dt;
             }
 
@@ -457,8 +458,32 @@ namespace selvalin
                     }
 
                     /* 시작월 이월 처리*/
-                    if (dt.Rows.Count == 1)
+                    if (bsdate.Length == 10)
                     {
+                        if (sub_date != "" && bsdate != sub_date)
+                        {
+                            diagram_office_statement_b(sub_date, c1, c2, c3, c4, c5, "일계");
+                            e1 += c1;
+                            e2 += c2;
+                            e3 += c3;
+                            e4 += c4;
+                            e5 += c5;
+
+                            c1 = c2 = c3 = c4 = c5 = 0;
+                        }
+
+                        if (sub_date != "" && bsdate.Substring(0, 7) != sub_date.Substring(0, 7))
+                        {
+                            diagram_office_statement_b(sub_date.Substring(0, 7), e1, e2, e3, e4, e5, "월계");
+                            f1 += e1;
+                            f2 += e2;
+                            f3 += e3;
+                            f4 += e4;
+                            f5 += e5;
+
+                            e1 = e2 = e3 = e4 = e5 = 0;
+                        }
+
                         dtr = dt.NewRow();
                         dtr["bsdate"] = bsdate;
                         if (type == 1)
@@ -569,7 +594,7 @@ namespace selvalin
                         Oledbcomm.Parameters.Clear();
                         Oledbcomm.Parameters.AddWithValue("@o1", office1);
                         Oledbcomm.Parameters.AddWithValue("@o2", office2);
-                        Oledbcomm.CommandText += " and (sy.ocode+','+sy.onames between @o1 AND @o2 or bs.ocode+','+bs.onames between @o1 AND @o2 ) ";
+                        Oledbcomm.CommandText += " and (o_sy.ocode+','+o_sy.onames between @o1 AND @o2 or o_bs.ocode+','+o_bs.onames between @o1 AND @o2 ) ";
 
                     }
 
