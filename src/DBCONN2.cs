@@ -273,7 +273,7 @@ namespace selvalin
 
                 if (dt.Rows.Count != 0 && !etc_check)
                 {
-                    if (sale_price != "0")
+                    if (sale_price != "" && sale_price != "0")
                     {
                         DataRow row_e = dt.NewRow();
                         row_e.RowError = "5";
@@ -286,7 +286,7 @@ namespace selvalin
                         atotal -= ConvertInt64(Convert.ToDouble(sale_price)); gtotal -= ConvertInt64(Convert.ToDouble(sale_price));
                     }
 
-                    if (etc_price != "0")
+                    if (etc_price != "" && etc_price != "0")
                     {
                         DataRow row_e = dt.NewRow();
                         row_e.RowError = "5";
@@ -299,7 +299,7 @@ namespace selvalin
                         atotal += ConvertInt64(Convert.ToDouble(etc_price)); gtotal += ConvertInt64(Convert.ToDouble(etc_price));
                     }
 
-                    if (card_price != "0")
+                    if (card_price != "" && card_price != "0")
                     {
                         DataRow row_e = dt.NewRow();
                         row_e.RowError = "5";
