@@ -28,7 +28,7 @@ namespace selvalin
                 {
                     // Joins this clause to an earlier one; o records that a clause has already
                     // been written.
-                    if (o != 0 && where[i * 2] != "") ttttt = ttttt + "and ";
+                    if (o != 0 && (where[i * 2] != "" || where[i * 2 + 1] != "")) ttttt = ttttt + "and ";
 
                     if (where[i * 2] != "" && where[i * 2] == where[i * 2 + 1])
                     {
@@ -67,7 +67,6 @@ namespace selvalin
                     else
                     {
                         ttttt = ttttt ?? "";
-                        o = 1;
                     }
                 }
             }
@@ -159,7 +158,7 @@ namespace selvalin
 
             long a;
 
-            if (aaa == (object)"")
+            if (aaa is DBNull || aaa.ToString() == "")
             {
                 a = 0;
             }
