@@ -50,7 +50,7 @@ Sql += "FROM    Products AS P LEFT OUTER JOIN ";
 Sql += "  (SELECT p_num, SUM(IIf((sub_type=8),(unit*-1),unit)) AS uni ";
 Sql += " FROM    BuySell_Products AS S ";
 Sql += product_where + pra[0];
-Sql += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_where2 + "  ORDER BY pcode,pname,pstandard";
+Sql += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_where2 + "  ORDER BY pcode,pname,pstandard,pdstandard,P.num";
 
 Oledbcomm.CommandText = Sql;
 Oledbadapter.SelectCommand = Oledbcomm;
@@ -66,7 +66,7 @@ Sql += "  (SELECT p_num, SUM(IIf((sub_type=8),(unit*-1),unit)) AS uni, sum((supp
 Sql += " SUM(stock_price*IIf((sub_type=8),(unit*-1),unit)) AS stock";
 Sql += " FROM    BuySell_Products AS S ";
 Sql += product_where + pra[1];
-Sql += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_where2 + " ORDER BY pcode,pname,pstandard";
+Sql += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_where2 + " ORDER BY pcode,pname,pstandard,pdstandard,P.num";
 Oledbcomm.CommandText = Sql;
 Oledbreader = Oledbcomm.ExecuteReader();
 
@@ -105,7 +105,7 @@ DR["pnum"] = Oledbreader["pcode"];
 DR["pname"] = Oledbreader["pname"];
 DR["pstandard"] = Oledbreader["pstandard"];
 DR["pdstandard"] = Oledbreader["pdstandard"];
-DR["p_unit"] = Table.Rows[i]["units"];//期首残相当
+DR["p_unit"] = Table.Rows[i++]["units"];//期首残相当
 
 u3 = Convert.ToDouble(Oledbreader["units"].ToString());
 u2 = Convert.ToDouble(Oledbreader["prices"].ToString());
@@ -127,7 +127,6 @@ d += u2;
 f += u1;
 
 u4 += u6;
-i++;
 }
 catch (Exception ex)
 {
@@ -565,6 +564,7 @@ stock1all = 0;
 }
 
 remain_unit1 = 0;
+sum3 = 0;
 unit1 = 0;
 price1 = 0;
 stock1 = 0;
