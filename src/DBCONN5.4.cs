@@ -695,6 +695,7 @@ namespace selvalin
             catch (Exception e2)
             {
                 exception(e2.ToString());
+                return dt;
             }
             while (Oledbreader.Read())
             {
