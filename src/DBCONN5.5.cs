@@ -56,10 +56,9 @@ namespace selvalin
                 // sub-type contributes 0.
                 sql = sql + "SUM(IIF((sub_type in (1,4)),supply_price,IIF((sub_type=8),-1*(supply_price),0))) AS prices, ";
                 sql = sql + "SUM(IIF((sub_type in (1,4)),tax_price,IIF((sub_type=8),-1*(tax_price),0))) AS pricet, ";
-                // The opening cost counts every sub-type except 8 as positive, whereas the period
-                // cost below counts only 1 and 4; other sub-types therefore add cost to the
-                // opening figure but not to the period figure.
-                sql = sql + "SUM(stock_price*IIf((sub_type=8),(unit*-1),unit)) AS stock1 ";
+                // The opening cost counts sub-types 1 and 4 as positive and 8 as negative, as the
+                // period cost below does; other sub-types add no cost to either figure.
+                sql = sql + "SUM(stock_price*IIf((sub_type=8),(unit*-1),IIF((sub_type in (1,4)),unit,0))) AS stock1 ";
                 sql = sql + "FROM    BuySell_Products AS S1 ";
                 sql = sql + "WHERE atype=2";       //atype=2:출고
                 // Opening balance covers everything strictly before the start day; the period
@@ -230,7 +229,7 @@ namespace selvalin
                 sql = sql + "(SELECT p_num, SUM(IIf((sub_type=8),(unit*-1),unit)) AS uni1, ";
                 sql = sql + "SUM(IIF((sub_type in (1,4)),supply_price,IIF((sub_type=8),-1*(supply_price),0))) AS prices, ";
                 sql = sql + "SUM(IIF((sub_type in (1,4)),tax_price,IIF((sub_type=8),-1*(tax_price),0))) AS pricet, ";
-                sql = sql + "SUM(stock_price*IIf((sub_type=8),(unit*-1),unit)) AS stock1 ";
+                sql = sql + "SUM(stock_price*IIf((sub_type=8),(unit*-1),IIF((sub_type in (1,4)),unit,0))) AS stock1 ";
                 sql = sql + "FROM    BuySell_Products AS S1 ";
                 sql = sql + "WHERE atype=2 ";       //atype=2:출고
                 sql = sql + " AND (bsdate<cdate('" + make_start(db_start, "day") + "')) ";
@@ -316,14 +315,14 @@ namespace selvalin
                         dr["stock"] = com(stock2.ToString(), true, "price");    //원가
                         dr["price"] = com_clong((price_s + price_v).ToString(), true);                    //합계액
                         dr["pre_price"] = com_clong(pre_price.ToString(), true);            //기초금                        
-                        // The merit column honours tax_add, but merit2 below, which feeds
-                        // final_merit and the merit total, always includes tax, so with tax_add
-                        // off the row's merit differs from what is accumulated.
+                        // The merit column honours tax_add, and so does merit2 below, which feeds
+                        // final_merit and the merit total.
                         if (tax_add) dr["merit"] = com((price_s + price_v - stock2).ToString(), true, "price");
                         else dr["merit"] = com((price_s - stock2).ToString(), true, "price");                                                //당월이익                       
                         dr["final_unit"] = com((unit + unit1).ToString(), true, "unit");    //잔여수량                       
                         dr["final_price"] = com_clong((price + pre_price).ToString(), true);  //잔  금
-                        merit2 = price_s + price_v - stock2;
+                        if (tax_add) merit2 = price_s + price_v - stock2;
+                        else merit2 = price_s - stock2;
                         dr["final_merit"] = com((merit2 + pre_merit1).ToString(), true, "price");   //잔여이익                     
                         dr["pre_merit"] = com(pre_merit1.ToString(), true, "price");            //기초이익
                         //합계
@@ -579,9 +578,8 @@ namespace selvalin
                         price[0] = ConvertInt64(dt1.Rows[i]["btotal"].ToString()) - ConvertInt64(dt1.Rows[i]["sale"].ToString());
                         price[1] = ConvertInt64(dt1.Rows[i]["nrights"].ToString()) - ConvertInt64(dt1.Rows[i]["stotal"].ToString());
                         // dt1 to dt4 are read with the same index i, which assumes all four
-                        // queries return the same offices in the same row order; the SQL has no
-                        // ORDER BY, so this rests on the provider returning Office rows
-                        // identically each time. A row missing from dt2, dt3 or dt4 throws and is
+                        // queries return the same offices in the same row order; the SQL orders
+                        // every query by office number for this. A row missing from dt2, dt3 or dt4 throws and is
                         // caught below, so that office is skipped.
                         price[2] = ConvertInt64(dt2.Rows[i]["btotal"].ToString()) - ConvertInt64(dt2.Rows[i]["sale"].ToString());
                         price[3] = ConvertInt64(dt2.Rows[i]["nrights"].ToString()) - ConvertInt64(dt2.Rows[i]["stotal"].ToString());
@@ -672,7 +670,7 @@ namespace selvalin
             sql = sql + " )  AS S ON(O.num = S.o_num) ";
             // w_num is either empty or a leading WHERE on ocode+','+onames using the @o1/@o2
             // parameters already on the shared command.
-            sql = sql + w_num;
+            sql = sql + w_num + " ORDER BY O.num";
             return sql;
         }
     }
