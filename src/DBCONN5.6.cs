@@ -48,7 +48,7 @@ namespace selvalin
                     Oledbcomm.Parameters.Clear();
                     Oledbcomm.Parameters.AddWithValue("@off1",office1);
                     Oledbcomm.Parameters.AddWithValue("@off2", office2);
-                    sql+=" and (oc.ocode+','+oc.onames between @off1 and @off2 or oc1.ocode+','+oc1.onames between @off1 and @off2)";
+                    sql+=" and (bs.ocode+','+bs.onames between @off1 and @off2 or su.ocode+','+su.onames between @off1 and @off2)";
                 }
 
                 // Appear.atype picks the source table: types 1 and 2 come from BuySell and types 3
@@ -233,7 +233,7 @@ namespace selvalin
                     Oledbcomm.Parameters.Clear();
                     Oledbcomm.Parameters.AddWithValue("@off1", office1);
                     Oledbcomm.Parameters.AddWithValue("@off2", office2);
-                    sql += " and (oc.ocode+','+oc.onames between @off1 and @off2 or oc1.ocode+','+oc1.onames between @off1 and @off2)";
+                    sql += " and (bs.ocode+','+bs.onames between @off1 and @off2 or su.ocode+','+su.onames between @off1 and @off2)";
                 }
 
                 Oledbcomm.CommandText = "SELECT Appear.adate,IIF(Appear.atype in (1,2),bs.o_num,su.o_num) as o_nums,IIF(Appear.atype in (1,2),bs.ocode,su.ocode) as ocode,IIF(Appear.atype in (1,2),bs.onames,su.onames) as onames,";
