@@ -318,10 +318,10 @@ namespace selvalin
                     try
                     {
                         // The carried-over row goes in at most once, and only when the
-                        // carried-over date falls after the first day of the period. A date on or
+                        // carried-over date falls on or after the first day of the period. A date
                         // before that day is already counted in the opening balance, because the
                         // opening sums include atype 91 and 92.
-                        if (move[0] != "" && Convert.ToDateTime(move[0]) > this.make_start(d1, "day"))
+                        if (move[0] != "" && Convert.ToDateTime(move[0]) >= this.make_start(d1, "day"))
                         {
                             // This fires on the first transaction dated on or after the
                             // carried-over day, so the carried-over row sits just before it in
