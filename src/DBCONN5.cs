@@ -58,6 +58,11 @@ namespace selvalin
         {
             try
             {
+                // The command is created before the file is read, so a missing or malformed file
+                // still leaves a fresh command on the shared connection.
+                Oledbcomm = new OleDbCommand();
+                Oledbadapter = new OleDbDataAdapter();
+                Oledbcomm.Connection = this.Oledbconn;
                 // 파일을 로드합니다.
                 XmlTextReader Reader = new XmlTextReader(Application.StartupPath.ToString() + "\\probe.xml");
                 Reader.XmlResolver = null;
@@ -101,12 +106,6 @@ namespace selvalin
                     }
                 }
                 Reader.Close();
-                // The command is created only after the whole file has been read. If reading
-                // throws, this line never runs and the command from an earlier load stays in
-                // place.
-                Oledbcomm = new OleDbCommand();
-                Oledbadapter = new OleDbDataAdapter();
-                Oledbcomm.Connection = this.Oledbconn;
             }
             catch (Exception ex)
             {
@@ -146,21 +145,21 @@ namespace selvalin
                 // ngive is the unpaid amount on BuySell rows of atype 1 and 91, less Supply atype
                 // 4 (total_price plus sale_price). nright is the same sum for atype 2 and 92, less
                 // Supply atype 3. A partner with no rows on one side gets 0 through the IIf/IsNull
-                // guards in the subqueries.
-                strSql += @"(ngiveb - gives) AS ngive, ";
-                strSql += @"(nrightb - rights) AS nright  ";
+                // guards in the select list.
+                strSql += @"(IIf(IsNull(ngiveb),0,ngiveb) - IIf(IsNull(gives),0,gives)) AS ngive, ";
+                strSql += @"(IIf(IsNull(nrightb),0,nrightb) - IIf(IsNull(rights),0,rights)) AS nright  ";
                 strSql += "FROM (((Office AS os ";
                 strSql += "LEFT JOIN (SELECT B3.o_num, IIf(IsNull(sum(nright_price)),0,sum(nright_price)) AS ngiveb FROM BuySell AS B3 ";
                 // With format "u" a date prints as "yyyy-MM-dd HH:mm:ssZ", so the first 10
                 // characters are the date alone. The cutoff compares whole days, up to and
                 // including the end of the given day.
-                strSql += @"WHERE atype in (1,91) and (adate<=cdate('" + make_end(dtime, "day").ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS B3 ON os.num = B3.o_num)  ";
+                strSql += @"WHERE atype in (1,91) and (adate<cdate('" + make_start(dtime, "day").AddDays(1).ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS B3 ON os.num = B3.o_num)  ";
                 strSql += "LEFT JOIN (SELECT S3.o_num, IIf(IsNull(sum(total_price+sale_price)),0,sum(total_price+sale_price)) AS gives FROM  Supply AS S3 ";
-                strSql += @"WHERE atype=4 and (adate<=cdate('" + make_end(dtime, "day").ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS S3 ON os.num = S3.o_num) ";
+                strSql += @"WHERE atype=4 and (adate<cdate('" + make_start(dtime, "day").AddDays(1).ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS S3 ON os.num = S3.o_num) ";
                 strSql += "LEFT JOIN (SELECT B4.o_num, IIf(IsNull(sum(nright_price)),0,sum(nright_price)) AS nrightb FROM BuySell AS B4 ";
-                strSql += @"WHERE  atype in (2,92) and (adate<=cdate('" + make_end(dtime, "day").ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS B4 ON os.num = B4.o_num) ";
+                strSql += @"WHERE  atype in (2,92) and (adate<cdate('" + make_start(dtime, "day").AddDays(1).ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS B4 ON os.num = B4.o_num) ";
                 strSql += "LEFT JOIN (SELECT S4.o_num, IIf(IsNull(sum(total_price+sale_price)),0,sum(total_price+sale_price)) AS rights FROM  Supply AS S4 ";
-                strSql += @"WHERE atype=3 and (adate<=cdate('" + make_end(dtime, "day").ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS S4 ON os.num = S4.o_num ";
+                strSql += @"WHERE atype=3 and (adate<cdate('" + make_start(dtime, "day").AddDays(1).ToString("u").Substring(0, 10) + "')) " + " GROUP BY o_num) AS S4 ON os.num = S4.o_num ";
 
                 if (office1 != "")
                 {
@@ -256,6 +255,9 @@ namespace selvalin
             }
             catch (Exception ex)
             {
+                if (Oledbreader != null && !Oledbreader.IsClosed)
+                    Oledbreader.Close();
+                exception(ex.ToString());
             }
             // The raw helper columns are removed even after a failure, so the returned table
             // always has the display columns only.
