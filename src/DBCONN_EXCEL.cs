@@ -138,7 +138,7 @@ namespace selvalin
                 {
                     if (ints[i].ToString() == "1") Ecomm.Parameters.Add(i.ToString(), decom(li[i].ToString()));
                     else Ecomm.Parameters.Add(i.ToString(), li[i].ToString());
-                    Ecomm.CommandText += ":" + i + ",";
+                    Ecomm.CommandText += "@" + i + ",";
                 }
                 Ecomm.CommandText = Ecomm.CommandText.Substring(0, Ecomm.CommandText.Length - 1) + ")";
                 Ecomm.ExecuteNonQuery();
