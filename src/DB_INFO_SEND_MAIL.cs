@@ -236,10 +236,10 @@ namespace selvalin
         /// <returns>값</returns>
         public static string Value(string qry)
         {
-            // If the query returns no row, ExecuteScalar gives null and obj.Equals throws. An
-            // integer 0 result is returned as an empty string.
+            // If the query returns no row, ExecuteScalar gives null, which is returned as an empty
+            // string. An integer 0 result is returned as an empty string.
             object obj = Mysql_DbHelper.ExecuteScalar(qry);
-            return obj.Equals(0) ? string.Empty : obj.ToString();
+            return obj == null || obj.Equals(0) ? string.Empty : obj.ToString();
         }
         /// <summary>
         /// DB에서 단일값을 리턴
@@ -251,7 +251,7 @@ namespace selvalin
             object obj = Mysql_DbHelper.ExecuteScalar(qry);
             // Equals(0) is true only for a boxed int 0. A long 0 from MySQL falls through to
             // Convert.ToInt32, which also gives 0.
-            return obj.Equals(0) ? 0 : Convert.ToInt32(obj);
+            return obj == null || Convert.IsDBNull(obj) || obj.Equals(0) ? 0 : Convert.ToInt32(obj);
         }
         #endregion
 
