@@ -21,6 +21,21 @@ namespace selvalin
 
         public string strWebId = "";
 
+        private static readonly object cmidLock = new object();
+        private static long lastCmidTicks = 0;
+
+        private static string nextCmidStamp()
+        {
+            lock (cmidLock)
+            {
+                long ticks = DateTime.Now.Ticks;
+                ticks -= ticks % 1000;
+                if (ticks <= lastCmidTicks) ticks = lastCmidTicks + 1000;
+                lastCmidTicks = ticks;
+                return new DateTime(ticks).ToString("yyyyMMddHHmmssffff");
+            }
+        }
+
         public DB_SMS_DAOU()
         {
         }
@@ -60,7 +75,7 @@ namespace selvalin
 
 
         /// <summary>
-        /// Returns [callback number, sent count, sent count, "0", error text]. Index 4 is filled
+        /// Returns [callback number, sent count, sent count, failed count, error text]. Index 4 is filled
         /// only when the whole batch fails, and on that path the other slots stay empty strings.
         /// </summary>
         public string[] send_sms(string strWebid, string recive_number, string sms_contents, string sms_contents2, ListBox.ObjectCollection tb_sms_sender, ListBox.ObjectCollection tb_sms_sender_name, string schedule_type, DateTime schedule_time)
@@ -71,6 +86,7 @@ namespace selvalin
 
             // 성공건수
             int count_send = 0;
+            int count_fail = 0;
 
             try
             {
@@ -103,8 +119,8 @@ namespace selvalin
 
                         com.Parameters.Clear();
                         // The CMID is built from the web id and a time stamp in ten-thousandths of
-                        // a second. Two inserts within the same tick get the same CMID.
-                        com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                        // a second. An insert within an already used tick takes the next free tick.
+                        com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + nextCmidStamp());
                         com.Parameters.AddWithValue("@DEST_INFO", tb_sms_sender[j].ToString());
                         // recive_number is stored as the sender or callback number, while each
                         // list entry is the destination.
@@ -112,7 +128,7 @@ namespace selvalin
                         com.Parameters.AddWithValue("@SMS_MSG", sms_isrt);
                         com.ExecuteNonQuery();
                         // The count only tracks rows that were inserted without error. Failed rows
-                        // are logged but never counted as failures, so slot 3 is always "0".
+                        // are logged and counted as failures in slot 3.
                         count_send++;
 
                         // A non-blank second text is queued as a separate message to the same
@@ -130,7 +146,7 @@ namespace selvalin
     (schedule_time.ToString("yyyy-MM-dd HH:mm:ss") == "0000-00-00 00:00:00" ? "now()" : "'" + schedule_time.ToString("yyyy-MM-dd HH:mm:ss") + "'"));
 
                             com.Parameters.Clear();
-                            com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                            com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + nextCmidStamp());
                             com.Parameters.AddWithValue("@DEST_INFO", tb_sms_sender[j].ToString());
                             com.Parameters.AddWithValue("@CALLBACK", recive_number);
                             com.Parameters.AddWithValue("@SMS_MSG", sms_isrt);
@@ -141,6 +157,8 @@ namespace selvalin
                     catch(Exception eas)
                     {
                         exception(eas.ToString());
+                        count_fail++;
+                        if (count_send == 0 && conn.State != ConnectionState.Open) throw;
                     }
                 }
             } catch (Exception ex)
@@ -157,7 +175,7 @@ namespace selvalin
             rtv_send_result[0] = recive_number;
             rtv_send_result[1] = count_send.ToString();  // 전송 성공건수
             rtv_send_result[2] = count_send.ToString();  // 성공건수
-            rtv_send_result[3] = "0";  // 실패건수
+            rtv_send_result[3] = count_fail.ToString();  // 실패건수
 
             disconnect();
 
@@ -179,8 +197,8 @@ namespace selvalin
 
             try
             {
-                // This inner catch logs an insert failure and still returns a normal result with a
-                // count of 0, so the outer catch is reached only by errors thrown outside it.
+                // This inner catch logs an insert failure and passes it on to the outer catch,
+                // which returns the error text.
                 try
                 {
                         string sms_isrt;
@@ -195,7 +213,7 @@ namespace selvalin
                                 (schedule_time.ToString("yyyy-MM-dd HH:mm:ss") == "0000-00-00 00:00:00" ? "now()" : "'" + schedule_time.ToString("yyyy-MM-dd HH:mm:ss") + "'"));
 
                         com.Parameters.Clear();
-                        com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                        com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + nextCmidStamp());
                         com.Parameters.AddWithValue("@DEST_INFO", sms_sender);
                         com.Parameters.AddWithValue("@CALLBACK", recive_number);
                         com.Parameters.AddWithValue("@SMS_MSG", sms_isrt);
@@ -205,6 +223,7 @@ namespace selvalin
                 catch (Exception eas)
                 {
                     exception(eas.ToString());
+                    throw;
                 }
             } catch (Exception ex)
             {
@@ -237,6 +256,7 @@ namespace selvalin
             string[] rtv_send_result = { "", "", "", "", "" };
 
             int count_send = 0;
+            int count_fail = 0;
 
             try
             {
@@ -260,7 +280,7 @@ namespace selvalin
                                 (schedule_time.ToString("yyyy-MM-dd HH:mm:ss") == "0000-00-00 00:00:00" ? "now()" : "'" + schedule_time.ToString("yyyy-MM-dd HH:mm:ss") + "'"));
 
                         com.Parameters.Clear();
-                        com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                        com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + nextCmidStamp());
                         com.Parameters.AddWithValue("@DEST_INFO", tb_sms_sender[j].ToString());
                         com.Parameters.AddWithValue("@CALLBACK", recive_number);
                         com.Parameters.AddWithValue("@SUBJECT", sms_subject);
@@ -271,6 +291,8 @@ namespace selvalin
                     catch (Exception eas)
                     {
                         exception(eas.ToString());
+                        count_fail++;
+                        if (count_send == 0 && conn.State != ConnectionState.Open) throw;
                     }
                 }
             } catch (Exception ex)
@@ -286,7 +308,7 @@ namespace selvalin
             rtv_send_result[0] = recive_number;
             rtv_send_result[1] = count_send.ToString();  // 전송 성공건수
             rtv_send_result[2] = count_send.ToString();  // 성공건수
-            rtv_send_result[3] = "0";  // 실패건수
+            rtv_send_result[3] = count_fail.ToString();  // 실패건수
 
             disconnect();
 
