@@ -63,7 +63,7 @@ namespace selvalin
                             // show as completed, others as waiting for transmission. Looked up
                             // through dt by ListSourceRowIndex, so dt must be the grid's
                             // unfiltered data source in the same row order.
-                            if (dt.Rows[e.ListSourceRowIndex]["tax_option"].ToString() == "3")
+                            if (e.ListSourceRowIndex >= 0 && dt.Rows[e.ListSourceRowIndex]["tax_option"].ToString() == "3")
                                 e.DisplayText = "발행완료";
                             else
                                 e.DisplayText = "국세청전송대기(접수확인)";
@@ -115,7 +115,7 @@ namespace selvalin
                     // tax_option_sub "1" adds the 수정 prefix.
                     if (e.Value.ToString()=="3")
                     {
-                        if (dt.Rows[e.ListSourceRowIndex]["tax_option_sub"].ToString() == "1")
+                        if (e.ListSourceRowIndex >= 0 && dt.Rows[e.ListSourceRowIndex]["tax_option_sub"].ToString() == "1")
                         {
                             e.DisplayText = "수정계산서";
                         }
@@ -126,7 +126,7 @@ namespace selvalin
                     }
                     else
                     {
-                        if (dt.Rows[e.ListSourceRowIndex]["tax_option_sub"].ToString() == "1")
+                        if (e.ListSourceRowIndex >= 0 && dt.Rows[e.ListSourceRowIndex]["tax_option_sub"].ToString() == "1")
                             e.DisplayText = "수정세금계산서";
                         else
                             e.DisplayText = "세금계산서";
@@ -227,7 +227,8 @@ namespace selvalin
             {
                 try
                 {
-                    if (dt.Rows[e.RowHandle]["pright_unit"].ToString() != "" && Convert.ToDouble(Dbconn.decom(dt.Rows[e.RowHandle]["remain"].ToString())) < Convert.ToDouble(Dbconn.decom(dt.Rows[e.RowHandle]["pright_unit"].ToString())))
+                    int srcIndex = gviewMain.GetDataSourceRowIndex(e.RowHandle);
+                    if (dt.Rows[srcIndex]["pright_unit"].ToString() != "" && Convert.ToDouble(Dbconn.decom(dt.Rows[srcIndex]["remain"].ToString())) < Convert.ToDouble(Dbconn.decom(dt.Rows[srcIndex]["pright_unit"].ToString())))
                         e.Appearance.ForeColor = Color.Red;
                 }
                 catch { }
