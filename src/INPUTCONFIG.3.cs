@@ -316,7 +316,8 @@ namespace selvalin
                     tw.WriteElementString("p_gong", Table1.Tables["tran"].Rows[0]["p_gong"].ToString());
                     tw.WriteElementString("p_tax", Table1.Tables["tran"].Rows[0]["p_tax"].ToString());
                     tw.WriteElementString("p_memo", Table1.Tables["tran"].Rows[0]["p_memo"].ToString());
-                    tw.WriteElementString("tranfont", Table1.Tables["tran"].Rows[0]["tranfont"].ToString());
+                    if (Table1.Tables["tran"].Columns.Contains("tranfont"))
+                        tw.WriteElementString("tranfont", Table1.Tables["tran"].Rows[0]["tranfont"].ToString());
                 }
                 catch
                 {
