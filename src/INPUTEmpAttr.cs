@@ -330,7 +330,7 @@ namespace selvalin
                         }
                         else
                         {
-                            this.apply_recv.Checked = (this.currentData["apply_s"].ToString() == "0") ? false : true;
+                            this.apply_recv.Checked = (this.currentData["apply_values"].ToString() == "0") ? false : true;
                         }
                         attr_name.Properties.Columns["apply_s"].Visible = true;
                         attr_name.Properties.Columns["apply_amount"].Visible = false;
@@ -375,7 +375,7 @@ namespace selvalin
                 {
                     case "rec":
                         // Any value other than "0", including an empty one, counts as applied.
-                        this.apply_recv.Checked = (this.currentData["apply"].ToString() == "0") ? false : true;
+                        this.apply_recv.Checked = (this.currentData["apply_values"].ToString() == "0") ? false : true;
                         attr_name.Properties.Columns["apply_amount"].Visible = false;
 
                         this.price.EditValue = Convert.ToInt64(this.currentData["price"]);
@@ -664,7 +664,7 @@ namespace selvalin
         /// </summary>
         bool update_item()
         {
-            if (Convert.ToInt32(attr_name.EditValue) < 0)
+            if (attr_name.EditValue == null || Convert.ToInt32(attr_name.EditValue) < 0)
             {
                 XtraMessageBox.Show("항목을 읽을 수 없습니다.");
                 return false;
@@ -701,9 +701,8 @@ namespace selvalin
                 // padded.
                 rowUpdate["yy"] = string.Format("{0:d4}", yy);
                 rowUpdate["mm"] = string.Format("{0:d2}", mm);
-                // This keeps the original attr_num even if another item was chosen in attr_name.
-                // Only attr_name's text follows the new choice.
-                rowUpdate["attr_num"] = this.attr_num;
+                // attr_num and attr_name both follow the item chosen in attr_name.
+                rowUpdate["attr_num"] = Convert.ToInt32(this.attr_name.EditValue);
                 rowUpdate["attr_name"] = this.attr_name.Text;
                 rowUpdate["price"] = Convert.ToInt64(this.price.EditValue);
 
@@ -743,7 +742,7 @@ namespace selvalin
         {
 
             // Adds one row to the caller's tTable. Saving it elsewhere is up to the caller.
-            if (Convert.ToInt32(attr_name.EditValue) < 0)
+            if (attr_name.EditValue == null || Convert.ToInt32(attr_name.EditValue) < 0)
             {
                 XtraMessageBox.Show("항목을 읽을 수 없습니다.");
                 return false;
