@@ -89,13 +89,13 @@ namespace selvalin
                     catch (Exception)
                     {
                         MessageBox.Show("데이터가 올바르지 않습니다.");
-                        this.Close();
+                        this.Load += (s, ev) => this.Close();
                     }
                 }
                 else
                 {
                     MessageBox.Show("계획을 읽어 올 수 없었습니다.");
-                    this.Close();
+                    this.Load += (s, ev) => this.Close();
                 }
             }
             catch (Exception ex)
@@ -216,6 +216,11 @@ namespace selvalin
 
             #region EmpSalary, EmpRecv table 에서 해당 사원에 대한 내용을 Data Table 로 가져옴
             Load_data_user();
+            if (gridMainView.FocusedRowHandle < 0 || dtNewSalary.Rows.Count == 0)
+            {
+                user_num = -1;
+                return;
+            }
             #endregion
             #region 지급/공제내역 출력
             gridBenefits.DataSource = dtNewRecv;
@@ -917,9 +922,9 @@ namespace selvalin
         private void NeedToShowINPUTUSER()
         {
             MessageBox.Show("급여관련 정보가 지정되어 있지 않습니다. 급여탭에서 급여정보를 수정해주세요");
+            btn_EditEmpInfo.PerformClick();
             gridMainView.FocusedRowChanged -= new FocusedRowChangedEventHandler(gridMainView_FocusedRowChanged);
             gridMainView.FocusedRowHandle = -1;
-            btn_EditEmpInfo.PerformClick();
             gridMainView.FocusedRowChanged += new FocusedRowChangedEventHandler(gridMainView_FocusedRowChanged);
         }
         #endregion
@@ -1316,6 +1321,7 @@ namespace selvalin
             // have changed. The focus index is restored and the employee is reloaded explicitly.
             int index = gridMainView.FocusedRowHandle;
             getUserList();
+            user_num = -1;
             gridMainView.FocusedRowHandle = index;
             changed_user_select(index);
         }
