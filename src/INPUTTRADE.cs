@@ -929,6 +929,7 @@ namespace selvalin
                {
                 form_exit = true;
                 Close();
+                return;
                }
                 // Set before clean_up so that the next KeyUp reaching Textbox_office is swallowed
                 // once instead of starting a quick search on the cleared box.
