@@ -657,7 +657,6 @@ namespace selvalin
                             // The chart window is added to handl like the modeless windows.
                             handl.Add(login1.Handle);
                             login1.Show();
-                            login1.ShowDialog(this);
                         }
                         login = null;
                     }
@@ -868,7 +867,7 @@ namespace selvalin
                         {
                             // Each tracked handle is closed. Closing is expected to remove the
                             // form from handl.
-                            for (int a = 0; a < handl.Count; a++)
+                            for (int a = handl.Count - 1; a >= 0; a--)
                             {
                                 using (Form f = Control.FromChildHandle((IntPtr)handl[a]) as Form)
                                 {
