@@ -423,8 +423,8 @@ namespace selvalin
             try
             {
                 // Pushes the storage's pending row changes to the database, one call per row
-                // state. Deleted rows cannot have their column values read, so deletion uses the
-                // Id stored in scheduler.Tag by SelectionChanged instead. A failure on one row
+                // state. Deleted rows cannot have their current values read, so deletion uses the
+                // row's original UniqueID instead. A failure on one row
                 // ends the loop, but the reload below still runs.
                 foreach (DataRow dr in Dbconn_scheduler.dt_data.Rows)
                 {
@@ -437,7 +437,7 @@ namespace selvalin
                             Dbconn_scheduler.UpdateAppointment(dr["StartDate"], dr["EndDate"], dr["AllDay"], dr["Subject"], dr["Description"], dr["Status"], dr["Label"], dr["Alarm"], dr["UniqueID"]);
                             break;
                         case DataRowState.Deleted:
-                            Dbconn_scheduler.DeleteAppointment(scheduler.Tag);
+                            Dbconn_scheduler.DeleteAppointment(dr["UniqueID", DataRowVersion.Original]);
                             break;
                     }
                 }
@@ -497,8 +497,7 @@ namespace selvalin
 
         private void scheduler_SelectionChanged(object sender, EventArgs e)
         {
-            // With several appointments selected, Tag ends up holding the Id of the last one, and
-            // that Id is what OnApptChangedInsertedDeleted deletes.
+            // With several appointments selected, Tag ends up holding the Id of the last one.
             foreach (DevExpress.XtraScheduler.Appointment meeting in this.scheduler.SelectedAppointments)
             {
                 this.scheduler.Tag = meeting.Id;
@@ -782,11 +781,11 @@ namespace selvalin
 
             FileInfo fi = new FileInfo(getpath + "\\CrossCert\\CrossCertWeb v2.0\\AxCrossCert.dll");
 
-            // A missing DLL triggers setup first; with Proccess 1 the application exits before the
-            // version check below is reached.
+            // A missing DLL triggers setup first, and the version check below is then skipped.
             if (!fi.Exists)
             {
                 setup_onclick("", Proccess);
+                return;
             }
 
 
@@ -808,10 +807,12 @@ namespace selvalin
             string[] set_version = cert_version.Split(new char[] { '.' });
             string[] current_version = strVer.Split(new char[] { '.' });
 
-            for (int i = 0; i < current_version.Length; i++)
+            for (int i = 0; i < current_version.Length && i < set_version.Length; i++)
             {
                 if (Convert.ToInt16(set_version[i]) > Convert.ToInt16(current_version[i]))
                     return true;
+                if (Convert.ToInt16(set_version[i]) < Convert.ToInt16(current_version[i]))
+                    return false;
             }
             return false;
         }
