@@ -99,14 +99,15 @@ namespace selvalin
                 ds = new DataSet("config");
                 try
                 {
-                    // If config.xml cannot be read the form is closed, but the constructor keeps
-                    // going and Fill_listview then fails and logs against an empty DataSet.
+                    // If config.xml cannot be read the form is closed once it loads, and the rest
+                    // of the setup is skipped.
                     ds.ReadXml(Application.StartupPath.ToString() + "\\config.xml");
                 }
                 catch
                 {
                     MessageBox.Show("환경설정 파일을 읽을수 없습니다.");
-                    this.Close();
+                    this.Load += delegate { this.Close(); };
+                    return;
                 }
 
 
@@ -119,7 +120,7 @@ namespace selvalin
 
 
                 // Each type sets the setting code that Textbox_search_KeyUp uses to choose which
-                // search runs again. Types whose code has no case there (7, 11) show their first
+                // search runs again. Types whose code has no case there (11) show their first
                 // list only, and Return just clears it.
                 switch (cause.Substring(0, 2))
                 {
@@ -191,9 +192,8 @@ namespace selvalin
 
                         Textbox_search.Text = keyword;
 
-                        // A two-character cause searches with an empty type. A repeat search in
-                        // Textbox_search_KeyUp always calls Substring(2, 2), which throws for such
-                        // a cause and is logged.
+                        // A two-character cause searches with an empty type, and so does a repeat
+                        // search in Textbox_search_KeyUp.
                         if (cause.Length == 2)
                         {
                             fill_inout(keyword, "");
@@ -1226,7 +1226,8 @@ namespace selvalin
 						fill_bank(strt);
 						break;
 					case 4:
-						fill_inout(strt, cause.Substring(2, 2));
+					case 7:
+						fill_inout(strt, cause.Length == 2 ? "" : cause.Substring(2, 2));
 						break;
 					case 5:
 						fill_product(strt);
