@@ -679,11 +679,12 @@ namespace selvalin
             if ((checkTxt = eTaxValidateCheck()) != "") {
                 DialogResult RST = MessageBox.Show(checkTxt, "데이터 확인", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             } else { 
-                // Only after a successful insert is the form cleared and reset to supplier
-                // defaults for the next invoice.
+                // Only after a successful insert is the form cleared and reset to the defaults
+                // for its side for the next invoice.
                 if (Db_insert()) {
                     ClearComponents();
-                    eTaxTxSetting();
+                    if (type == "1") eTaxRxSetting();
+                    else eTaxTxSetting();
                 }
             }
         }
@@ -701,7 +702,8 @@ namespace selvalin
             }
 
             ClearComponents();
-            eTaxTxSetting();
+            if (type == "1") eTaxRxSetting();
+            else eTaxTxSetting();
         }
 
         #endregion
