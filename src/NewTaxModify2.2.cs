@@ -6,6 +6,9 @@ using System.Windows.Forms;
 
 namespace selvalin {
     public partial class NewTaxModify2 : DevExpress.XtraEditors.XtraForm {
+        // Set once the negating row of mode 01 or 05 is stored, so a repeated save writes only
+        // the positive row and opens the negating row already stored in keys1.
+        private bool negatingRowSaved = false;
         private void Button_save_Click(object sender, System.EventArgs e) {
             try {
                 DataRow taxInsert;
@@ -45,11 +48,13 @@ namespace selvalin {
                         taxInsert["supply_3"] = (taxInsert["supply_3"].ToString() != "" ? Dbconn.ConvertInt64(taxInsert["supply_3"]) * -1 : 0);
                         taxInsert["tax_3"] = (taxInsert["tax_3"].ToString() != "" ? Dbconn.ConvertInt64(taxInsert["tax_3"]) * -1 : 0);
 
-                        insert = Db_insert(taxInsert);
                         // Db_insert overwrites keys on every call, so the key of the negating row
                         // is kept in keys1 before the second insert. The second switch opens keys1
                         // first, then keys.
-                        keys1 = keys;
+                        if (!negatingRowSaved) {
+                            insert = negatingRowSaved = Db_insert(taxInsert);
+                            keys1 = keys;
+                        } else insert = true;
                         keys = 0;
 
                         // taxInsert's pdate is never changed in mode 01, so this memo records the
@@ -159,8 +164,10 @@ namespace selvalin {
                         taxInsert["supply_3"] = (taxInsert["supply_3"].ToString() != "" ? Dbconn.ConvertInt64(taxInsert["supply_3"]) * -1 : 0);
                         taxInsert["tax_3"] = (taxInsert["tax_3"].ToString() != "" ? Dbconn.ConvertInt64(taxInsert["tax_3"]) * -1 : 0);
 
-                        insert = Db_insert(taxInsert);
-                        keys1 = keys;
+                        if (!negatingRowSaved) {
+                            insert = negatingRowSaved = Db_insert(taxInsert);
+                            keys1 = keys;
+                        } else insert = true;
                         keys = 0;
 
                         taxInsert2["memos"] = dtModify52.DateTime.ToString("yyyy-MM-dd");
