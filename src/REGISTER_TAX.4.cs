@@ -524,8 +524,10 @@ namespace selvalin
                             return;
                         }
                     }
-                    catch
+                    catch (Exception se)
                     {
+                        Dbconn.exception(se.ToString());
+                        mess += se.Message + "\n";
                     }
                 }
             }
