@@ -83,6 +83,7 @@ namespace selvalin
             catch (Exception e)
             {
                 Dbconn.exception(e.ToString());
+                return false;
             }
             return true;
         }
