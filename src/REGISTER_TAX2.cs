@@ -216,14 +216,14 @@ namespace selvalin
             try
             {
                 // The saved window layout is read from config.xml in the startup folder; if it
-                // fails, Close is called but the constructor keeps running, so later lookups on
+                // fails, the form closes once it loads but the constructor keeps running, so later lookups on
                 // ds.Tables["form"] can throw and end in the catch below.
                 ds.ReadXml(Application.StartupPath.ToString() + "\\config.xml");
             }
             catch
             {
                 MessageBox.Show("환경설정 파일을 읽을수 없습니다.");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
 
             try
@@ -459,7 +459,8 @@ namespace selvalin
         /// </summary>
         private void read_xml() // 환경설정 파일을 읽어드림..
         {
-            XmlTextReader reader = new XmlTextReader(Application.StartupPath.ToString() + "\\probe.xml");
+            using (XmlTextReader reader = new XmlTextReader(Application.StartupPath.ToString() + "\\probe.xml"))
+            {
             // Clearing the resolver stops the reader from fetching any external DTD or entity
             // named in the file.
             reader.XmlResolver = null;
@@ -520,6 +521,7 @@ namespace selvalin
                         }
                     }
                 }
+            }
             }
         }
 
