@@ -81,8 +81,8 @@ namespace selvalin
                     using (SaveFileDialog objSaveFileDialog = new SaveFileDialog())
                     {
                         objSaveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                        // The .xlsx entry comes first, so it is the default; the format actually
-                        // written depends on the Excel version found later, not on this choice.
+                        // The .xlsx entry comes first, so it is the default; on version 12 and above
+                        // the chosen extension decides the format written.
                         objSaveFileDialog.Filter = "엑셀 파일 (*.xlsx)|*.xlsx;*.XLSX;|엑셀 파일 (*.xls)|*.xls;*.XLS";
                         objSaveFileDialog.FileName = strTitle;
                         if (objSaveFileDialog.ShowDialog() != DialogResult.OK)
@@ -252,9 +252,9 @@ namespace selvalin
                                 long[] intArray = new long[dt.Rows.Count];
                                 double[,] int64Array = new double[dt.Rows.Count, 1];
 
-                                // The letter is computed as 'A' + j, so it is only a valid column
-                                // reference for the first 26 columns.
-                                string Header = char.ConvertFromUtf32("A".ToCharArray()[0] + j);
+                                // The letters are computed from j in base 26, so columns after Z
+                                // continue as AA, AB and so on.
+                                string Header = GetColumnLetter(j);
                                 oRng = oSheet.get_Range(Header + (RowOfColumnName + 1).ToString(), Type.Missing);
                                 oRng = (Microsoft.Office.Interop.Excel.Range)oRng.get_Resize(dt.Rows.Count, 1);
 
@@ -306,14 +306,14 @@ namespace selvalin
                             }
                         }
                         // 합계행 배경색 설정
-                        for (int j = 0; j < gv.RowCount; j++)
+                        for (int j = 0; j < gv.DataRowCount; j++)
                         {
                             // Sheet rows are offset by the header rows. RowError on the grid's
                             // data row carries the summary kind: daily, monthly or cumulative
                             // total. Rows whose RowError is none of these keep no fill.
                             Microsoft.Office.Interop.Excel.Range oRng2 = (Microsoft.Office.Interop.Excel.Range)oSheet.Cells[j + (RowOfColumnName + 1), 1];
                             oRng2 = oRng2.get_Resize(1, dt.Columns.Count);
-                            switch (gv.GetDataRow(j).RowError)
+                            switch (gv.GetDataRow(j) != null ? gv.GetDataRow(j).RowError : "")
                             {
                                 case "일계" :
                                     oRng2.Interior.Color = System.Drawing.ColorTranslator.ToOle(Color.WhiteSmoke);
@@ -365,14 +365,15 @@ namespace selvalin
                         }
 
 
-                        // Version 12 and above can write .xlsx and repeat the title row on every
-                        // printed page; older versions save in the legacy workbook format.
+                        // Version 12 and above write .xlsx, or the legacy format when .xls was chosen,
+                        // and repeat the title row on every printed page; older versions save in the
+                        // legacy workbook format.
                         if (Convert.ToDouble(oXL.Version) >= 12)
                         {
                             // 인쇄시 머릿글 반복 설정
                             oSheet.PageSetup.PrintTitleRows = "$" + RowOfColumnName + ":$" + RowOfColumnName;
                             oSheet.PageSetup.ScaleWithDocHeaderFooter = true;
-                            oWB.SaveAs(strFileName, XlFileFormat.xlOpenXMLWorkbook,                                
+                            oWB.SaveAs(strFileName, string.Equals(Path.GetExtension(strFileName), ".xls", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlExcel8 : XlFileFormat.xlOpenXMLWorkbook,
                                 Missing.Value, Missing.Value, false, false, XlSaveAsAccessMode.xlNoChange,
                                 XlSaveConflictResolution.xlUserResolution,true,
                                 Missing.Value, Missing.Value, Missing.Value);
@@ -384,8 +385,8 @@ namespace selvalin
                                 Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                         }
                         
-                        // Quit and ReleaseComObject run only on success; the catch path leaves oXL
-                        // unreleased. Only a COM object is released (the Excel stand-in is none).
+                        // Quit and ReleaseComObject run here on success; the catch path does the same
+                        // on failure. Only a COM object is released (the Excel stand-in is none).
                         oWB.Close(true, Type.Missing, Type.Missing);
                         oXL.Quit();
                         if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL);
@@ -400,9 +401,26 @@ namespace selvalin
                 // On any failure the error is logged with the Office version and false is returned
                 // to the caller.
                 DBCONN_Helper.mdbconn.exception(ex.ToString() + "사용자 Office 버전 : " + Version);
+                try
+                {
+                    if (oWB != null) oWB.Close(false, Type.Missing, Type.Missing);
+                }
+                catch { }
+                try
+                {
+                    if (oXL != null) { oXL.Quit(); if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL); }
+                }
+                catch { }
                 return false;
             }
             return false;
+        }
+        private static string GetColumnLetter(int index)
+        {
+            string letter = "";
+            for (int n = index + 1; n > 0; n = (n - 1) / 26)
+                letter = (char)('A' + (n - 1) % 26) + letter;
+            return letter;
         }
         private static bool IsFileInUse(string path)
         {

@@ -23,7 +23,8 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlFileFormat
     {
         xlWorkbookNormal = -4143,
-        xlOpenXMLWorkbook = 51
+        xlOpenXMLWorkbook = 51,
+        xlExcel8 = 56
     }
 
     public enum XlSaveAsAccessMode
