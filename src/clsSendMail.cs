@@ -176,6 +176,10 @@ namespace selvalin
                         DB_Orders.Update(drUpdate);
                     }
                 }
+                else
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
