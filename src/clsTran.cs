@@ -570,7 +570,7 @@ namespace selvalin
                         // before row i is added to the sums. With tax_count 12 and 15 rows, a
                         // subtotal for rows 0–11 is written at i = 12 with sub_num 0, and the
                         // closing subtotal below gets sub_num 1.
-                        if (i != 0 && i % tax_count == 0)
+                        if (i != 0 && tax_count != 0 && i % tax_count == 0)
                         {
                             // A tranresult of "2" writes blank page subtotals but still adds one
                             // row per page, so sub_num stays aligned with the pages.
@@ -674,7 +674,7 @@ namespace selvalin
 
                     // Blank rows pad the last page to a full tax_count rows. With 15 rows and
                     // tax_count 12, sz is 3, sx is 9, and the table grows to 24 rows.
-                    if ((Dt_datas.Rows.Count) % tax_count != 0)
+                    if (tax_count != 0 && (Dt_datas.Rows.Count) % tax_count != 0)
                     {
                         int sz = 0;
                         int sx = 0;
@@ -709,7 +709,7 @@ namespace selvalin
                     if (tran_check)
                         Dt_datas.Rows[ss]["번호"] = Dbconn.ConvertInt64(ss / 48);
                     else
-                        Dt_datas.Rows[ss]["번호"] = Dbconn.ConvertInt64(ss / tax_count);
+                        Dt_datas.Rows[ss]["번호"] = Dbconn.ConvertInt64(tax_count == 0 ? 0 : ss / tax_count);
                 }
 
                
@@ -721,7 +721,7 @@ namespace selvalin
                 if (print_type == "세금")
                 {
                     setting_tax();
-                    DataTable dtss = Dbconn.Db_tax_load(Convert.ToInt32(BuySell.Rows[0]["tax_out"].ToString()));
+                    Dt_tax = Dbconn.Db_tax_load(Convert.ToInt32(BuySell.Rows[0]["tax_out"].ToString()));
                     fill_datas();
                 }
                 else
