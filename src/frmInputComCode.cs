@@ -155,10 +155,13 @@ namespace selvalin
 
         private void btn_conadd_Click(object sender, EventArgs e)
         {
-            continues = true;
             // The fields are cleared only when the save succeeds. The sort value is not reset, so
             // the next entry keeps it.
-            if (this.Save_Comcode()) Control_Clear();
+            if (this.Save_Comcode())
+            {
+                continues = true;
+                Control_Clear();
+            }
         }
 
         private void btn_add_Click(object sender, EventArgs e)
