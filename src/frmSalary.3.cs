@@ -102,9 +102,9 @@ namespace selvalin
                 // e.Info is created only after a branch has filled args; every branch without a
                 // tip returns earlier.
                 e.Info = new DevExpress.Utils.ToolTipControlInfo();
-                // The object key combines hit test and row handle, so the tooltip is rebuilt when
-                // the mouse moves to another row but is reused within the same row.
-                e.Info.Object = info.HitTest.ToString() + info.RowHandle.ToString();
+                // The object key combines hit test, row handle and column handle, so the tooltip is
+                // rebuilt when the mouse moves to another cell but is reused within the same cell.
+                e.Info.Object = info.HitTest.ToString() + info.RowHandle.ToString() + ":" + info.Column.ColumnHandle.ToString();
                 e.Info.ToolTipType = DevExpress.Utils.ToolTipType.SuperTip;
 
                 e.Info.SuperTip = new SuperToolTip();
