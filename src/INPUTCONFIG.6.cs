@@ -207,8 +207,9 @@ namespace selvalin
 					dr["sort"] = Convert.ToInt64(obj);
 
 				object obj2 = DB_Comcode.Value("select iif(isnull(max(code_id)), 0, max(code_id)) from com_code where group_code_id = 'TaxFree'");
-				if (!Convert.IsDBNull(obj2))
-					dr["code_id"] = (Convert.ToInt64(obj2)+1).ToString().PadLeft(3, '0');
+				long maxCodeId;
+				if (!Convert.IsDBNull(obj2) && long.TryParse(Convert.ToString(obj2), out maxCodeId))
+					dr["code_id"] = (maxCodeId + 1).ToString().PadLeft(3, '0');
 				dr["useyn"] = "Y";
 
 				ADDTAXFREE taxfree = new ADDTAXFREE(dr);
