@@ -260,7 +260,7 @@ namespace selvalin
             ds = new DataSet("config");
             try
             {
-                // If config.xml cannot be read, Close is called from inside the constructor; the
+                // If config.xml cannot be read, the form closes once it loads; the
                 // code below still runs, and ds has no "form" table, so the window-size loop
                 // throws and lands in the outer catch.
                 ds.ReadXml(Application.StartupPath.ToString() + @"\config.xml");
@@ -268,7 +268,7 @@ namespace selvalin
             catch
             {
                 MessageBox.Show("환경설정 파일을 읽을수 없습니다.");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
 
             try
