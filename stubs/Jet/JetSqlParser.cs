@@ -188,6 +188,7 @@ namespace System.Data.OleDb
         readonly string sql;
         int p;
         int paramCount;
+        readonly Dictionary<string, int> paramNames = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         static readonly HashSet<string> Reserved = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -667,7 +668,19 @@ namespace System.Data.OleDb
                         if (!JetValue.TryParseDateLiteral(t.Text, out d)) throw JetErrors.Syntax("Syntax error in date in query expression '#" + t.Text + "#'.");
                         return new JLit { Value = JetValue.Canonical(d), IsDate = true };
                     }
-                case JetTok.Param: p++; return new JParam { Index = paramCount++ };
+                case JetTok.Param:
+                    {
+                        // A named parameter that comes again is the same parameter (one value), as in Jet;
+                        // each ? is a parameter of its own.
+                        p++;
+                        int index;
+                        if (t.Text == "?" || !paramNames.TryGetValue(t.Text, out index))
+                        {
+                            index = paramCount++;
+                            if (t.Text != "?") paramNames[t.Text] = index;
+                        }
+                        return new JParam { Index = index };
+                    }
                 case JetTok.Identity: p++; return new JIdentity();
                 case JetTok.Op:
                     if (t.Text == "(")
