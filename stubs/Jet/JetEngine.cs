@@ -175,6 +175,8 @@ namespace System.Data.OleDb
         }
 
         // ------------------------------------------------------------------ schema
+        internal void Run(string sql) { Pragma(sql); }
+
         void Pragma(string sql)
         {
             using (SqliteCommand c = new SqliteCommand(sql, conn)) c.ExecuteNonQuery();

@@ -106,10 +106,16 @@ namespace System.Data.OleDb
 
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
+        public new OleDbTransaction BeginTransaction() { return (OleDbTransaction)BeginDbTransaction(IsolationLevel.ReadCommitted); }
+
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            throw new NotSupportedException("Transactions are not used with this database.");
+            if (state != ConnectionState.Open) throw new InvalidOperationException("BeginTransaction requires an open and available Connection.");
+            engine.Run("BEGIN");
+            return new OleDbTransaction(this);
         }
+
+        internal void EndTransaction(string sql) { engine.Run(sql); }
 
         public new OleDbCommand CreateCommand() { return new OleDbCommand { Connection = this }; }
         protected override DbCommand CreateDbCommand() { return CreateCommand(); }
@@ -128,6 +134,28 @@ namespace System.Data.OleDb
             if (state != ConnectionState.Open || engine == null)
                 throw new InvalidOperationException(what + " requires an open and available Connection. The connection's current state is closed.");
             return engine;
+        }
+    }
+
+    // A transaction is SQLite's own, on the connection's database: BEGIN, then COMMIT or ROLLBACK.
+    public sealed class OleDbTransaction : DbTransaction
+    {
+        readonly OleDbConnection connection;
+        bool ended;
+
+        internal OleDbTransaction(OleDbConnection connection) { this.connection = connection; }
+
+        public new OleDbConnection Connection { get { return connection; } }
+        protected override DbConnection DbConnection { get { return connection; } }
+        public override IsolationLevel IsolationLevel { get { return IsolationLevel.ReadCommitted; } }
+        public override void Commit() { End("COMMIT"); }
+        public override void Rollback() { End("ROLLBACK"); }
+
+        void End(string sql)
+        {
+            if (ended) throw new InvalidOperationException("This OleDbTransaction has completed; it is no longer usable.");
+            ended = true;
+            connection.EndTransaction(sql);
         }
     }
 
@@ -261,7 +289,7 @@ namespace System.Data.OleDb
 
         public new OleDbConnection Connection { get { return connection; } set { connection = value; } }
         protected override DbConnection DbConnection { get { return connection; } set { connection = (OleDbConnection)value; } }
-        protected override DbTransaction DbTransaction { get { return null; } set { if (value != null) throw new NotSupportedException("Transactions are not used with this database."); } }
+        protected override DbTransaction DbTransaction { get; set; }
 
         public new OleDbParameterCollection Parameters { get { return parameters; } }
         protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
