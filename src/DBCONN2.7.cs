@@ -181,7 +181,7 @@ namespace selvalin
                 Oledbcomm.Parameters.Clear();
                 for (int i = 0; i < column_name.Length; i++)
                 {
-                    if (o != 0 && where[i * 2] != "") text = text + "and ";
+                    if (o != 0 && (where[i * 2] != "" || where[i * 2 + 1] != "")) text = text + "and ";
 
                     if (where[i * 2] != "" && where[i * 2] == where[i * 2 + 1])
                     {
@@ -204,10 +204,6 @@ namespace selvalin
                             Oledbcomm.Parameters.AddWithValue("@" + i + "2", where[i * 2 + 1]);
                             text = text + "(" + column_name[i] + " between @" + i + "1 and @" + i + "2) ";
                         }
-                        o = 1;
-                    }
-                    else
-                    {
                         o = 1;
                     }
                 }
