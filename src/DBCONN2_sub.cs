@@ -239,7 +239,7 @@ namespace selvalin
                         rw["pmemo"] = Oledbreader["pmemo"].ToString();
                         if (memo != "" && memo != rw["keyindex"].ToString() && !etc_check)
                         {
-                            if (temp_discounts != "0")//할인액
+                            if (temp_discounts != "" && temp_discounts != "0")//할인액
                             {
                                 DataRow etc_row = dt.NewRow();
                                 etc_row.RowError = "5";
@@ -255,7 +255,7 @@ namespace selvalin
                                 temp_date_earning -= ConvertInt64(Convert.ToDouble(temp_discounts));
                                 t_dea_earning -= ConvertInt64(Convert.ToDouble(temp_discounts));
                             }
-                            if (temp_etc_cost != "0")//제비용
+                            if (temp_etc_cost != "" && temp_etc_cost != "0")//제비용
                             {
                                 DataRow etc_row = dt.NewRow();
                                 etc_row.RowError = "5";
@@ -271,7 +271,7 @@ namespace selvalin
                                 temp_date_earning += ConvertInt64(Convert.ToDouble(temp_etc_cost));
                                 t_dea_earning += ConvertInt64(Convert.ToDouble(temp_etc_cost));
                             }
-                            if (temp_card_price != "0")//신용카드수수료
+                            if (temp_card_price != "" && temp_card_price != "0")//신용카드수수료
                             {
                                 DataRow etc_row = dt.NewRow();
                                 etc_row.RowError = "5";
@@ -353,7 +353,7 @@ namespace selvalin
                 {
                     if (!etc_check)
                     {
-                        if (temp_discounts != "0")//할인액
+                        if (temp_discounts != "" && temp_discounts != "0")//할인액
                         {
                             DataRow rw = dt.NewRow();
                             rw.RowError = "5";
@@ -369,7 +369,7 @@ namespace selvalin
                             temp_date_earning -= ConvertInt64(Convert.ToDouble(temp_discounts));
                             t_dea_earning -= ConvertInt64(Convert.ToDouble(temp_discounts));
                         }
-                        if (temp_etc_cost != "0")//제비용
+                        if (temp_etc_cost != "" && temp_etc_cost != "0")//제비용
                         {
                             DataRow rw = dt.NewRow();
                             rw.RowError = "5";
@@ -385,7 +385,7 @@ namespace selvalin
                             temp_date_earning += ConvertInt64(Convert.ToDouble(temp_etc_cost));
                             t_dea_earning += ConvertInt64(Convert.ToDouble(temp_etc_cost));
                         }
-                        if (temp_card_price != "0")//신용카드수수료
+                        if (temp_card_price != "" && temp_card_price != "0")//신용카드수수료
                         {
                             DataRow rw = dt.NewRow();
                             rw.RowError = "5";
