@@ -154,10 +154,11 @@ namespace selvalin
 
         private void Button_conadd_Click(object sender, EventArgs e)
         {
-            continues = true;
-
             if (save_comcode())
+            {
+                continues = true;
                 control_clear();
+            }
         }
 
         private void Button_add_Click(object sender, EventArgs e)
