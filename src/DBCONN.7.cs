@@ -1020,7 +1020,7 @@ namespace selvalin
 
                 Oledbcomm.CommandText += " FROM Bank AS B LEFT OUTER JOIN  ( SELECT IIf(IsNull(in_num),0,Format(in_num,0)) AS innum,call_price,cdate FROM Call AS C WHERE atype=99 and call_type=13)  AS C ON(B.num = cint(C.innum)) ";
                 
-                if (str != "") Oledbcomm.CommandText += "where baname+','+banumber like '%'+@str+'%'";
+                if (str != "") Oledbcomm.CommandText += "where baname&','&banumber like '%'+@str+'%'";
                 Oledbcomm.CommandText += " ORDER BY bacode,baname";
 
                 Oledbreader = Oledbcomm.ExecuteReader();
