@@ -422,7 +422,7 @@ namespace selvalin
                 query += "  (SELECT p_num, SUM(IIf((sub_type=2),(unit*-1),unit)) AS uni ";
                 query += " FROM    BuySell_Products AS S ";
                 query += choicetype + making[0];
-                query += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_filter + " ORDER BY pcode,pname,pstandard";
+                query += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_filter + " ORDER BY pcode,pname,pstandard,pdstandard,P.num";
                 Oledbcomm.CommandText = query;
                 Oledbadapter.SelectCommand = Oledbcomm;
                 Oledbadapter.Fill(before);
@@ -435,7 +435,7 @@ namespace selvalin
                 query += " SUM(stock_price*IIf((sub_type=2),(unit*-1),unit)) AS stock";
                 query += " FROM    BuySell_Products AS S ";
                 query += choicetype + making[1];
-                query += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_filter + " ORDER BY pcode,pname,pstandard";
+                query += " GROUP BY p_num) AS S ON(P.num = S.p_num) " + product_filter + " ORDER BY pcode,pname,pstandard,pdstandard,P.num";
 
 
                 Oledbcomm.CommandText = query;
@@ -465,7 +465,7 @@ namespace selvalin
                         NewRow["pname"] = Oledbreader["pname"];
                         NewRow["pstandard"] = Oledbreader["pstandard"];
                         NewRow["pdstandard"] = Oledbreader["pdstandard"];
-                        NewRow["p_unit"] = before.Rows[before_num]["units"];
+                        NewRow["p_unit"] = before.Rows[before_num++]["units"];
                         unit = Convert.ToDouble(Oledbreader["units"].ToString());
                         price = Convert.ToDouble(Oledbreader["stocks"].ToString());
                         total = Convert.ToDouble(NewRow["p_unit"].ToString()) + unit;
@@ -479,7 +479,6 @@ namespace selvalin
                         sum_total += unit;
                         sum_unit += price;
                         sum_price += total;
-                        before_num++;
                     }
                     catch (Exception ex)
                     {
