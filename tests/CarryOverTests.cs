@@ -252,6 +252,60 @@ namespace selvalin.Tests
             Assert.Contains(TestSupport.Messages, m => m.Contains("숫자"));
         }
 
+        // ---- partner ledger and statements with a carried-over receivable ----
+
+        [Fact]
+        public void LedgerKeepsACarryOverDatedOnTheFirstDayOfThePeriod()
+        {
+            var db = TestSupport.FreshDb();
+            string product = Product(db, "P1", "100");
+            string office = Office(db, "O1");
+            using (var form = new INPUTMOVEGRID("미수미지급금이월", null, "관리자", db))
+            {
+                Get<DevExpress.XtraEditors.DateEdit>(form, "Datetime_date").DateTime = new DateTime(2025, 1, 1);
+                Grid(form).Rows[0]["미수금"] = "80,000";
+                Click(form, "Button_save");
+            }
+            Slip(db, "2025-01-05", "2", product, office, 10, 1000, 10000);
+
+            // Rows as date, kind, sale and receivable balance.
+            string[] rows = new DBCONN5(db.Oledbconn).db_fil_office_ledger("2025-01-01", "2025-01-31", "O1,거래처O1").Rows.Cast<DataRow>()
+                .Where(r => r["nright"].ToString() != "").Select(r => string.Join(" ", r["date"], r["types"], r["sale"], r["nright"])).ToArray();
+            Assert.Equal(new[] { " (전일이월)  0", "2025-01-01 (이월처리) 80,000 80,000", "2025-01-05 상품판매 10,000 90,000" }, rows);
+        }
+
+        [Fact]
+        public void StatementShowsACarryOverAfterTheLastSaleAndNothingForAnUnknownPartner()
+        {
+            var db = TestSupport.FreshDb();
+            string product = Product(db, "P1", "100");
+            string office = Office(db, "O1");
+            Slip(db, "2025-01-10", "2", product, office, 10, 1000, 10000);
+            db.Db_move_nright_update(office, "거래처O1", "80000", "2025-01-20", 92);
+
+            var statements = new DBCONN2(db.Oledbconn);
+            // Rows as date, contents, amount and balance, the product line left out.
+            string[] rows = statements.Db_buy_office_statement("2025-01-01", "2025-01-31", "O1,거래처O1", 2).Rows.Cast<DataRow>()
+                .Where(r => !r["contents"].ToString().StartsWith(">>>")).Select(r => string.Join(" ", r["bsdate"], r["contents"], r["total_price"], r["nright_price"])).ToArray();
+            Assert.Equal(new[] { " (전일미수금액)  0", "2025-01-10 상품판매 10,000 10,000", " (일계:2025-01-10) 10,000 ", "2025-01-20 (미수금액 이월) 80,000 90,000",
+                " (일계:2025-01-20) 80,000 ", " (월계:2025-01) 90,000 ", " (누계) 90,000 " }, rows);
+
+            // The next partner asked for matches no office: none of O1's rows are shown.
+            Assert.Equal(0, statements.Db_buy_office_statement("2025-01-01", "2025-01-31", "X9,없는거래처", 2).Rows.Count);
+        }
+
+        [Fact]
+        public void StatementOfAPartnerWithNothingInThePeriodIsItsOpeningBalanceOnly()
+        {
+            var db = TestSupport.FreshDb();
+            string product = Product(db, "P1", "100");
+            string office = Office(db, "O1");
+            Slip(db, "2025-01-10", "2", product, office, 10, 1000, 10000);
+
+            DataTable dt = new DBCONN2(db.Oledbconn).Db_buy_office_statement_B("2025-02-01", "2025-02-28", "O1,거래처O1", 2);
+            Assert.Equal(new[] { " (전일미수금액)  10,000" }, dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["bsdate"], r["contents"], r["total_price"], r["nright_price"])));
+        }
+
         // ---- stock adjustment ----
 
         [Fact]

@@ -16,6 +16,14 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void FreshDatabaseGivesTheInvoiceMemoColumnItsCaption()
+        {
+            var db = TestSupport.FreshDb();
+            // Admin.memos is added by the upgrade and filled with its default there.
+            Assert.Equal("메모", db.LoadMemoColumnName());
+        }
+
+        [Fact]
         public void BalancesAndCarryOversComeBackThroughIIfIsNullFormatCDateAndJoins()
         {
             var db = TestSupport.FreshDb();

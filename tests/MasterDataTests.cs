@@ -391,6 +391,22 @@ namespace selvalin.Tests
             Assert.Equal(db.Db_search_office("가나상사", "매출", 0).Rows[0]["num"].ToString(), ms.select_num);
             ms.Dispose();
         }
+        /// <summary>The 입출금항목 picker (MULTISEARCH "입출", as INPUTOTHER opens it) searches again by the name typed.</summary>
+        [Fact]
+        public void MultiSearchOfItemsSearchesAgainByName()
+        {
+            var db = TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            Assert.True(db.Db_item_input("I1", "경비", "교통비", "1", "1", "1", -1, ""));
+            Assert.True(db.Db_item_input("I2", "경비", "식대", "1", "1", "1", -1, ""));
+            var ms = new MULTISEARCH("입출", "", db);
+            Text(ms, "Textbox_search", "교통");
+            Click(ms, "Button_submit_Click");
+            var lv = (ListView)Get(ms, "Listview_result");
+            Assert.Equal(new[] { "교통비" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            ms.Dispose();
+        }
+
         /// <summary>상품등록's 엑셀입력 starts iexcel.exe, a program that is not shipped: the failure is told, not thrown.</summary>
         [Fact]
         public void ExcelInputWithoutIexcelIsReported()

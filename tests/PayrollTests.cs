@@ -43,8 +43,9 @@ namespace selvalin.Tests
         static void Click(object form, string handler) { Call(form, handler, null, EventArgs.Empty); }
         static void ItemClick(object form, string handler) { Call(form, handler, null, null); }
 
-        /// <summary>Runs act on the first shown window of type T (a modal dialog about to open on this thread).</summary>
-        static void OnShown<T>(Action<T> act) where T : Form
+        /// <summary>Runs act on the first shown window of type T (a modal dialog about to open on this thread); the
+        /// returned timer can be disposed when the window may not come.</summary>
+        static Timer OnShown<T>(Action<T> act) where T : Form
         {
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
@@ -55,6 +56,7 @@ namespace selvalin.Tests
                 act(f);
             };
             t.Start();
+            return t;
         }
 
         /// <summary>The window of type T that a menu name opened (modeless), once its Load and Shown have run.</summary>
@@ -306,6 +308,108 @@ namespace selvalin.Tests
             Get<ComboBoxEdit>(items, "Combobox_group").SelectedIndex = 1;
             Click(items, "Button_search_Click");
             Assert.Equal(234000L, Convert.ToInt64(Rows(items).Rows.Cast<DataRow>().Single(r => r["attr_name"].ToString() == "국민연금")["price_total"]));
+        }
+
+        [Fact]
+        public void MonthTotalsCountAnEmployeeHiredThisYear()
+        {
+            DBCONN db;
+            MAIN main = NewMain(out db);
+            // 박민수 joined on 1 February 2026 and has no March salary yet.
+            Employee(db, "E03", "박민수", "m", 2500000, 0);
+            Scalar(db, "update Users set udate=? where ucode='E03'", new DateTime(2026, 2, 1));
+            INPUTEmpSALARY list = EnterMarch(main, db);
+            DataRow plan = db.Db_salary(Convert.ToInt64(Rows(list).Rows[0]["list_num"])).Rows[0];
+            Assert.Equal(new long[] { 3, 1, 5300000 }, Values(plan, "user_count", "user_nplan", "price_total"));
+        }
+
+        [Fact]
+        public void NextMonthCopiesLastMonthsSalary()
+        {
+            DBCONN db;
+            MAIN main = NewMain(out db);
+            // First in the list, so the window opens on an employee without a March salary.
+            Employee(db, "E00", "박민수", "m", 2500000, 0);
+            INPUTEmpSALARY list = EnterMarch(main, db);
+            Get<DateEdit>(list, "Datetime_start").DateTime = new DateTime(2026, 4, 1);
+            Get<DateEdit>(list, "Datetime_end").DateTime = new DateTime(2026, 4, 1);
+            // A failed copy sends the user to the employee editor; back from it, the copy is declined.
+            Timer editor = OnShown<INPUTUSER>(u => { TestSupport.Answer = DialogResult.No; u.Close(); });
+            OnShown<INPUTEmpSalaryAdd>(entry =>
+            {
+                Pick(entry, "김철수");
+                Click(entry, "btn_save_Click");
+                entry.Close();
+            });
+            TestSupport.Messages.Clear();
+            Click(list, "Button_add_Click");
+            editor.Dispose();
+            Assert.Contains("2026년 3달 급여가 입력되어 있습니다. 가져오시겠습니까?", TestSupport.Messages);
+            Assert.DoesNotContain("이전 달 급여를 가져오질 못했습니다.", TestSupport.Messages);
+            // April has March's allowances and deductions.
+            DataRow kim = Rows(list).Rows.Cast<DataRow>().Single(r => r["uname"].ToString() == "김철수");
+            Assert.Equal("2026-04", kim["yymm"]);
+            long april = Convert.ToInt64(kim["num"]);
+            Assert.Equal(new[] { "식대", "직책수당" }, db.EmpRecvList(april).Rows.Cast<DataRow>().Select(r => r["attr_name"].ToString()).OrderBy(n => n));
+            Assert.Equal(new[] { "가불금", "국민연금" }, db.EmpDeductList(april).Rows.Cast<DataRow>().Select(r => r["attr_name"].ToString()).OrderBy(n => n));
+            Assert.Equal(300000L, Convert.ToInt64(kim["price_benefit"]));
+        }
+
+        [Fact]
+        public void ModifyingAnUntaxedAllowanceKeepsItUntaxed()
+        {
+            DBCONN db;
+            MAIN main = NewMain(out db);
+            INPUTEmpSALARY list = EnterMarch(main, db);
+            Focus(list, "gviewMain", "uname", "김철수");
+            long kim = Convert.ToInt64(Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gviewMain").GetFocusedDataRow()["num"]);
+            bool? applied = null;
+            OnShown<INPUTEmpSalaryAdd>(entry =>
+            {
+                Pick(entry, "김철수");
+                Focus(entry, "gridBenefitList", "attr_name", "식대");
+                OnShown<INPUTEmpAttr>(d =>
+                {
+                    applied = Get<CheckEdit>(d, "apply_recv").Checked;
+                    Click(d, "btn_insert_Click");
+                });
+                Click(entry, "btn_benefitMod_Click");
+                Click(entry, "btn_save_Click");
+                entry.Close();
+            });
+            Click(list, "Button_fix_Click");
+            Assert.False(applied);
+            Assert.Equal("0", db.EmpRecvList(kim).Rows.Cast<DataRow>().Single(r => r["attr_name"].ToString() == "식대")["apply_values"].ToString());
+            // 국민연금 stays 4.5% of the taxed 3,200,000.
+            Assert.Equal(194000L, Convert.ToInt64(Rows(list).Rows.Cast<DataRow>().Single(r => r["uname"].ToString() == "김철수")["price_deduct"]));
+        }
+
+        [Fact]
+        public void EmployeeEditorReloadsTheNewPayTerms()
+        {
+            DBCONN db;
+            MAIN main = NewMain(out db);
+            long kim = Employee(db, "E01", "김철수", "m", 3000000, 0);
+            main.Menu_click("급여관리");
+            INPUTEmpSALARY list = Opened<INPUTEmpSALARY>();
+            Get<DateEdit>(list, "Datetime_start").DateTime = new DateTime(2026, 3, 1);
+            Get<DateEdit>(list, "Datetime_end").DateTime = new DateTime(2026, 3, 1);
+            object price = null;
+            OnShown<INPUTEmpSalaryAdd>(entry =>
+            {
+                Pick(entry, "김철수");
+                // The pay is raised while the employee editor is open.
+                OnShown<INPUTUSER>(u =>
+                {
+                    Scalar(db, "update Users set price=3500000 where num=?", kim);
+                    u.Close();
+                });
+                Click(entry, "btn_EditEmpInfo_Click");
+                price = Get<SpinEdit>(entry, "f_price").EditValue;
+                entry.Close();
+            });
+            Click(list, "Button_add_Click");
+            Assert.Equal(3500000L, Convert.ToInt64(price));
         }
 
         // ---- 급여대장 ----

@@ -363,6 +363,49 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void ProductSalesSummaryWithoutTaxCountsTheProfitWithoutTax()
+        {
+            var b = Open();
+            // The setting that leaves the tax out of the profit, as probe.xml holds it.
+            string path = System.IO.Path.Combine(TestSupport.Dir, "probe.xml");
+            var probe = new System.Xml.XmlDocument();
+            probe.Load(path);
+            probe.SelectSingleNode("//tax_add").InnerText = "False";
+            probe.Save(path);
+            var sum = Report(b, "상품별매출집계표");
+            var apple = Row(sum, "상품명", "사과");
+            // 2,000 supply less 1,540 cost, on the row, its running profit and the totals alike.
+            Assert.Equal(new[] { "460", "460", "460", "460" }, new[] { apple["매출이익"], apple["누계이익"], Sum(sum, "누계")["매출이익"], Sum(sum, "누계")["누계이익"] });
+        }
+
+        [Fact]
+        public void DailyBuySellStatementTakesAPartnerRange()
+        {
+            var b = Open();
+            var daily = Report(b, "매입매출장_일별");
+            var range = Get<string[]>(daily, "data1");
+            range[2] = range[3] = "O1,가게";   // the partner row, as a pick stores it
+            Search(daily);
+            Assert.Equal(new[] { "가게", "가게" }, Rows(daily).Where(r => r["#"] == "").Select(r => r["거래처명"]));
+            Assert.Equal(new[] { "2,200", "1,800" }, new[] { "매출", "수금" }.Select(c => Sum(daily, "누계")[c]));
+        }
+
+        [Fact]
+        public void StockInOutStatementKeepsTheUpperPartnerWhenTheLowerIsCleared()
+        {
+            var b = Open();
+            var inout = Report(b, "입출고명세서");
+            var range = Get<string[]>(inout, "data1");
+            var lower = Get<DevExpress.XtraEditors.TextEdit>(inout, "Textbox_21");
+            range[4] = range[5] = "O1,가게";   // 가게 picked in both partner boxes
+            lower.Text = "가게";
+            lower.Text = "";                  // then the lower box cleared: every partner up to 가게
+            Search(inout);
+            Assert.Equal("2", Value(inout, "거래처명", "가게", "출고수량"));
+            Assert.DoesNotContain(Rows(inout), r => r["거래처명"] == "도매상");
+        }
+
+        [Fact]
         public void CardSalesBondsAndEmployeeReportsFollowThePayments()
         {
             var b = Open();
@@ -527,6 +570,35 @@ namespace selvalin.Tests
             System.IO.File.Delete(file);
             Assert.Contains(lines, l => l.StartsWith("검색기간: " + Today));
             Assert.Contains(lines, l => l.Split('\t').Take(5).SequenceEqual(new[] { Today, "가게", "김사원", "P1", "사과" }) && l.Contains("\t2000\t"));
+        }
+
+        [Fact]
+        public void StatisticsOfMoreThan26MonthsExportToExcel()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ko-KR");
+            try
+            {
+                var b = Open();
+                var stats = Window<ALLSTATUS>(b, "기간별통계분석");
+                Get<DevExpress.XtraEditors.DateEdit>(stats, "Datetime_start").DateTime = DateTime.Today.AddMonths(-29);   // 30 months
+                Call(stats, "Button_search_Click", null, EventArgs.Empty);
+                Call(stats, "Button_print_Click", null, EventArgs.Empty);
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "stats_" + Guid.NewGuid().ToString("N") + ".xlsx");
+                AnswerFileDialog(file);
+                Call(Application.OpenForms.OfType<Print_diagram>().Last(), "Button_excel_Click", null, EventArgs.Empty);
+                Assert.Contains("엑셀 파일로 저장되었습니다.", TestSupport.Messages);
+                string[] lines = System.IO.File.ReadAllLines(file);
+                System.IO.File.Delete(file);
+                // 구분, 합계 and a column for each month, the last after column Z.
+                string[] names = lines.Single(l => l.StartsWith("구분\t")).Split('\t');
+                Assert.Equal(32, names.Length);
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM"), names.Last());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -246,6 +246,31 @@ namespace selvalin.Tests
             Assert.Equal(5, DB_Comcode.Select("where group_code_id = 'TaxFree'").Rows.Count);
         }
 
+        /// <summary>Once a code that is not a number ("A1") is the highest, 저장후추가 and 추가 go on with the next code left empty.</summary>
+        [Fact]
+        public void TaxFreeItemsAreAddedAfterANonNumericCode()
+        {
+            TestSupport.FreshDb();
+            TestSupport.AnswerMessageBoxes(DialogResult.OK);
+            var f = Config(10);
+            Exception thrown = null;
+            OnShown<ADDTAXFREE>(a =>
+            {
+                Get<Control>(a, "txt_code_id").Text = "A1";
+                Get<Control>(a, "txt_code_nm1").Text = "식대";
+                try { Click(a, "Button_conadd_Click"); } catch (Exception e) { thrown = e; }
+                a.Close();
+            });
+            Click(f, "btn_taxfree_add_Click");
+            Assert.Null(thrown);
+            OnShown<ADDTAXFREE>(a => { Get<Control>(a, "txt_code_nm1").Text = "교통비"; Click(a, "Button_add_Click"); });
+            Click(f, "btn_taxfree_add_Click");
+
+            var listed = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(f, "gridSalary").DataSource).Rows.Cast<DataRow>();
+            Assert.Equal("A1", listed.Single(r => r["code_nm1"].ToString() == "식대")["code_id"]);
+            Assert.Contains(listed, r => r["code_nm1"].ToString() == "교통비");
+        }
+
         [Fact]
         public void BackupCopyAppearsInTheChosenFolder()
         {

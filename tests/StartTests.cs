@@ -343,6 +343,45 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void ChangingTheSiteClosesEveryOpenWindowFirst()
+        {
+            TestSupport.FreshDb();
+            string other = Path.Combine(TestSupport.Dir, "Data2");
+            Directory.CreateDirectory(other);
+            File.WriteAllBytes(Path.Combine(other, "office.mdb"), new byte[0]);
+            using (new Restore("probe.xml"))
+            {
+                Window.Probe(x =>
+                {
+                    XmlElement office = x.CreateElement("office");
+                    office.SetAttribute("num", "2");
+                    office.SetAttribute("name", "제2사업장");
+                    office.InnerText = TestSupport.Dir + "\\Data2\\office.mdb";
+                    x.DocumentElement.AppendChild(office);
+                });
+                MAIN main = Window.Start(null);
+                try
+                {
+                    main.Menu_click("일계표");
+                    main.Menu_click("거래처등록");
+                    Assert.Equal(2, main.handl.Count);
+                    // The question whether to close the open windows is answered 예.
+                    TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+                    BarButtonItem second = (BarButtonItem)Window.Get<BarSubItem>(main, "barItemShop").ItemLinks[1].Item;
+                    second.Down = true;
+                    second.PerformClick();
+
+                    Assert.Empty(main.handl);
+                    Assert.DoesNotContain(TestSupport.Messages, m => m.StartsWith("열려진 창을 모두 닫아야"));
+                    Assert.EndsWith("Data2\\office.mdb", Window.Get<DBCONN>(main, "Dbconn").mdbpoint);
+                    Assert.EndsWith("-제2사업장", main.Text);
+                }
+                finally { Window.Close(main); }
+            }
+            try { Directory.Delete(other, true); } catch { }
+        }
+
+        [Fact]
         public void BillsFallingDueAreListedAfterTheStart()
         {
             DBCONN db = TestSupport.FreshDb();

@@ -335,6 +335,23 @@ namespace selvalin.Tests
             reg.Dispose();
         }
 
+        /// <summary>초기화 on a new 매입 invoice puts this company back on the buyer's side and leaves the supplier's empty.</summary>
+        [Fact]
+        public void ClearingAPurchaseInvoiceKeepsThisCompanyAsTheBuyer()
+        {
+            var main = Start();
+            var reg = new REGISTER_TAX("매입세금계산서", main, "관리자", Db);
+            var tax = new NewTax2(Db, reg, "매입", "1", 0);
+            tax.Show();
+            TestSupport.AnswerMessageBoxes(DialogResult.Yes);
+            Click(tax, "btnClear");
+            NoFailures();
+            Assert.Equal("", Field<DevExpress.XtraEditors.TextEdit>(tax, "txtTxCustName").Text);
+            Assert.Equal("셀바상사", Field<DevExpress.XtraEditors.TextEdit>(tax, "txtRxCustName").Text);
+            tax.Close();
+            reg.Dispose();
+        }
+
         /// <summary>What the e-tax service records once it has issued the invoice num.</summary>
         static void Issued(long num)
         {
