@@ -9,7 +9,7 @@ namespace selvalin
     /// <summary>
     /// Display helpers (com, com_clong, decom, Roundup, make_start, make_end) and lookups
     /// (get_office, get_user, ...) that the DBCONN pieces call bare. They follow the sets that
-    /// DBCONN5 (DBCONN5.8.cs, DBCONN5.11.cs) and REGISTER_TAX.3.cs hold for themselves, and use
+    /// DBCONN5 (DBCONN5.TotalBalances.cs, DBCONN5.Helpers.cs) and REGISTER_TAX.MenuActions.cs hold for themselves, and use
     /// DBCONN's own display settings, which xml_setting loads from probe.xml.
     /// </summary>
     public partial class DBCONN

@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 namespace selvalin
 {
     /// <summary>
-    /// The helpers the DBCONN2 reports call bare. They follow DBCONN5 (DBCONN5.8.cs, DBCONN5.11.cs),
+    /// The helpers the DBCONN2 reports call bare. They follow DBCONN5 (DBCONN5.TotalBalances.cs, DBCONN5.Helpers.cs),
     /// which holds the same set for the same kind of report, and use this instance's own display
     /// settings and command, which xml_load refreshes before each report.
     /// </summary>

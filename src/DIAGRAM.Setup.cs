@@ -242,7 +242,7 @@ namespace selvalin
                         this.Setting_where("10000");
                         break;
                     default:
-                        // The reports without a routine of their own in DIAGRAM.cs (DIAGRAM.8.cs);
+                        // The reports without a routine of their own in DIAGRAM.cs (DIAGRAM.OtherReports.cs);
                         // a name that is none of them opens an empty window.
                         this.other_diagram(this.type.Split(new char[] { ',' })[0]);
                         break;

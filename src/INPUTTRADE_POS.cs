@@ -41,7 +41,7 @@ namespace selvalin
         private DBCONN Dbconn;
         private MAIN Main;
         /// <summary>
-        /// The sales slip behind the window (INPUTTRADE.4.cs): its partner, lines, cash and save.
+        /// The sales slip behind the window (INPUTTRADE.Pos.cs): its partner, lines, cash and save.
         /// </summary>
         private INPUTTRADE trade;
 

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors;
 namespace selvalin
 {
     /// <summary>
-    /// The tax invoice print window (REGISTER_TAX's 인쇄). Print_tax_new.cs holds its printing
+    /// The tax invoice print window (REGISTER_TAX's 인쇄). Print_tax.Printing.cs holds its printing
     /// (Print_go) and its page handler (doc_PrintPage); this part holds the window, its fields and
     /// the setting of the document, which setting_basic receives with the invoice data.
     /// </summary>

@@ -2,7 +2,7 @@
 -- The build places an empty office.mdb in the Data folder next to the program; on its first open the
 -- Jet stand-in (stubs/Jet) creates the tables below in it and adds the rows a first start needs.
 -- The database is at version 10000 (Check_db.ver): every column and table that ChecK_db_version
--- (DBCONN.11.cs) adds after 10000 is left to it, and a first start runs that upgrade.
+-- (DBCONN.DbUpgrade.cs) adds after 10000 is left to it, and a first start runs that upgrade.
 -- No business data ships: Admin holds one row with login off, Check_db its version, Item the five
 -- built-in rows the code refers to by number (1-5; user items start above 5), Cash its one balance row.
 
@@ -56,8 +56,8 @@ INSERT INTO Cash (caremain) VALUES (0);
 
 CREATE TABLE Item (
     num counter PRIMARY KEY, icode text(20), igname text(50), iuname text(50), itype long, iuact long, irelative long);
--- i_num 1 received note, 2 paid note, 3 own note (DBCONN.6.cs), 4 card (card receivable/payable),
--- 5 the payable kept at iuact 4 (DBCONN.11.cs 10005); lists of user items show num > 5 only.
+-- i_num 1 received note, 2 paid note, 3 own note (DBCONN.Settlements.cs), 4 card (card receivable/payable),
+-- 5 the payable kept at iuact 4 (DBCONN.DbUpgrade.cs 10005); lists of user items show num > 5 only.
 INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '받을어음', '입금어음', 2, 2, 5);
 INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '지급어음', '출금어음', 1, 4, 5);
 INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '받을어음', '자체어음', 1, 3, 5);

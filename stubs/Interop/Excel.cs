@@ -48,7 +48,7 @@ namespace Microsoft.Office.Interop.Excel
         xlHAlignCenter = -4108
     }
 
-    /// <summary>The program's interface (DIAGRAM.3.cs names it in a `using` alias).</summary>
+    /// <summary>The program's interface (DIAGRAM.Events.cs names it in a `using` alias).</summary>
     public interface _Application
     {
         Workbooks Workbooks { get; }
