@@ -13,7 +13,7 @@ namespace selvalin
 {
     /// <summary>
     /// The product line editor of a sales or purchase slip (INPUTTRADE): searches a product, shows its
-    /// prices by price type (DBCONN.Db_margin) and stock (Db_product_infor), and takes the quantity,
+    /// prices by price type (DBCONN.Db_margin) and stock (Db_product_info), and takes the quantity,
     /// unit price and memo of the line. With check set it edits the line whose values are in data.
     /// </summary>
     public class ADDPRODUCT : DevExpress.XtraEditors.XtraForm
@@ -152,7 +152,7 @@ namespace selvalin
             try
             {
                 dt_margin = Dbconn.Db_margin(p_num + "," + (o_num == "" ? "0" : o_num));
-                DataTable infor = Dbconn.Db_product_infor(p_num, o_num == "" ? "0" : o_num, type.Length >= 2 ? type : "매출");
+                DataTable infor = Dbconn.Db_product_info(p_num, o_num == "" ? "0" : o_num, type.Length >= 2 ? type : "매출");
                 int index = 4;
                 if (infor.Rows.Count > 0)
                 {

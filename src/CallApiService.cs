@@ -127,7 +127,7 @@ namespace selvalin
         /// </summary>
         /// <param name="intSmsPoint">SMS 단가</param>
         /// <param name="intSendCount">건수</param>
-        public static bool ChechUserPoint(int intSmsPoint, int intSendCount)
+        public static bool CheckUserPoint(int intSmsPoint, int intSendCount)
         {
             int intMemberPoint = 0;
             // The cost is price times count in int arithmetic, so a very large count can overflow
@@ -180,7 +180,7 @@ namespace selvalin
         /// <param name="smsType">SMS 타입</param>
         public static ReturnUserPointData DeductUserPoint(string strWebId, int intDeductCount, SmsType smsType, string strFaxNumber = null)
         {
-            int intDedcutPoint = 0;
+            int intDeductPoint = 0;
             string strUseContext = "";
 
             // Every SmsType member has a case; a new member added without a case would send zero
@@ -188,33 +188,33 @@ namespace selvalin
             switch (smsType)
             {
                 case SmsType.FAX:
-                    intDedcutPoint = intDeductCount * SmsPoint["FAX"];
+                    intDeductPoint = intDeductCount * SmsPoint["FAX"];
                     // The fax number appears in the usage text only for FAX; it may be null, which
                     // gives empty brackets.
                     strUseContext = string.Format("FAX 전송 {0} 건({1})", intDeductCount, strFaxNumber);
                     break;
                 case SmsType.SMS:
-                    intDedcutPoint = intDeductCount * SmsPoint["SMS"];
+                    intDeductPoint = intDeductCount * SmsPoint["SMS"];
                     strUseContext = "SMS 전송 " + intDeductCount + "건";
                     break;
                 case SmsType.LMS:
-                    intDedcutPoint = intDeductCount * SmsPoint["LMS"];
+                    intDeductPoint = intDeductCount * SmsPoint["LMS"];
                     strUseContext = "LMS 전송 " + intDeductCount + "건";
                     break;
                 case SmsType.TAX:
-                    intDedcutPoint = intDeductCount * SmsPoint["TAX"];
+                    intDeductPoint = intDeductCount * SmsPoint["TAX"];
                     strUseContext = "세금계산서 전송 " + intDeductCount + "건";
                     break;
                 case SmsType.TRAN:
-                    intDedcutPoint = intDeductCount * SmsPoint["TRAN"];
+                    intDeductPoint = intDeductCount * SmsPoint["TRAN"];
                     strUseContext = "거래명세서 전송 " + intDeductCount + "건";
                     break;
                 case SmsType.ORDER:
-                    intDedcutPoint = intDeductCount * SmsPoint["ORDER"];
+                    intDeductPoint = intDeductCount * SmsPoint["ORDER"];
                     strUseContext = "견적/발주서 전송 " + intDeductCount + "건";
                     break;
                 case SmsType.SALARY:
-                    intDedcutPoint = intDeductCount * SmsPoint["SALARY"];
+                    intDeductPoint = intDeductCount * SmsPoint["SALARY"];
                     strUseContext = "급여명세서 전송 " + intDeductCount + "건";
                     break;
             }
@@ -223,7 +223,7 @@ namespace selvalin
 
             JObject joParam = new JObject();
             joParam.Add("webid", strWebId);
-            joParam.Add("use_point", intDedcutPoint);
+            joParam.Add("use_point", intDeductPoint);
             joParam.Add("use_type", smsType.ToString());
             joParam.Add("use_context", strUseContext);
 

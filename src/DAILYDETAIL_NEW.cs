@@ -15,7 +15,7 @@ namespace selvalin
 {
     /// <summary>
     /// 일계표_상세: the daily report with every slip of each day. MAIN calls its permission check
-    /// can_oepn (so spelled).
+    /// can_open.
     /// </summary>
     public class DAILYDETAIL_NEW : XtraForm
     {
@@ -54,7 +54,7 @@ namespace selvalin
         /// Dbconn.can_open returns true when this user's level blocks the window, so true there
         /// means the window must not open.
         /// </summary>
-        public bool can_oepn()
+        public bool can_open()
         {
             try
             {

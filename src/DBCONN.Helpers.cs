@@ -311,7 +311,7 @@ namespace selvalin
         /// a partner, 3 an employee, 4 a card, 5 a note; 1 nothing. An unknown item reads as
         /// "입출금".
         /// </summary>
-        private string[] get_item_realation(string inum, string keyindex)
+        private string[] get_item_relation(string inum, string keyindex)
         {
             string[] r = { "", "", "" };
             try
@@ -958,7 +958,7 @@ namespace selvalin
         /// <summary>
         /// Receivable of the partner o_num before the statement of slip keyindex on date
         /// ("yyyy-MM-dd"): sales (BuySell atype 2 and 92) less collections (Supply atype 3), as
-        /// nrihgt_ngive counts them. Slips before date count; with sameday "True" the other slips
+        /// nright_ngive counts them. Slips before date count; with sameday "True" the other slips
         /// of that date count too. The slip itself never counts, so adding its nright_price gives
         /// the balance after it.
         /// </summary>

@@ -164,13 +164,13 @@ namespace selvalin
         /// Returns {payable, receivable} for one partner, or for all partners when o_num is empty,
         /// optionally up to and including a date.
         /// </summary>
-        public string[] nrihgt_ngive(string o_num, string date)
+        public string[] nright_ngive(string o_num, string date)
         {
             string[] value = new string[2];
             long nright = 0;
             long ngive = 0;
             string query;
-            String d_num = "";
+            String sql = "";
             string o_value = o_num;
             // An empty date means no cutoff. Otherwise rows dated on or before the date are
             // counted.
@@ -194,20 +194,20 @@ namespace selvalin
                 // Receivable is BuySell nright_price for atype 2 or 92, minus Supply totals
                 // (total_price + sale_price) with atype 3. Example: 500000 billed and 300000
                 // settled gives 200000.
-                d_num = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=2 or atype=92) " + o_num + "" + query;
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=2 or atype=92) " + o_num + "" + query;
+                Oledbcomm.CommandText = sql;
                 nright = ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
-                d_num = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=3 " + o_num + "" + query;
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=3 " + o_num + "" + query;
+                Oledbcomm.CommandText = sql;
                 nright -= ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
 
                 // Payable works the same way on the purchase side: BuySell atype 1 or 91, minus
                 // Supply atype 4.
-                d_num = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=1 or atype=91) " + o_num + "" + query;
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=1 or atype=91) " + o_num + "" + query;
+                Oledbcomm.CommandText = sql;
                 ngive = ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
-                d_num = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=4 " + o_num + "" + query;
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=4 " + o_num + "" + query;
+                Oledbcomm.CommandText = sql;
                 ngive -= ConvertInt64(Oledbcomm.ExecuteScalar().ToString());       
             }
             catch (Exception err)
@@ -222,15 +222,15 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Same balances as nrihgt_ngive for one partner with no date cutoff. Rows whose keyindex
+        /// Same balances as nright_ngive for one partner with no date cutoff. Rows whose keyindex
         /// equals index are left out, so the balance excludes that one record.
         /// </summary>
-        public string[] nrihgt_ngive2(string o_num, long index)
+        public string[] nright_ngive2(string o_num, long index)
         {
             string[] value = new string[2];
             long nright = 0;
             long ngive = 0;
-            String d_num = "";
+            String sql = "";
             try
             {
                 Oledbcomm.Parameters.Clear();
@@ -238,18 +238,18 @@ namespace selvalin
                 // keyindex is null is tested explicitly because not keyindex=index is null, not
                 // true, for rows without a keyindex. Without that test those rows would drop out
                 // of the sum.
-                d_num = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=2 or atype=92) and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=2 or atype=92) and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
+                Oledbcomm.CommandText = sql;
                 nright = ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
-                d_num = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=3 and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=3 and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
+                Oledbcomm.CommandText = sql;
                 nright -= ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
 
-                d_num = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=1 or atype=91) and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(nright_price)),0,Format(sum(nright_price),0)) from BuySell where (atype=1 or atype=91) and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
+                Oledbcomm.CommandText = sql;
                 ngive = ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
-                d_num = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=4 and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
-                Oledbcomm.CommandText = d_num;
+                sql = "select IIf(IsNull(sum(total_price+sale_price)),0,Format(sum(total_price+sale_price),0)) from Supply where atype=4 and o_num=@o_num and (keyindex is null or not keyindex=" + index + ")";
+                Oledbcomm.CommandText = sql;
                 ngive -= ConvertInt64(Oledbcomm.ExecuteScalar().ToString());
             }
             catch (Exception err)
@@ -266,7 +266,7 @@ namespace selvalin
         /// Balance from BuySell and Call, chosen by the partner's otype. Slot 0 is always "0" and
         /// slot 1 carries the computed balance.
         /// </summary>
-        public string[] nrihgt_ngive1(string o_num, string date)
+        public string[] nright_ngive1(string o_num, string date)
         {
             string[] value = new string[2];
             string query="";
@@ -306,7 +306,7 @@ namespace selvalin
                 // otype 1 and 3 take the purchase-side branch, which uses BuySell atype 1 and 91.
                 if (type == "1" || type == "3")
                 {                
-                    // This cutoff is strictly before the date, unlike the <= used in nrihgt_ngive.
+                    // This cutoff is strictly before the date, unlike the <= used in nright_ngive.
                     if(date=="")
                         query = "select sum(IIF(atype in (1,91),total_price,0)) from BuySell where o_num=@o_num and atype in (1,91,92)";
                     else

@@ -435,7 +435,7 @@ namespace selvalin
         }
 
         //품목의 현재수량, 총재고액 구한다.
-        public DataTable Db_product_infor(string p_num, string o_num, string type)
+        public DataTable Db_product_info(string p_num, string o_num, string type)
         {
             DataTable temp = new DataTable("product");
             double total = 0;
@@ -582,7 +582,7 @@ namespace selvalin
         {
             try
             {
-                // Same incoming minus outgoing rule as Db_product_infor. SUM over no rows gives
+                // Same incoming minus outgoing rule as Db_product_info. SUM over no rows gives
                 // null, which the IIf turns into 0.
                 Oledbcomm.CommandText = "select " +
                 " IIf(IsNull((SUM(IIF((atype in (1,7,93,99)),IIF((sub_type=2),(unit*-1),unit),0))" +
@@ -893,7 +893,7 @@ namespace selvalin
             string[] sum_data = new string[2];
 
             // o_num may come as "12,5": the first part is the partner num and the second is passed
-            // on as o_num1 to nrihgt_ngive2.
+            // on as o_num1 to nright_ngive2.
             if (o_num.Split(new char[] { ',' }).Length == 2) // 0 : o_num, 1 : o_num1
             {
                 flag = true;
@@ -929,8 +929,8 @@ namespace selvalin
                 }
                 Oledbreader.Close();
                 // 미수, 미지급
-                if (flag) sum_data = nrihgt_ngive2(o_num, o_num1);
-                else sum_data = nrihgt_ngive(o_num, "");
+                if (flag) sum_data = nright_ngive2(o_num, o_num1);
+                else sum_data = nright_ngive(o_num, "");
                 // The two sums come back in the reverse order of the slots they fill: slot 4 gets
                 // sum_data[1] and slot 5 gets sum_data[0].
                 o_data[4] = sum_data[1];

@@ -385,7 +385,7 @@ namespace selvalin {
                 }
                 Oledbreader.Close();
 
-                cut = nrihgt_ngive(str, "");
+                cut = nright_ngive(str, "");
 
                 returns[3] = com_clong(cut[0],true);
                 returns[4] = com_clong(cut[1],true);

@@ -618,7 +618,7 @@ namespace selvalin
                         {
                             if (in_yn) continue;
                             // For kind 5 the item number is kept in type for now and replaced by
-                            // get_item_realation in the second pass.
+                            // get_item_relation in the second pass.
                             dr["type"] = Oledbreader["inum"];
                             dr["memo"] = Oledbreader["add3"].ToString().Replace('\n', ' ').Replace('\r', ' ');
                         }
@@ -666,7 +666,7 @@ namespace selvalin
                     {
                         // Returns the display type followed by the two names for a kind 5 entry. A
                         // row with an empty type also reaches this branch.
-                        r = get_item_realation(dt.Rows[j]["type"].ToString(), dt.Rows[j]["keyindex"].ToString());
+                        r = get_item_relation(dt.Rows[j]["type"].ToString(), dt.Rows[j]["keyindex"].ToString());
 
                         dt.Rows[j]["type"] = r[0];
                         dt.Rows[j]["oname"] = r[1];

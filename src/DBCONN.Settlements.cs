@@ -19,7 +19,7 @@ namespace selvalin
         public bool Db_inout_call_input(String[]inout_call, Int64 keyindex_now)     //기본적인 정산 입력 및 수정
         {
             String ssql = "";
-            String sssql = "";
+            String inout_values_tail = "";
             try
             {
                 
@@ -137,48 +137,48 @@ namespace selvalin
                             // The value is the new Call num, which the Inout row stores as
                             // call_num.
                             Oledbcomm.CommandText = "select @@IDENTITY";
-                            String mentPrimary = Oledbcomm.ExecuteScalar().ToString();
+                            String new_call_num = Oledbcomm.ExecuteScalar().ToString();
                             // An empty in_num is stored as 0 in ref_num for call_type 23.
                             if (inout_call[10] == "") inout_call[10]="0";
                             Oledbcomm.Parameters.Clear();
                             if (inout_call[6] == "23") Oledbcomm.Parameters.AddWithValue("@ref_num", inout_call[10]);
                             Oledbcomm.Parameters.AddWithValue("@total_price", inout_call[7]);
                             Oledbcomm.Parameters.AddWithValue("@adate", inout_call[2]);
-                            // sssql supplies itype, iuact, igname, relation and the closing paren.
+                            // inout_values_tail supplies itype, iuact, igname, relation and the closing paren.
                             // A call_type other than 21, 22 or 23 leaves it empty, so the insert
                             // throws and the method logs the error and returns false.
                             if (inout_call[6] == "21")
                             {
-                                sssql = ",2,2,'받을어음',5)";
+                                inout_values_tail = ",2,2,'받을어음',5)";
                             }
                             else if (inout_call[6] == "22")
                             {
-                                sssql = ",1,4,'지급어음',5)";
+                                inout_values_tail = ",1,4,'지급어음',5)";
                             }
                             else if (inout_call[6] == "23")
                             {
-                                sssql = ",1,3,'받을어음',5)";
+                                inout_values_tail = ",1,3,'받을어음',5)";
                             }
                             // For 21 and 22, ref_num and call_num both hold the new Call num. Only
                             // 23 takes ref_num from inout_call[10].
                             if (inout_call[6] == "23")
                             {                             
                                 ssql = "insert into Inout(keyindex,i_num,ref_num,call_num,total_price,adate,itype,iuact,igname,relation) values(" + keyindex_now + ",";
-                                ssql += "3,@ref_num," + mentPrimary;
+                                ssql += "3,@ref_num," + new_call_num;
                             }                          
                             else if(inout_call[6] == "22")
                             {
                                 ssql = "insert into Inout(keyindex,i_num,ref_num,call_num,total_price,adate,itype,iuact,igname,relation) values(" + keyindex_now + ",";
-                                ssql += "2," + mentPrimary + "," + mentPrimary;
+                                ssql += "2," + new_call_num + "," + new_call_num;
                             }
                             else
                             {
                                 ssql = "insert into Inout(keyindex,i_num,ref_num,call_num,total_price,adate,itype,iuact,igname,relation) values(" + keyindex_now + ",";
-                                ssql += "1," + mentPrimary + "," + mentPrimary;
+                                ssql += "1," + new_call_num + "," + new_call_num;
                             }
                             ssql += ",@total_price";
                             ssql += ",@adate";
-                            ssql += sssql;
+                            ssql += inout_values_tail;
                             Oledbcomm.CommandText = ssql;
                             if (Oledbcomm.ExecuteNonQuery() == 1)
                             {                            
@@ -212,22 +212,22 @@ namespace selvalin
                             Oledbcomm.ExecuteNonQuery();
 
                             Oledbcomm.CommandText = "select @@IDENTITY";
-                            String mentPrimary2 = Oledbcomm.ExecuteScalar().ToString();
-                            // This sssql also carries i_num 4 before relation, because the card
+                            String new_call_num2 = Oledbcomm.ExecuteScalar().ToString();
+                            // This inout_values_tail also carries i_num 4 before relation, because the card
                             // column list puts i_num after igname. Any call_type other than 31 or
                             // 32 leaves the values list unclosed, and the insert throws.
                             if(inout_call[6] == "31") 
                             {                             
-                                sssql = ",2,2,'카드채권',4,4)";
+                                inout_values_tail = ",2,2,'카드채권',4,4)";
                             }
                             else if(inout_call[6] == "32")
                             {
-                                sssql = ",1,4,'카드채무',5,4)";
+                                inout_values_tail = ",1,4,'카드채무',5,4)";
                             }
                             // ref_num comes from inout_call[5], the same value stored in
                             // Call.out_num.
                             ssql = "insert into Inout(keyindex,call_num,ref_num,total_price,adate,itype,iuact,igname,i_num,relation) values(" + keyindex_now + ",";      
-                            ssql += mentPrimary2;
+                            ssql += new_call_num2;
                             ssql += ",@ref_num";
                             ssql += ",@total_price";
                             ssql += ",@adate";
@@ -235,7 +235,7 @@ namespace selvalin
                             Oledbcomm.Parameters.AddWithValue("@ref_num", inout_call[5].ToString());
                             Oledbcomm.Parameters.AddWithValue("@total_price", inout_call[7]);
                             Oledbcomm.Parameters.AddWithValue("@adate", inout_call[2]);
-                            ssql += sssql;
+                            ssql += inout_values_tail;
                             Oledbcomm.CommandText = ssql;
                             if (Oledbcomm.ExecuteNonQuery() == 1)
                             {                                
@@ -358,15 +358,15 @@ namespace selvalin
                             Oledbcomm.Parameters.AddWithValue("@adate", inout_call[2]);
                             if (inout_call[6] == "21")
                             {
-                                sssql = ",2,2,'받을어음',5)";
+                                inout_values_tail = ",2,2,'받을어음',5)";
                             }
                             else if (inout_call[6] == "22")
                             {
-                                sssql = ",1,4,'지급어음',5)";
+                                inout_values_tail = ",1,4,'지급어음',5)";
                             }
                             else if (inout_call[6] == "23")
                             {
-                                sssql = ",1,3,'받을어음',5)";
+                                inout_values_tail = ",1,3,'받을어음',5)";
                             }
                             //i_num 1 입금어음 //2 출금어음 //3자체어음
                             if (inout_call[6] == "23")
@@ -386,7 +386,7 @@ namespace selvalin
                             }
                             ssql += ",@total_price";
                             ssql += ",@adate";
-                            ssql += sssql;
+                            ssql += inout_values_tail;
                             Oledbcomm.CommandText = ssql;
                             if (Oledbcomm.ExecuteNonQuery() == 1)
                             {                               
@@ -423,11 +423,11 @@ namespace selvalin
 
                             if (inout_call[6] == "31")
                             {
-                                sssql = ",2,2,'카드채권',4,4)";
+                                inout_values_tail = ",2,2,'카드채권',4,4)";
                             }
                             else if (inout_call[6] == "32")
                             {
-                                sssql = ",1,4,'카드채무',5,4)";
+                                inout_values_tail = ",1,4,'카드채무',5,4)";
                             }
                             ssql = "insert into Inout(keyindex,call_num,ref_num,total_price,adate,itype,iuact,igname,i_num,relation) values(" + keyindex_now + ",";
                             ssql += "@call_num";
@@ -441,7 +441,7 @@ namespace selvalin
                             Oledbcomm.Parameters.AddWithValue("@ref_num", inout_call[5].ToString());
                             Oledbcomm.Parameters.AddWithValue("@total_price", inout_call[7]);
                             Oledbcomm.Parameters.AddWithValue("@adate", inout_call[2]);
-                            ssql += sssql;
+                            ssql += inout_values_tail;
                             Oledbcomm.CommandText = ssql;
                             if (Oledbcomm.ExecuteNonQuery() == 1)
                             {                                
@@ -735,7 +735,7 @@ namespace selvalin
                     if (this.bool_stack_price)
                     {
                         double cost, total_rest;
-                        int rcnt;
+                        int lot_index;
 
                         for (int l = 0; l < dt.Rows.Count; l++)
                         {
@@ -745,7 +745,7 @@ namespace selvalin
                             // left alone.
                             if (System.Convert.ToInt32(dt.Rows[l]["sub_type"].ToString()) < 7)
                             {
-                                DataTable rtem = new DataTable("rest");
+                                DataTable lots = new DataTable("rest");
 
                                 total_rest = System.Convert.ToDouble(dt.Rows[l]["units"].ToString());
                                 // remain_unit is selected twice. The "remain" alias keeps the
@@ -754,26 +754,26 @@ namespace selvalin
                                 Oledbcomm.CommandText = "select remain_unit,unit,remain_unit AS remain,num,unit_price from BuySell_products where p_num=" + dt.Rows[l]["p_num"].ToString() + " and (sub_type in (7,8,9,10,11,12,21) or atype in (77,93,99))  order by bsdate,num desc";
 
                                 Oledbadapter.SelectCommand = Oledbcomm;
-                                Oledbadapter.Fill(rtem);
+                                Oledbadapter.Fill(lots);
 
                                 // Units are handed back row by row, and each row can take at most
                                 // unit minus remain_unit. Example: 5 units against rows (unit 10,
                                 // remain 8) and (unit 10, remain 4). The first takes 2 and becomes
                                 // 10; the second takes the last 3 and becomes 7. Rows with a
                                 // negative remain_unit are passed over.
-                                for (rcnt = 0; rcnt < rtem.Rows.Count; rcnt++)
+                                for (lot_index = 0; lot_index < lots.Rows.Count; lot_index++)
                                 {
-                                    if (System.Convert.ToDouble(rtem.Rows[rcnt]["remain_unit"]) < 0)
+                                    if (System.Convert.ToDouble(lots.Rows[lot_index]["remain_unit"]) < 0)
                                     {
 
                                     }
                                     else
                                     {
-                                        if (rtem.Rows[rcnt]["remain_unit"].ToString() == "") rtem.Rows[rcnt]["remain_unit"] = "0";
-                                        cost = System.Convert.ToDouble(rtem.Rows[rcnt]["unit"]) - System.Convert.ToDouble(rtem.Rows[rcnt]["remain_unit"]);
+                                        if (lots.Rows[lot_index]["remain_unit"].ToString() == "") lots.Rows[lot_index]["remain_unit"] = "0";
+                                        cost = System.Convert.ToDouble(lots.Rows[lot_index]["unit"]) - System.Convert.ToDouble(lots.Rows[lot_index]["remain_unit"]);
 
-                                        // Breaking here leaves rcnt at the first row not visited.
-                                        // The write-back loops stop at rcnt, so rows past it are
+                                        // Breaking here leaves lot_index at the first row not visited.
+                                        // The write-back loops stop at lot_index, so rows past it are
                                         // never rewritten.
                                         if (total_rest == 0)
                                             break;
@@ -781,18 +781,18 @@ namespace selvalin
                                         {
                                             if (cost > total_rest)
                                             {
-                                                rtem.Rows[rcnt]["remain_unit"] = System.Convert.ToDouble(rtem.Rows[rcnt]["remain_unit"]) + total_rest;
+                                                lots.Rows[lot_index]["remain_unit"] = System.Convert.ToDouble(lots.Rows[lot_index]["remain_unit"]) + total_rest;
                                                 total_rest = 0;
                                             }
                                             else if (cost == total_rest)
                                             {
-                                                rtem.Rows[rcnt]["remain_unit"] = rtem.Rows[rcnt]["unit"];
+                                                lots.Rows[lot_index]["remain_unit"] = lots.Rows[lot_index]["unit"];
                                                 total_rest = 0;
                                             }
 
                                             else if (cost < total_rest)
                                             {
-                                                rtem.Rows[rcnt]["remain_unit"] = rtem.Rows[rcnt]["unit"];
+                                                lots.Rows[lot_index]["remain_unit"] = lots.Rows[lot_index]["unit"];
                                                 total_rest = total_rest - cost;
                                             }
                                         }
@@ -803,35 +803,35 @@ namespace selvalin
                                 // row, which can push its remain_unit above unit.
                                 if (total_rest != 0)
                                 {
-                                    rtem.Rows[0]["remain_unit"] = System.Convert.ToDouble(rtem.Rows[0]["remain_unit"].ToString()) + total_rest;
+                                    lots.Rows[0]["remain_unit"] = System.Convert.ToDouble(lots.Rows[0]["remain_unit"].ToString()) + total_rest;
                                 }
 
                                 if (stock == 1)
                                 {
-                                    for (int j = 0; j < rcnt; j++)
+                                    for (int j = 0; j < lot_index; j++)
                                     {
-                                        if (rtem.Rows[j]["remain"].ToString() != rtem.Rows[j]["remain_unit"].ToString())
+                                        if (lots.Rows[j]["remain"].ToString() != lots.Rows[j]["remain_unit"].ToString())
                                         {
-                                            Oledbcomm.CommandText = "update BuySell_products set remain_unit=" + rtem.Rows[j]["remain_unit"].ToString() + " where num=" + rtem.Rows[j]["num"].ToString();
+                                            Oledbcomm.CommandText = "update BuySell_products set remain_unit=" + lots.Rows[j]["remain_unit"].ToString() + " where num=" + lots.Rows[j]["num"].ToString();
                                             Oledbcomm.ExecuteNonQuery();
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    for (int j = 0; j < rcnt; j++)
+                                    for (int j = 0; j < lot_index; j++)
                                     {
-                                        if (rtem.Rows[j]["remain"].ToString() != rtem.Rows[j]["remain_unit"].ToString())
+                                        if (lots.Rows[j]["remain"].ToString() != lots.Rows[j]["remain_unit"].ToString())
                                         {
                                             // Outside stock 1, a row restored to its full unit
                                             // also gets stock_price reset to its own unit_price.
-                                            if (rtem.Rows[j]["remain_unit"].ToString() == rtem.Rows[j]["unit"].ToString())
+                                            if (lots.Rows[j]["remain_unit"].ToString() == lots.Rows[j]["unit"].ToString())
                                             {
-                                                Oledbcomm.CommandText = "update BuySell_products set remain_unit=" + rtem.Rows[j]["remain_unit"].ToString() + ",stock_price=" + rtem.Rows[j]["unit_price"].ToString() + " where num=" + rtem.Rows[j]["num"].ToString();
+                                                Oledbcomm.CommandText = "update BuySell_products set remain_unit=" + lots.Rows[j]["remain_unit"].ToString() + ",stock_price=" + lots.Rows[j]["unit_price"].ToString() + " where num=" + lots.Rows[j]["num"].ToString();
                                             }
                                             else
                                             {
-                                                Oledbcomm.CommandText = "update BuySell_products set remain_unit=" + rtem.Rows[j]["remain_unit"].ToString() + " where num=" + rtem.Rows[j]["num"].ToString();
+                                                Oledbcomm.CommandText = "update BuySell_products set remain_unit=" + lots.Rows[j]["remain_unit"].ToString() + " where num=" + lots.Rows[j]["num"].ToString();
                                             }
                                             Oledbcomm.ExecuteNonQuery();
                                         }

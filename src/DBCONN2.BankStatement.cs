@@ -579,7 +579,7 @@ namespace selvalin
         /// <param name="bank_num1">조회시작은행코드</param>
         /// <param name="bank_num2">조회종료은행코드</param>
         /// <returns>은행 잔액 DataTable</returns>
-        public DataTable Db_bank_remain_statemnt(string date_start, string date_end,string bank_num1,string bank_num2)
+        public DataTable Db_bank_remain_statement(string date_start, string date_end,string bank_num1,string bank_num2)
         {
             // Lists each bank's balance as of date_start, followed by a total row.
             xml_load();

@@ -63,14 +63,14 @@ namespace selvalin
             {
                 // The whole log is read, one row is appended and the file is rewritten. On first
                 // use the table and column are created here.
-                System.Data.DataSet datass = new System.Data.DataSet();
-                if (new FileInfo(Application.StartupPath + "\\err.log").Exists) datass.ReadXml(Application.StartupPath + "\\err.log");
-                if (!datass.Tables.Contains("log")) datass.Tables.Add("log");
-                if (!datass.Tables["log"].Columns.Contains("list")) datass.Tables["log"].Columns.Add("list");
-                System.Data.DataRow newrow = datass.Tables["log"].NewRow();
+                System.Data.DataSet log_ds = new System.Data.DataSet();
+                if (new FileInfo(Application.StartupPath + "\\err.log").Exists) log_ds.ReadXml(Application.StartupPath + "\\err.log");
+                if (!log_ds.Tables.Contains("log")) log_ds.Tables.Add("log");
+                if (!log_ds.Tables["log"].Columns.Contains("list")) log_ds.Tables["log"].Columns.Add("list");
+                System.Data.DataRow newrow = log_ds.Tables["log"].NewRow();
                 newrow["list"] = DateTime.Now.ToString() + "\n" + ee;
-                datass.Tables["log"].Rows.Add(newrow);
-                datass.WriteXml(Application.StartupPath + "\\err.log");
+                log_ds.Tables["log"].Rows.Add(newrow);
+                log_ds.WriteXml(Application.StartupPath + "\\err.log");
             }
             catch { }
         }

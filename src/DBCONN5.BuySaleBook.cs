@@ -357,8 +357,8 @@ namespace selvalin
             DataTable rights = new DataTable("right");
             DataTable bonds = new DataTable("bond");
             DataTable expanses = new DataTable("expanse");
-            DataTable nri = new DataTable("nright");
-            DataTable gel;
+            DataTable balances = new DataTable("nright");
+            DataTable final_table;
             DateTime startTime = Convert.ToDateTime(date_start);
             DateTime endTime = Convert.ToDateTime(date_end);
             // Reversed dates are swapped for the column headers only. The helper queries below
@@ -432,24 +432,24 @@ namespace selvalin
                 sales = db_total_sale(date_start, date_end, choice);
                 buys = db_total_buy(date_start, date_end, choice);
                 rights = db_right_give(date_start, date_end, choice);
-                bonds = db_dond_debt(date_start, date_end, choice);
+                bonds = db_bond_debt(date_start, date_end, choice);
                 expanses = db_expense_earning(date_start, date_end, choice);
-                nri = db_nright_ngive(date_start, date_end, choice);
-                // gel and the shared field dt point to the same table, and dt is what gets
+                balances = db_nright_ngive(date_start, date_end, choice);
+                // final_table and the shared field dt point to the same table, and dt is what gets
                 // returned.
-                gel = dt = new DataTable("final");
+                final_table = dt = new DataTable("final");
                 for (int num = 0; num < curtimes.Rows.Count; num++)
                 {
                     if (num == 0)
                     {
                         // Column 0 is the label and column 1 is "합계". Period columns start at
                         // index 2, and dr[num+1] writes into index num+1.
-                        gel.Columns.Add("구분");
-                        gel.Columns.Add("합계");
+                        final_table.Columns.Add("구분");
+                        final_table.Columns.Add("합계");
                     }
-                    gel.Columns.Add(curtimes.Rows[num]["date"].ToString());
+                    final_table.Columns.Add(curtimes.Rows[num]["date"].ToString());
                 }
-                dr = gel.NewRow();
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "I.매출액";
@@ -457,78 +457,78 @@ namespace selvalin
                     // taken as the total, and its later rows line up with the periods.
                     dr[num+1] = sales.Rows[num]["sale"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -공급가액";
                     dr[num+1] = sales.Rows[num]["supply"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -세액";
                     dr[num+1] = sales.Rows[num]["tax"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -할인액";
                     dr[num+1] = sales.Rows[num]["discount"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -운송비";
                     dr[num+1] = sales.Rows[num]["etc"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "II.매출원가";
                     dr[num+1] = sales.Rows[num]["stock"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < buys.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "III.매입액";
                     dr[num+1] = buys.Rows[num]["buy"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < buys.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -공급가액";
                     dr[num+1] = buys.Rows[num]["supply"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < buys.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -세액";
                     dr[num+1] = buys.Rows[num]["tax"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < buys.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -할인액";
                     dr[num+1] = buys.Rows[num]["discount"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < buys.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "  -운송비";
                     dr[num+1] = buys.Rows[num]["etc"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "IV.매출총이익(I-II)";
@@ -536,22 +536,22 @@ namespace selvalin
                     // double, which is stored as text in the column.
                     dr[num+1] = ConvertInt64(sales.Rows[num]["sale"].ToString()) - Convert.ToDouble(sales.Rows[num]["stock"].ToString());
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < expanses.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "VI.비용";
                     dr[num+1] = expanses.Rows[num]["expanse"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < expanses.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "V.수익";
                     dr[num+1] = expanses.Rows[num]["earning"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < sales.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "순이익(IV+V-VI)";
@@ -560,49 +560,49 @@ namespace selvalin
                     // table early.
                     dr[num+1] = ConvertInt64(sales.Rows[num]["sale"].ToString()) - Convert.ToDouble(sales.Rows[num]["stock"].ToString()) + ConvertInt64(expanses.Rows[num]["earning"].ToString()) - ConvertInt64(expanses.Rows[num]["expanse"].ToString());
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < rights.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "VII.수금액";
                     dr[num+1] = rights.Rows[num]["right"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < rights.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "VIII.지급액";
                     dr[num+1] = rights.Rows[num]["give"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
-                for (int num = 0; num < nri.Rows.Count; num++)
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
+                for (int num = 0; num < balances.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "미수금";
-                    dr[num+1] = nri.Rows[num]["nright"].ToString();
+                    dr[num+1] = balances.Rows[num]["nright"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
-                for (int num = 0; num < nri.Rows.Count; num++)
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
+                for (int num = 0; num < balances.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "미지급금";
-                    dr[num+1] = nri.Rows[num]["ngive"].ToString();
+                    dr[num+1] = balances.Rows[num]["ngive"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < bonds.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "IX.기타채권";
                     dr[num+1] = bonds.Rows[num]["bond"].ToString();
                 }
-                gel.Rows.Add(dr);
-                dr = gel.NewRow();
+                final_table.Rows.Add(dr);
+                dr = final_table.NewRow();
                 for (int num = 0; num < bonds.Rows.Count; num++)
                 {
                     if (num == 0) dr[0] = "X.기타채무";
                     dr[num+1] = bonds.Rows[num]["debt"].ToString();
                 }
-                gel.Rows.Add(dr);
+                final_table.Rows.Add(dr);
             }
             catch (Exception ee)
             {

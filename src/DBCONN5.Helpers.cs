@@ -15,7 +15,7 @@ namespace selvalin
         /// </summary>
         private string Diagram_where_pra(string[] column_name, string[] where, bool day_check)
         {
-            string ttttt = "";
+            string where_sql = "";
             int o = 0;
 
             try
@@ -28,7 +28,7 @@ namespace selvalin
                 {
                     // Joins this clause to an earlier one; o records that a clause has already
                     // been written.
-                    if (o != 0 && (where[i * 2] != "" || where[i * 2 + 1] != "")) ttttt = ttttt + "and ";
+                    if (o != 0 && (where[i * 2] != "" || where[i * 2 + 1] != "")) where_sql = where_sql + "and ";
 
                     if (where[i * 2] != "" && where[i * 2] == where[i * 2 + 1])
                     {
@@ -38,14 +38,14 @@ namespace selvalin
                         {
                             // Format "u" begins with yyyy-MM-dd, so Substring(0, 10) keeps only
                             // the date part for cdate.
-                            ttttt = ttttt + "(" + column_name[i] + " between cdate('" + make_start(Convert.ToDateTime(where[i * 2]), "day").ToString("u").Substring(0, 10) + "') and cdate('" + make_end(Convert.ToDateTime(where[i * 2 + 1]), "day").ToString("u").Substring(0, 10) + "'))";
+                            where_sql = where_sql + "(" + column_name[i] + " between cdate('" + make_start(Convert.ToDateTime(where[i * 2]), "day").ToString("u").Substring(0, 10) + "') and cdate('" + make_end(Convert.ToDateTime(where[i * 2 + 1]), "day").ToString("u").Substring(0, 10) + "'))";
                         }
                         else
                         {
                             // Names follow @i0, @i1 and @i2 per column, so they stay unique across
                             // columns.
                             Oledbcomm.Parameters.AddWithValue("@" + i + "0", where[i * 2]);
-                            ttttt = ttttt + "(" + column_name[i] + "=@" + i + "0) ";
+                            where_sql = where_sql + "(" + column_name[i] + "=@" + i + "0) ";
                         }
                         o = 1;
                     }
@@ -54,25 +54,25 @@ namespace selvalin
                     {
                         if (i == 0 & day_check)
                         {
-                            ttttt = ttttt + "(" + column_name[i] + " between cdate('" + make_start(Convert.ToDateTime(where[i * 2]), "day").ToString("u").Substring(0, 10) + "') and cdate('" + make_end(Convert.ToDateTime(where[i * 2 + 1]), "day").ToString("u").Substring(0, 10) + "'))";
+                            where_sql = where_sql + "(" + column_name[i] + " between cdate('" + make_start(Convert.ToDateTime(where[i * 2]), "day").ToString("u").Substring(0, 10) + "') and cdate('" + make_end(Convert.ToDateTime(where[i * 2 + 1]), "day").ToString("u").Substring(0, 10) + "'))";
                         }
                         else
                         {
                             Oledbcomm.Parameters.AddWithValue("@" + i + "1", where[i * 2]);
                             Oledbcomm.Parameters.AddWithValue("@" + i + "2", where[i * 2 + 1]);
-                            ttttt = ttttt + "(" + column_name[i] + " between @" + i + "1 and @" + i + "2) ";
+                            where_sql = where_sql + "(" + column_name[i] + " between @" + i + "1 and @" + i + "2) ";
                         }
                         o = 1;
                     }
                     else
                     {
-                        ttttt = ttttt ?? "";
+                        where_sql = where_sql ?? "";
                     }
                 }
             }
             catch (Exception EE) { exception(EE.ToString()); }
 
-            return ttttt;
+            return where_sql;
         }
 
         /// <summary>

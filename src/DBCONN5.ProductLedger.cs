@@ -5,7 +5,7 @@ namespace selvalin
 {
 public partial class DBCONN5
 {
-public System.Data.DataTable Db_sum_outproruct(string date_start, string date_end, string product1, string product2, string choice)
+public System.Data.DataTable Db_sum_outproduct(string date_start, string date_end, string product1, string product2, string choice)
 {
 try
 {
@@ -175,7 +175,7 @@ string[] data2 = { date_start, date_end, product1, product2 };
 System.Data.DataRow DR;
 
 //데이터보기
-double unit11 = 0, price44 = 0, stock11 = 0, sum3 = 0, remain_unit1 = 0;
+double row_unit = 0, row_unit_price = 0, row_stock_price = 0, sum3 = 0, remain_unit1 = 0;
 
 try
 {
@@ -254,9 +254,9 @@ while (Oledbreader.Read())
 {
 try
 {
-unit11 = Convert.ToDouble(Oledbreader["unit"].ToString());//unit→数量
-price44 = Convert.ToDouble(Oledbreader["unit_price"].ToString());//unit_price→仕入原価合計
-stock11 = Convert.ToDouble(Oledbreader["stock_price"].ToString());//stock_price→仕入原単価
+row_unit = Convert.ToDouble(Oledbreader["unit"].ToString());//unit→数量
+row_unit_price = Convert.ToDouble(Oledbreader["unit_price"].ToString());//unit_price→仕入原価合計
+row_stock_price = Convert.ToDouble(Oledbreader["stock_price"].ToString());//stock_price→仕入原単価
 
 #region 제품합계
 if (product != "" && Oledbreader["num"].ToString() == product)
@@ -274,19 +274,19 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-unit1 -= unit11;
+unit1 -= row_unit;
 price1 -= 0;
-stock1 -= (unit11 * stock11);
+stock1 -= (row_unit * row_stock_price);
 }
 else//入庫
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
 stock1 -= 0;
 }
@@ -296,39 +296,39 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 unit1 += 0;
-price1 += unit11;
-stock1 -= (unit11 * stock11);
+price1 += row_unit;
+stock1 -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 unit1 -= 0;
-price1 -= unit11;
-stock1 += (unit11 * stock11);
+price1 -= row_unit;
+stock1 += (row_unit * row_stock_price);
 }
 else//출고
 {
 unit1 += 0;
-price1 += unit11;
+price1 += row_unit;
 stock1 -= 0;
 }
 }
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 unit1 += 0;
-price1 += unit11;
-stock1 -= (unit11 * stock11);
+price1 += row_unit;
+stock1 -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "99" || Oledbreader["atype"].ToString() == "93")//繰り越し
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 #endregion
 
@@ -340,19 +340,19 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-unit1 -= unit11;
+unit1 -= row_unit;
 price1 -= 0;
-stock1 -= (unit11 * stock11);
+stock1 -= (row_unit * row_stock_price);
 }
 else//入庫
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
 stock1 -= 0;
 }
@@ -362,39 +362,39 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 unit1 += 0;
-price1 += unit11;
-stock1 -= (unit11 * stock11);
+price1 += row_unit;
+stock1 -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 unit1 -= 0;
-price1 -= unit11;
-stock1 += (unit11 * stock11);
+price1 -= row_unit;
+stock1 += (row_unit * row_stock_price);
 }
 else//출고
 {
 unit1 += 0;
-price1 += unit11;
+price1 += row_unit;
 stock1 -= 0;
 }
 }
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 unit1 += 0;
-price1 += unit11;
-stock1 -= (unit11 * stock11);
+price1 += row_unit;
+stock1 -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "99" || Oledbreader["atype"].ToString() == "93")//繰り越し
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 #endregion
 
@@ -418,19 +418,19 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-unit1t -= unit11;
+unit1t -= row_unit;
 price1t -= 0;
-stock1t -= (unit11 * stock11);
+stock1t -= (row_unit * row_stock_price);
 }
 else//入庫
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
 stock1t -= 0;
 }
@@ -440,39 +440,39 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 unit1t += 0;
-price1t += unit11;
-stock1t -= (unit11 * stock11);
+price1t += row_unit;
+stock1t -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 unit1t -= 0;
-price1t -= unit11;
-stock1t += (unit11 * stock11);
+price1t -= row_unit;
+stock1t += (row_unit * row_stock_price);
 }
 else//출고
 {
 unit1t += 0;
-price1t += unit11;
+price1t += row_unit;
 stock1t -= 0;
 }
 }
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 unit1t += 0;
-price1t += unit11;
-stock1t -= (unit11 * stock11);
+price1t += row_unit;
+stock1t -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "99" || Oledbreader["atype"].ToString() == "93")//繰り越し
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 #endregion
 
@@ -483,19 +483,19 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-unit1t -= unit11;
+unit1t -= row_unit;
 price1t -= 0;
-stock1t -= (unit11 * stock11);
+stock1t -= (row_unit * row_stock_price);
 }
 else//入庫
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
 stock1t -= 0;
 }
@@ -505,39 +505,39 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 unit1t += 0;
-price1t += unit11;
-stock1t -= (unit11 * stock11);
+price1t += row_unit;
+stock1t -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 unit1t -= 0;
-price1t -= unit11;
-stock1t += (unit11 * stock11);
+price1t -= row_unit;
+stock1t += (row_unit * row_stock_price);
 }
 else//出庫
 {
 unit1t += 0;
-price1t += unit11;
+price1t += row_unit;
 stock1t -= 0;
 }
 }
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 unit1t += 0;
-price1t += unit11;
-stock1t -= (unit11 * stock11);
+price1t += row_unit;
+stock1t -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "99" || Oledbreader["atype"].ToString() == "93")//繰り越し
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 #endregion
 
@@ -582,19 +582,19 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-unit1 -= unit11;
+unit1 -= row_unit;
 price1 -= 0;
-stock1 -= (unit11 * stock11);
+stock1 -= (row_unit * row_stock_price);
 }
 else//入庫
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
 stock1 -= 0;
 }
@@ -604,39 +604,39 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 unit1 += 0;
-price1 += unit11;
-stock1 -= (unit11 * stock11);
+price1 += row_unit;
+stock1 -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 unit1 -= 0;
-price1 -= unit11;
-stock1 += (unit11 * stock11);
+price1 -= row_unit;
+stock1 += (row_unit * row_stock_price);
 }
 else//出庫
 {
 unit1 += 0;
-price1 += unit11;
+price1 += row_unit;
 stock1 -= 0;
 }
 }
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 unit1 += 0;
-price1 += unit11;
-stock1 -= (unit11 * stock11);
+price1 += row_unit;
+stock1 -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "99" || Oledbreader["atype"].ToString() == "93")//繰り越し
 {
-unit1 += unit11;
+unit1 += row_unit;
 price1 += 0;
-stock1 += (unit11 * stock11);
+stock1 += (row_unit * row_stock_price);
 }
 
 
@@ -650,19 +650,19 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-unit1t -= unit11;
+unit1t -= row_unit;
 price1t -= 0;
-stock1t -= (unit11 * stock11);
+stock1t -= (row_unit * row_stock_price);
 }
 else//入庫
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
 stock1t -= 0;
 }
@@ -672,39 +672,39 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 unit1t += 0;
-price1t += unit11;
-stock1t -= (unit11 * stock11);
+price1t += row_unit;
+stock1t -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 unit1t -= 0;
-price1t -= unit11;
-stock1t += (unit11 * stock11);
+price1t -= row_unit;
+stock1t += (row_unit * row_stock_price);
 }
 else//출고
 {
 unit1t += 0;
-price1t += unit11;
+price1t += row_unit;
 stock1t -= 0;
 }
 }
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 unit1t += 0;
-price1t += unit11;
-stock1t -= (unit11 * stock11);
+price1t += row_unit;
+stock1t -= (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 else if (Oledbreader["atype"].ToString() == "99" || Oledbreader["atype"].ToString() == "93")//繰り越し
 {
-unit1t += unit11;
+unit1t += row_unit;
 price1t += 0;
-stock1t += (unit11 * stock11);
+stock1t += (row_unit * row_stock_price);
 }
 
 
@@ -733,25 +733,25 @@ if (Oledbreader["atype"].ToString() == "1")//入庫
 {
 if (Oledbreader["sub_type"].ToString() == "7" || Oledbreader["sub_type"].ToString() == "10")//移動
 {
-DR["in_unit"] = unit11;
+DR["in_unit"] = row_unit;
 DR["out_unit"] = "0";
-DR["unit_price"] = stock11;
+DR["unit_price"] = row_stock_price;
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["remain_price"] = (unit11 * stock11);
+DR["remain_price"] = (row_unit * row_stock_price);
 }
 else if (Oledbreader["sub_type"].ToString() == "2")//返品
 {
-DR["in_unit"] = (unit11 * -1);
+DR["in_unit"] = (row_unit * -1);
 DR["out_unit"] = "0";
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["unit_price"] = stock11;
-DR["remain_price"] = (unit11 * stock11) * (-1);
+DR["unit_price"] = row_stock_price;
+DR["remain_price"] = (row_unit * row_stock_price) * (-1);
 }
 else//入庫
 {
-DR["in_unit"] = unit11;
+DR["in_unit"] = row_unit;
 DR["out_unit"] = "0";
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
@@ -764,25 +764,25 @@ else if (Oledbreader["atype"].ToString() == "2")//出庫
 if (Oledbreader["sub_type"].ToString() == "1" || Oledbreader["sub_type"].ToString() == "4")//出庫
 {
 DR["in_unit"] = "0";
-DR["out_unit"] = unit11;
+DR["out_unit"] = row_unit;
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["unit_price"] = stock11;
-DR["remain_price"] = (unit11 * stock11) * (-1);
+DR["unit_price"] = row_stock_price;
+DR["remain_price"] = (row_unit * row_stock_price) * (-1);
 }
 else if (Oledbreader["sub_type"].ToString() == "8")//返品
 {
 DR["in_unit"] = "0";
-DR["out_unit"] = (unit11 * -1);
+DR["out_unit"] = (row_unit * -1);
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["unit_price"] = stock11;
-DR["remain_price"] = (unit11 * stock11);
+DR["unit_price"] = row_stock_price;
+DR["remain_price"] = (row_unit * row_stock_price);
 }
 else//出庫
 {
 DR["in_unit"] = "0";
-DR["out_unit"] = unit11;
+DR["out_unit"] = row_unit;
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
 DR["unit_price"] = "0";
@@ -792,29 +792,29 @@ DR["remain_price"] = "0";
 else if (Oledbreader["atype"].ToString() == "6")//棚卸
 {
 DR["in_unit"] = "0";
-DR["out_unit"] = unit11;
+DR["out_unit"] = row_unit;
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["unit_price"] = stock11;
-DR["remain_price"] = (unit11 * stock11) * (-1);
+DR["unit_price"] = row_stock_price;
+DR["remain_price"] = (row_unit * row_stock_price) * (-1);
 }
 else if (Oledbreader["atype"].ToString() == "7")//棚卸
 {
-DR["in_unit"] = unit11;
+DR["in_unit"] = row_unit;
 DR["out_unit"] = "0";
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["unit_price"] = stock11;
-DR["remain_price"] = (unit11 * stock11);
+DR["unit_price"] = row_stock_price;
+DR["remain_price"] = (row_unit * row_stock_price);
 }
 else//繰り越し
 {
-DR["in_unit"] = unit11;
+DR["in_unit"] = row_unit;
 DR["out_unit"] = "0";
 remain_unit1 += Convert.ToDouble(DR["in_unit"].ToString()) - Convert.ToDouble(DR["out_unit"].ToString());
 DR["remain_unit"] = remain_unit1;
-DR["unit_price"] = stock11;
-DR["remain_price"] = (unit11 * stock11);
+DR["unit_price"] = row_stock_price;
+DR["remain_price"] = (row_unit * row_stock_price);
 }
 
 

@@ -389,7 +389,7 @@ namespace selvalin
         /// bond per period is Inout iuact 2 minus iuact 3, minus the card shares of call_type 31
         /// calls. debt is Inout iuact 4 minus iuact 5.
         /// </summary>
-        private DataTable db_dond_debt(string date_start, string date_end, string choice)
+        private DataTable db_bond_debt(string date_start, string date_end, string choice)
         {
             long amount1 = 0;
             long amount2 = 0;

@@ -95,16 +95,16 @@ namespace selvalin
                 // any "#" in the text is sent unchanged.
                 if (tb_sms_sender_name.Count == tb_sms_sender.Count) insert_change = true;
 
-                string sms_isrt;
+                string sms_text;
 
                 for (int j = 0; j < tb_sms_sender.Count; j++)
                 {
                     try
                     {
-                        sms_isrt = sms_contents;
+                        sms_text = sms_contents;
                         // Every "#" in the message is replaced with the recipient's name. For
                         // example, "Hello #" becomes "Hello Kim".
-                        if (insert_change) sms_isrt = sms_isrt.Replace("#", tb_sms_sender_name[j].ToString());
+                        if (insert_change) sms_text = sms_text.Replace("#", tb_sms_sender_name[j].ToString());
 
                         // The send time is formatted into the SQL text rather than bound as a
                         // parameter. A DateTime can never format as "0000-00-00 00:00:00", so in
@@ -125,7 +125,7 @@ namespace selvalin
                         // recive_number is stored as the sender or callback number, while each
                         // list entry is the destination.
                         com.Parameters.AddWithValue("@CALLBACK", recive_number);
-                        com.Parameters.AddWithValue("@SMS_MSG", sms_isrt);
+                        com.Parameters.AddWithValue("@SMS_MSG", sms_text);
                         com.ExecuteNonQuery();
                         // The count only tracks rows that were inserted without error. Failed rows
                         // are logged and counted as failures in slot 3.
@@ -135,8 +135,8 @@ namespace selvalin
                         // recipient, so one recipient can add 2 to the count.
                         if (sms_contents2.Trim() != "")
                         {
-                            sms_isrt = sms_contents2;
-                            if (insert_change) sms_isrt = sms_isrt.Replace("#", tb_sms_sender_name[j].ToString());
+                            sms_text = sms_contents2;
+                            if (insert_change) sms_text = sms_text.Replace("#", tb_sms_sender_name[j].ToString());
 
                             com.CommandText = string.Format(
                                 @"INSERT INTO daou_fax.uds_msg
@@ -149,7 +149,7 @@ namespace selvalin
                             com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + nextCmidStamp());
                             com.Parameters.AddWithValue("@DEST_INFO", tb_sms_sender[j].ToString());
                             com.Parameters.AddWithValue("@CALLBACK", recive_number);
-                            com.Parameters.AddWithValue("@SMS_MSG", sms_isrt);
+                            com.Parameters.AddWithValue("@SMS_MSG", sms_text);
                             com.ExecuteNonQuery();
                             count_send++;
                         }
@@ -201,9 +201,9 @@ namespace selvalin
                 // which returns the error text.
                 try
                 {
-                        string sms_isrt;
+                        string sms_text;
 
-                        sms_isrt = sms_contents;
+                        sms_text = sms_contents;
 
                         com.CommandText = string.Format(
                                 @"INSERT INTO daou_fax.uds_msg
@@ -216,7 +216,7 @@ namespace selvalin
                         com.Parameters.AddWithValue("@CMID", "easy_" + strWebid + "_" + nextCmidStamp());
                         com.Parameters.AddWithValue("@DEST_INFO", sms_sender);
                         com.Parameters.AddWithValue("@CALLBACK", recive_number);
-                        com.Parameters.AddWithValue("@SMS_MSG", sms_isrt);
+                        com.Parameters.AddWithValue("@SMS_MSG", sms_text);
                         com.ExecuteNonQuery();
                         count_send++;
                 }

@@ -218,7 +218,7 @@ namespace selvalin
                 case "입고명세서": this.fill_grid(this.Dbconn5.Db_inout_detail(ds, de, d[4], d[5], d[2], d[3], d[6], d[7], this.atype_choice(true))); break;
                 case "출고명세서": this.fill_grid(this.Dbconn5.Db_product_output_price(ds, de, d[4], d[5], d[2], d[3], d[6], d[7], this.atype_choice(false))); break;
                 case "입고현황": this.fill_grid(this.Dbconn5.Db_sum_inproduct(ds, de, d[2], d[3], this.atype_choice(true))); break;
-                case "출고현황": this.fill_grid(this.Dbconn5.Db_sum_outproruct(ds, de, d[2], d[3], this.atype_choice(false))); break;
+                case "출고현황": this.fill_grid(this.Dbconn5.Db_sum_outproduct(ds, de, d[2], d[3], this.atype_choice(false))); break;
                 case "은행계좌명세서": this.fill_grid(this.Dbconn2.Db_bank_statement(ds, de, this.bank_key(d[2]))); break;
                 case "은행계좌잔고현황": this.fill_grid(this.Dbconn5.Db_bank_remain_sum(ds, de, this.bank_key(d[2]), this.bank_key(d[3]))); break;
                 case "세금계산서합계표": this.fill_tax_total(); break;

@@ -11,9 +11,9 @@ namespace selvalin
         /// </summary>
         public FireWall(string Path)
         {
-            AddInboudRule("이지판매재고관리 10 프리미엄", Path + "\\wellazo.exe");
-            AddInboudRule("이지판매재고관리 10 프리미엄업데이트", Path + "\\update.exe");
-            AddInboudRule("이지판매재고관리 10 프리미엄홈링크", Path + "\\Homelink2015Barcode.exe");
+            AddInboundRule("이지판매재고관리 10 프리미엄", Path + "\\wellazo.exe");
+            AddInboundRule("이지판매재고관리 10 프리미엄업데이트", Path + "\\update.exe");
+            AddInboundRule("이지판매재고관리 10 프리미엄홈링크", Path + "\\Homelink2015Barcode.exe");
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace selvalin
         /// </summary>
         /// <param name="name">규칙 이름</param>
         /// <param name="programFullPath">경로</param>
-        public static bool AddInboudRule(string name, string programFullPath)
+        public static bool AddInboundRule(string name, string programFullPath)
         {
             try
             {

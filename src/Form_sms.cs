@@ -106,7 +106,7 @@ namespace selvalin
                 names[i] = "";
             }
 
-            if (!CallApiService.ChechUserPoint(CallApiService.SmsPoint[type.ToString()], numbers.Length)) return;
+            if (!CallApiService.CheckUserPoint(CallApiService.SmsPoint[type.ToString()], numbers.Length)) return;
 
             try
             {

@@ -186,7 +186,7 @@ namespace selvalin
 			}
 		}
 		//---------------------------------------------------------대리자---------------------------------------------------
-		private void event_conect()
+		private void event_connect()
 		{
 			Listbox_office.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Listbox_office_KeyUp);
 			Listbox_office.SelectedValueChanged += new System.EventHandler(this.Listbox_office_SelectedValueChanged);
@@ -252,7 +252,7 @@ namespace selvalin
                 if (type == "상품등록")
 				{
 					//이벤트 연결
-					event_conect();
+					event_connect();
                     BarButtonExcel.Visibility = BarButtonBox.Visibility = BarItemVisibility.Always;
 					BarButtonAdd.ButtonStyle =BarButtonStyle.DropDown;
                     BarButtonBarcode.Visibility = BarItemVisibility.Always;
@@ -270,14 +270,14 @@ namespace selvalin
 				else if(type =="부서등록")
 				{
 					//이벤트 연결
-					event_conect();
+					event_connect();
 					this.Label_search.Text="부서명:";
 					this.icon="155";
 				}
                 else if (type == "부서별사원등록")
                 {
                     //이벤트 연결
-                    event_conect();
+                    event_connect();
                     this.Label_search.Text = "사원명:";
                     this.icon = "018";
 					formIcon = "부서별사원등록";
@@ -289,7 +289,7 @@ namespace selvalin
 					BarButtonExcel.Visibility = BarItemVisibility.Always;
 
 					//이벤트 연결
-					event_conect();
+					event_connect();
 					this.Label_search.Text="거래처명:";
 					this.icon="015";
 					formIcon = "거래처등록";
@@ -297,7 +297,7 @@ namespace selvalin
 				else if(type =="자사은행계좌등록")
 				{
 					//이벤트 연결
-					event_conect();
+					event_connect();
 					this.Label_search.Text="은행명:";
 					this.icon="017";
 					formIcon = "자사은행계좌등록";
@@ -305,7 +305,7 @@ namespace selvalin
 				else if(type =="신용카드등록")
 				{
 					//이벤트 연결
-					event_conect();
+					event_connect();
 					this.Label_search.Text="카드명:";
 					this.icon="020";
 					formIcon = "신용카드등록";
@@ -313,7 +313,7 @@ namespace selvalin
 				else if(type =="입출금항목등록")
 				{
 					//이벤트 연결
-					event_conect();
+					event_connect();
 					this.Label_search.Text="항목명:";
 					this.icon="019";
 					formIcon = "입출금항목등록";

@@ -37,7 +37,7 @@ namespace selvalin
         /// Loads the saved assembly slip keyindex for fixing: the date and memo (Db_trade_first),
         /// the product made and the parts used (Db_trade_products).
         /// </summary>
-        public void Load_base_infomation(long keyindex)
+        public void Load_base_information(long keyindex)
         {
             try
             {
@@ -108,7 +108,7 @@ namespace selvalin
 
         private void add_part(string pnum, string pname, string pstandard, string punit, double unit)
         {
-            DataTable infor = Dbconn.Db_product_infor(pnum, "0", "매입");
+            DataTable infor = Dbconn.Db_product_info(pnum, "0", "매입");
             double price = infor.Rows.Count > 0 ? to_double(infor.Rows[0]["stock_price"]) : 0;
             Dt_part.Rows.Add(pnum, pname, pstandard, punit, unit.ToString(), "", price.ToString(), "");
         }

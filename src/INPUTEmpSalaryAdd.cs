@@ -435,12 +435,12 @@ namespace selvalin
                     newRecvEmpRow["mm"] = current_month;
                 }
 
-                foreach (DataRow newDuductEmpRow in dtNewDeduct.Rows)
+                foreach (DataRow newDeductEmpRow in dtNewDeduct.Rows)
                 {
-                    newDuductEmpRow["num"] = -1;
-                    newDuductEmpRow["list_num"] = -1;
-                    newDuductEmpRow["yy"] = current_year;
-                    newDuductEmpRow["mm"] = current_month;
+                    newDeductEmpRow["num"] = -1;
+                    newDeductEmpRow["list_num"] = -1;
+                    newDeductEmpRow["yy"] = current_year;
+                    newDeductEmpRow["mm"] = current_month;
                 }
             }
             catch (Exception ws)

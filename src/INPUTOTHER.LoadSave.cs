@@ -10,7 +10,7 @@ namespace selvalin
     /// The slip itself: loading a stored one (update_setting), the partner or the item and its
     /// relation, the payments (Call rows through Db_inout_call_input) and the save. 수금/지급: Appear
     /// atype 3/4 and a Supply row (Db_supply_collect_input/_update) whose total plus discount
-    /// lowers the partner's receivable or payable (nrihgt_ngive). 입출금: Appear atype 5, an Inout
+    /// lowers the partner's receivable or payable (nright_ngive). 입출금: Appear atype 5, an Inout
     /// row of the item (Db_stand_call_input/Db_stand_call_update) and its Supply row
     /// (Db_inout_supply_input). The payments move cash (call types 1/2) or a bank account (13/14),
     /// or record a note (21/22) or a card (31/32).

@@ -289,7 +289,7 @@ namespace selvalin
 
         /// <summary>
         /// +1 for a payment toward the slip (money in on a sale, out on a purchase), -1 the other
-        /// way, as nrihgt_ngive counts the call types.
+        /// way, as nright_ngive counts the call types.
         /// </summary>
         private int call_sign(string call_type)
         {
@@ -673,7 +673,7 @@ namespace selvalin
                 foreach (DataRow dr in Dt_product.Rows)
                 {
                     if (dr["sub_type"].ToString() == "8") continue;
-                    DataTable infor = Dbconn.Db_product_infor(dr["pnum"].ToString(), "0", "매출");
+                    DataTable infor = Dbconn.Db_product_info(dr["pnum"].ToString(), "0", "매출");
                     if (infor.Rows.Count > 0 && to_double(infor.Rows[0]["pnow_unit"]) < to_double(dr["unit"]))
                     {
                         if (XtraMessageBox.Show("[" + dr["pname"] + "] 상품의 재고가 부족합니다.\n\n그래도 저장하시겠습니까?", "정보", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
@@ -1066,7 +1066,7 @@ namespace selvalin
             {
                 if (gviewMain.FocusedRowHandle < 0) return;
                 DataRow dr = Dt_product.Rows[gviewMain.GetFocusedDataSourceRowIndex()];
-                DataTable infor = Dbconn.Db_product_infor(dr["pnum"].ToString(), office_num, type.Substring(0, 2));
+                DataTable infor = Dbconn.Db_product_info(dr["pnum"].ToString(), office_num, type.Substring(0, 2));
                 if (infor.Rows.Count == 0) return;
                 Textbox_lastprice.Text = com(infor.Rows[0]["last_price"].ToString(), true, "price");
                 Textbox_lastsale.Text = infor.Rows[0]["last_date"].ToString();

@@ -770,7 +770,7 @@ namespace selvalin
         #endregion
 
         #region [ 전자인증 ]
-        public void CrossCertDllCheck(int Proccess)
+        public void CrossCertDllCheck(int process)
         {
             bool chk = false;
 
@@ -784,7 +784,7 @@ namespace selvalin
             // A missing DLL triggers setup first, and the version check below is then skipped.
             if (!fi.Exists)
             {
-                setup_onclick("", Proccess);
+                setup_onclick("", process);
                 return;
             }
 
@@ -796,7 +796,7 @@ namespace selvalin
             if (InstalledFileInfo.FileVersion == "" || InstalledFileInfo.FileVersion.Substring(0, 3) != "10." || version_check(InstalledFileInfo.FileVersion))
             {
                 InstalledFileInfo = null;
-                setup_onclick("", Proccess);
+                setup_onclick("", process);
             }
 
         }

@@ -31,7 +31,7 @@ namespace selvalin
                     }
                 }
                 // The result is the window name followed by "-" and the current office title. It
-                // is reset whenever chage_db changes the site.
+                // is reset whenever change_db changes the site.
                 name = name + "-" + Dbconn.office_title;
             }
             catch (Exception e) { exception(e.ToString()); }
@@ -60,7 +60,7 @@ namespace selvalin
         }
         public void remove_form(string se)
         {
-            // Refreshes the list with -1, the same call start_reflash and chage_db use.
+            // Refreshes the list with -1, the same call start_reflash and change_db use.
             update_list(-1);
         }
         public void update_trade(long keyindex, string type, bool jin)
@@ -136,7 +136,7 @@ namespace selvalin
                 INPUTBOM login = new INPUTBOM(Dbconn, this, id);
                 login.Text = setting_update_title("INPUTBOM", "조립전표", keyindex);
                 login.serial = serial;
-                login.Load_base_infomation(keyindex);
+                login.Load_base_information(keyindex);
                 handl.Add(login.Handle);
                 login.Show();
             }
@@ -293,7 +293,7 @@ namespace selvalin
                     else if (name == "재고조정")
                     {
                         MOVECHANGELIST login = new MOVECHANGELIST(this, id, Dbconn);
-                        if (login.can_oepn())
+                        if (login.can_open())
                         {
                             login.Text = name + "-" + Dbconn.office_title;
                             login.ShowDialog(this);
@@ -341,7 +341,7 @@ namespace selvalin
                     else if (name == "일계표_상세")
                     {
                         DAILYDETAIL_NEW login = new DAILYDETAIL_NEW("일계표_상세", this, id, Dbconn);
-                        if (login.can_oepn())
+                        if (login.can_open())
                         {
                             login.Text = setting_title("DAILY", name);
                             login.serial = serial;
@@ -432,7 +432,7 @@ namespace selvalin
                         set_title();
                         Dbconn.xml_setting();
                         if (login.change_db)
-                            chage_db();
+                            change_db();
                         login.change_db = false;
                     }
                     else if (name == "인쇄설정")
@@ -476,7 +476,7 @@ namespace selvalin
                                 // the current connection in place.
                                 if (login.ShowDialog(this) == DialogResult.Yes)
                                 {
-                                    chage_db();
+                                    change_db();
                                 }
                             }
                         }
@@ -495,7 +495,7 @@ namespace selvalin
                                     set_title();
                                 }
                                 if (login.change_db)
-                                    chage_db();
+                                    change_db();
                             }
                         }
                     }
@@ -756,7 +756,7 @@ namespace selvalin
         /// Rebuilds everything tied to the current site. The old connection is closed before the
         /// new DBCONN replaces it. Everything after that reads only the new Dbconn.
         /// </summary>
-        private void chage_db()
+        private void change_db()
         {
             try
             {
@@ -811,7 +811,7 @@ namespace selvalin
                 Fill_scheduler();
            
                 
-                // These handlers are attached on every call to chage_db.
+                // These handlers are attached on every call to change_db.
                 Datetimepicker.EditValueChanged += new System.EventHandler(Datetimepicker_ValueChanged);
                 Combobox_type.EditValueChanged += new System.EventHandler(Button_reflash_Click);
             }
@@ -852,13 +852,13 @@ namespace selvalin
                     {
                         using (DataSet ds = new DataSet("probe"))
                         {
-                            // The chosen site number is written to probe.xml before chage_db
+                            // The chosen site number is written to probe.xml before change_db
                             // builds the new DBCONN.
                             ds.ReadXml(Application.StartupPath.ToString() + "\\probe.xml");
                             ds.Tables["basic"].Rows[0]["select"] = nname;
                             ds.WriteXml(Application.StartupPath.ToString() + "\\probe.xml");
                         }
-                        chage_db();
+                        change_db();
                     }
                     else
                     {
@@ -891,7 +891,7 @@ namespace selvalin
                                     ds.Tables["basic"].Rows[0]["select"] = nname;
                                     ds.WriteXml(Application.StartupPath.ToString() + "\\probe.xml");
                                 }
-                                chage_db();
+                                change_db();
                             }
                         }
                     }

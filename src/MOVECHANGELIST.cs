@@ -14,8 +14,7 @@ using DevExpress.XtraEditors.Controls;
 namespace selvalin
 {
     /// <summary>
-    /// 재고조정: adjusts the stock of products on a day. MAIN calls its permission check can_oepn
-    /// (so spelled).
+    /// 재고조정: adjusts the stock of products on a day. MAIN calls its permission check can_open.
     /// </summary>
     public class MOVECHANGELIST : XtraForm
     {
@@ -64,7 +63,7 @@ namespace selvalin
         /// Dbconn.can_open returns true when this user's level blocks the window, so true there
         /// means the window must not open.
         /// </summary>
-        public bool can_oepn()
+        public bool can_open()
         {
             try
             {

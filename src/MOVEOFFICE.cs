@@ -132,7 +132,7 @@ namespace selvalin
                 Directory.CreateDirectory(folder);
                 File.WriteAllBytes(file, new byte[0]);
                 DBCONN.Office_add(name, file, true);
-                // The new site opens as chage_db opens a site: through probe.xml's choice.
+                // The new site opens as change_db opens a site: through probe.xml's choice.
                 DBCONN site = new DBCONN(false);
                 try
                 {

@@ -16,7 +16,7 @@ namespace selvalin
 	{
         private int setting;
         private string cause;
-        private string strt;
+        private string search_text;
         private bool where;
         private DBCONN Dbconn=null;
         private int lang = 0;
@@ -83,7 +83,7 @@ namespace selvalin
                 selectname = "";
                 selectinto = "";
                 where = false;
-                strt = "";
+                search_text = "";
 
                 this.cause = cause;
 
@@ -918,7 +918,7 @@ namespace selvalin
             }
         }
 
-        private void fill_expens_item(string keyword)
+        private void fill_expense_item(string keyword)
         {
             try
             {
@@ -1207,45 +1207,45 @@ namespace selvalin
                 {
                     // where is never set to true in the code shown, so the text box value is what
                     // gets searched; it is cleared after each key.
-                    if (where) strt = "";
-                    else strt = Textbox_search.Text;
+                    if (where) search_text = "";
+                    else search_text = Textbox_search.Text;
                     Listview_result.Items.Clear();
 
                     switch (setting)
                     {
                         case 0:
-                            fill_office(strt, cause.Substring(3, 2));
+                            fill_office(search_text, cause.Substring(3, 2));
                             break;
                         case 1:
-                            fill_user(strt);
+                            fill_user(search_text);
                             break;
                         case 2:
-                            fill_card(strt);
+                            fill_card(search_text);
                             break;
 					case 3:
-						fill_bank(strt);
+						fill_bank(search_text);
 						break;
 					case 4:
 					case 7:
-						fill_inout(strt, cause.Length == 2 ? "" : cause.Substring(2, 2));
+						fill_inout(search_text, cause.Length == 2 ? "" : cause.Substring(2, 2));
 						break;
 					case 5:
-						fill_product(strt);
+						fill_product(search_text);
 						break;
                     case 6:
-                        fill_bill(strt);
+                        fill_bill(search_text);
                         break;
 					case 8:
-						fill_expense(strt, cause);
+						fill_expense(search_text, cause);
 						break;
 					case 9:
-						fill_expens_item(strt);
+						fill_expense_item(search_text);
 						break;
 					case 10:
-						fill_debt(strt);
+						fill_debt(search_text);
 						break;
                     case 14:
-                        fill_m_group(strt);
+                        fill_m_group(search_text);
                         break;
                     }
                     // The first result is selected and focused so that Return or OK picks it at

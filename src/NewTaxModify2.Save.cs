@@ -235,7 +235,7 @@ namespace selvalin {
                             DialogResult res = System.Windows.Forms.MessageBox.Show("저장되었습니다. 수정계산서를 확인해주십시요", "확인", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                             frmRegister.NewTaxMode = "2";
                             frmRegister.NewTaxKey = keys;
-                            frmRegister.newTaxExcute("수정", keys);
+                            frmRegister.newTaxExecute("수정", keys);
                             this.Close();
                         }
                         break;
@@ -247,11 +247,11 @@ namespace selvalin {
                             DialogResult res = System.Windows.Forms.MessageBox.Show("저장되었습니다. 1번 부(-)수정계산서를 확인해주세요", "확인", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                             frmRegister.NewTaxMode = "2";
                             frmRegister.NewTaxKey = keys1;
-                            frmRegister.newTaxExcute("수정", keys1);
+                            frmRegister.newTaxExecute("수정", keys1);
                             res = System.Windows.Forms.MessageBox.Show("저장되었습니다. 2번 정(+)수정계산서를 확인해주세요", "확인", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                             frmRegister.NewTaxMode = "2";
                             frmRegister.NewTaxKey = keys;
-                            frmRegister.newTaxExcute("수정", keys);
+                            frmRegister.newTaxExecute("수정", keys);
                             this.Close();
                         } else {
                             DialogResult res = System.Windows.Forms.MessageBox.Show("계산서가 저장되지 않았습니다. 작성내용을 확인바랍니다.", "확인", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

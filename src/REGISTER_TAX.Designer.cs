@@ -332,7 +332,7 @@ namespace selvalin
             this.Panel_wait.Visible = false;
             this.Panel_wait.Paint += new PaintEventHandler(this.Panel_wait_Paint);
             // 
-            // panel_test: the hidden panel that drives newTaxExcute by button caption
+            // panel_test: the hidden panel that drives newTaxExecute by button caption
             // 
             Place(this.panel_test, this, "panel_test", null, 10, 300, 560, 34);
             this.panel_test.Visible = false;

@@ -63,7 +63,7 @@ namespace selvalin {
 		/// Dispatches on the button caption, so changing a button's Text changes which branch runs.
 		/// keys above -1 lets "수정" open a given invoice without a grid selection.
 		/// </summary>
-		public void newTaxExcute(string cmdText, long keys=-1)
+		public void newTaxExecute(string cmdText, long keys=-1)
 		{
             try
             {
@@ -163,12 +163,12 @@ namespace selvalin {
 		
 		private void simpleButton1_Click(object sender, EventArgs e) {
 			DevExpress.XtraEditors.SimpleButton button = sender as DevExpress.XtraEditors.SimpleButton;
-			this.newTaxExcute(button.Text);
+			this.newTaxExecute(button.Text);
 		}
 		
 		private void simpleButton2_Click(object sender, EventArgs e) {
 			DevExpress.XtraEditors.SimpleButton button = sender as DevExpress.XtraEditors.SimpleButton;
-			this.newTaxExcute(button.Text);
+			this.newTaxExecute(button.Text);
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace selvalin {
 
         private void simpleButton3_Click(object sender, EventArgs e) {
 			DevExpress.XtraEditors.SimpleButton button = sender as DevExpress.XtraEditors.SimpleButton;
-			this.newTaxExcute(button.Text);
+			this.newTaxExecute(button.Text);
 		}
 
         /// <summary>

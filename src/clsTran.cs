@@ -727,21 +727,21 @@ namespace selvalin
                 else
                 {
 
-                    // dsad = supply + tax (amount_price) − discount. sd then adds the card fee and
+                    // net_total = supply + tax (amount_price) − discount. sd then adds the card fee and
                     // other costs. sum_supply is sd minus tax. For example, with supply 100000,
-                    // tax 10000, discount 5000, card 2000 and other 3000: dsad is 105000, sd is
+                    // tax 10000, discount 5000, card 2000 and other 3000: net_total is 105000, sd is
                     // 110000 and sum_supply is 100000. The values pass through formatted strings
                     // and decom between steps, so com_clong and decom must stay inverse.
-                    string dsad = Dbconn.com_clong((Convert.ToInt64(BuySell.Rows[0]["supply_price"].ToString()) + Convert.ToInt64(BuySell.Rows[0]["amount_price"].ToString()) - Dbconn.ConvertInt64(BuySell.Rows[0]["sale_price"].ToString())).ToString(), true);
-                    string sd = Dbconn.com_clong((Convert.ToInt64(Dbconn.decom(dsad)) + Convert.ToInt64(BuySell.Rows[0]["card_price"].ToString()) + Convert.ToInt64(BuySell.Rows[0]["etc_price"].ToString())).ToString(), true);
+                    string net_total = Dbconn.com_clong((Convert.ToInt64(BuySell.Rows[0]["supply_price"].ToString()) + Convert.ToInt64(BuySell.Rows[0]["amount_price"].ToString()) - Dbconn.ConvertInt64(BuySell.Rows[0]["sale_price"].ToString())).ToString(), true);
+                    string sd = Dbconn.com_clong((Convert.ToInt64(Dbconn.decom(net_total)) + Convert.ToInt64(BuySell.Rows[0]["card_price"].ToString()) + Convert.ToInt64(BuySell.Rows[0]["etc_price"].ToString())).ToString(), true);
 
                     // Make_datas must return at least one row, since totals are written into
                     // Rows[0].
-                    DataRow drg = Dt_datas1.Rows[0];
+                    DataRow totals_row = Dt_datas1.Rows[0];
 
-                    drg["sum_supply"] = Dbconn.com((Dbconn.ConvertInt64(Dbconn.decom(sd)) - Dbconn.ConvertInt64(BuySell.Rows[0]["amount_price"].ToString())).ToString(), true, "price");
-                    drg["sum_tex"] = Dbconn.com(BuySell.Rows[0]["amount_price"].ToString(), true, "price");
-                    drg["tex_total"] = Dbconn.com(BuySell.Rows[0]["amount_price"].ToString(), true, "price");
+                    totals_row["sum_supply"] = Dbconn.com((Dbconn.ConvertInt64(Dbconn.decom(sd)) - Dbconn.ConvertInt64(BuySell.Rows[0]["amount_price"].ToString())).ToString(), true, "price");
+                    totals_row["sum_tex"] = Dbconn.com(BuySell.Rows[0]["amount_price"].ToString(), true, "price");
+                    totals_row["tex_total"] = Dbconn.com(BuySell.Rows[0]["amount_price"].ToString(), true, "price");
                 }
 
 
@@ -753,14 +753,14 @@ namespace selvalin
                 dr6["day"] = dateTime.Day.ToString();
                 dr6["tran_number"] = tax_number;
 
-                double bre = 0;
+                double prev_balance = 0;
                 // The "u" format starts with yyyy-MM-dd, so the first 10 characters give the
                 // statement date for the previous-balance lookup. The current record key and the
                 // tranremain3 option are passed along with it.
-                bre = Dbconn.tran_office_nright(BuySell.Rows[0]["o_num"].ToString(), dateTime.ToString("u").Substring(0, 10), keyindex, Dt_config.Rows[0]["tranremain3"].ToString());
+                prev_balance = Dbconn.tran_office_nright(BuySell.Rows[0]["o_num"].ToString(), dateTime.ToString("u").Substring(0, 10), keyindex, Dt_config.Rows[0]["tranremain3"].ToString());
 
                 if (Dt_config.Rows[0]["tranremain1"].ToString() == "True")
-                    dr6["tran_bremain"] = Dbconn.com_clong(bre.ToString(), true);
+                    dr6["tran_bremain"] = Dbconn.com_clong(prev_balance.ToString(), true);
                 else
                     dr6["tran_bremain"] = "";
 
@@ -773,16 +773,16 @@ namespace selvalin
                         if (BuySell.Rows[0]["nright_price"].ToString() != "0")
                         {
                             if (num_check(Dbconn.com(BuySell.Rows[0]["nright_price"].ToString(), false, "price")))
-                                dr6["tran_remain"] = Dbconn.com_clong((bre + Convert.ToDouble(BuySell.Rows[0]["nright_price"].ToString())).ToString(), true);
+                                dr6["tran_remain"] = Dbconn.com_clong((prev_balance + Convert.ToDouble(BuySell.Rows[0]["nright_price"].ToString())).ToString(), true);
                             else
-                                dr6["tran_remain"] = Dbconn.com_clong(bre.ToString(), true);
+                                dr6["tran_remain"] = Dbconn.com_clong(prev_balance.ToString(), true);
 
                         }
                         else
-                            dr6["tran_remain"] = Dbconn.com_clong(bre.ToString(), true);
+                            dr6["tran_remain"] = Dbconn.com_clong(prev_balance.ToString(), true);
                     }
                     else
-                        dr6["tran_remain"] = Dbconn.com_clong(bre.ToString(), true);
+                        dr6["tran_remain"] = Dbconn.com_clong(prev_balance.ToString(), true);
                 }
                 else
                     dr6["tran_remain"] = "";

@@ -541,7 +541,7 @@ namespace selvalin
                     return;
                 }
 
-                bool sended_contain = false;
+                bool any_sent = false;
 
 
                 if (dt_grid.Rows.Count == 0)
@@ -570,7 +570,7 @@ namespace selvalin
                 {
                     // A selection that includes already-sent rows triggers the three-way prompt:
                     // Yes resends all of them, No sends only the unsent ones, Cancel stops.
-                    if (dr["MAIL_SEND_YN"].ToString() == "전송") sended_contain = true;
+                    if (dr["MAIL_SEND_YN"].ToString() == "전송") any_sent = true;
                 }
 
                 if (dt_new.Rows.Count == 0)
@@ -579,7 +579,7 @@ namespace selvalin
                     return;
                 }
 
-                if (sended_contain)
+                if (any_sent)
                 {
                     DialogResult dlg_result = MessageBox.Show(
                         "※전송된 사원이 포함되어 있습니다.\r\n\r\n"

@@ -71,7 +71,7 @@ namespace selvalin
                 Textbox_fax.Focus();
                 return;
             }
-            if (!CallApiService.ChechUserPoint(CallApiService.SmsPoint["FAX"], 1)) return;
+            if (!CallApiService.CheckUserPoint(CallApiService.SmsPoint["FAX"], 1)) return;
 
             string faxFileName = clsEasyFax.Ret_Fax_FileName(clsEasyFax.WebID, Path.GetExtension(file));
             try

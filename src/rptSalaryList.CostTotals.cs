@@ -76,7 +76,7 @@ namespace selvalin
         }
 
 
-        private void cell_zero_BeforPirnt(object sender, System.Drawing.Printing.PrintEventArgs e)
+        private void cell_zero_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             XRTableCell cell = (XRTableCell)sender;
 

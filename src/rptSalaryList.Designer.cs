@@ -1156,7 +1156,7 @@ namespace selvalin
             this.xrTableCell62.StylePriority.UseTextAlignment = false;
             this.xrTableCell62.Text = "";
             this.xrTableCell62.Weight = 1D;
-            this.xrTableCell62.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell62.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell64
             // 
@@ -1167,7 +1167,7 @@ namespace selvalin
             this.xrTableCell64.StylePriority.UseTextAlignment = false;
             this.xrTableCell64.Text = "";
             this.xrTableCell64.Weight = 1D;
-            this.xrTableCell64.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell64.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell63
             // 
@@ -1178,7 +1178,7 @@ namespace selvalin
             this.xrTableCell63.StylePriority.UseTextAlignment = false;
             this.xrTableCell63.Text = "";
             this.xrTableCell63.Weight = 1D;
-            this.xrTableCell63.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell63.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell65
             // 
@@ -1189,7 +1189,7 @@ namespace selvalin
             this.xrTableCell65.StylePriority.UseTextAlignment = false;
             this.xrTableCell65.Text = "";
             this.xrTableCell65.Weight = 1D;
-            this.xrTableCell65.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell65.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable5
             // 
@@ -1220,7 +1220,7 @@ namespace selvalin
             this.xrTableCell17.StylePriority.UseTextAlignment = false;
             this.xrTableCell17.Text = "";
             this.xrTableCell17.Weight = 1D;
-            this.xrTableCell17.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell17.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell18
             // 
@@ -1231,7 +1231,7 @@ namespace selvalin
             this.xrTableCell18.StylePriority.UseTextAlignment = false;
             this.xrTableCell18.Text = "";
             this.xrTableCell18.Weight = 1D;
-            this.xrTableCell18.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell18.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell3
             // 
@@ -1242,7 +1242,7 @@ namespace selvalin
             this.xrTableCell3.StylePriority.UseTextAlignment = false;
             this.xrTableCell3.Text = "";
             this.xrTableCell3.Weight = 1D;
-            this.xrTableCell3.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell3.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell19
             // 
@@ -1253,7 +1253,7 @@ namespace selvalin
             this.xrTableCell19.StylePriority.UseTextAlignment = false;
             this.xrTableCell19.Text = "";
             this.xrTableCell19.Weight = 1D;
-            this.xrTableCell19.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell19.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable4
             // 
@@ -1282,7 +1282,7 @@ namespace selvalin
             this.xrTableCell15.StylePriority.UseTextAlignment = false;
             this.xrTableCell15.Text = "";
             this.xrTableCell15.Weight = 1D;
-            this.xrTableCell15.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell15.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableRow7
             // 
@@ -1300,7 +1300,7 @@ namespace selvalin
             this.xrTableCell16.StylePriority.UseTextAlignment = false;
             this.xrTableCell16.Text = "";
             this.xrTableCell16.Weight = 1D;
-            this.xrTableCell16.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell16.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable2
             // 
@@ -1329,7 +1329,7 @@ namespace selvalin
             this.xrTableCell8.StylePriority.UseTextAlignment = false;
             this.xrTableCell8.Text = "";
             this.xrTableCell8.Weight = 1D;
-            this.xrTableCell8.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell8.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableRow3
             // 
@@ -1347,7 +1347,7 @@ namespace selvalin
             this.xrTableCell9.StylePriority.UseTextAlignment = false;
             this.xrTableCell9.Text = "";
             this.xrTableCell9.Weight = 1D;
-            this.xrTableCell9.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell9.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable16
             // 
@@ -1412,7 +1412,7 @@ namespace selvalin
             this.xrTableCell10.StylePriority.UseTextAlignment = false;
             this.xrTableCell10.Text = "";
             this.xrTableCell10.Weight = 1D;
-            this.xrTableCell10.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell10.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell11
             // 
@@ -1423,7 +1423,7 @@ namespace selvalin
             this.xrTableCell11.StylePriority.UseTextAlignment = false;
             this.xrTableCell11.Text = "";
             this.xrTableCell11.Weight = 1D;
-            this.xrTableCell11.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell11.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell12
             // 
@@ -1434,7 +1434,7 @@ namespace selvalin
             this.xrTableCell12.StylePriority.UseTextAlignment = false;
             this.xrTableCell12.Text = "";
             this.xrTableCell12.Weight = 1D;
-            this.xrTableCell12.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell12.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell13
             // 
@@ -1445,7 +1445,7 @@ namespace selvalin
             this.xrTableCell13.StylePriority.UseTextAlignment = false;
             this.xrTableCell13.Text = "";
             this.xrTableCell13.Weight = 1D;
-            this.xrTableCell13.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell13.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell14
             // 
@@ -1456,7 +1456,7 @@ namespace selvalin
             this.xrTableCell14.StylePriority.UseTextAlignment = false;
             this.xrTableCell14.Text = "";
             this.xrTableCell14.Weight = 1D;
-            this.xrTableCell14.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell14.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell20
             // 
@@ -1467,7 +1467,7 @@ namespace selvalin
             this.xrTableCell20.StylePriority.UseTextAlignment = false;
             this.xrTableCell20.Text = "";
             this.xrTableCell20.Weight = 1D;
-            this.xrTableCell20.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell20.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableRow27
             // 
@@ -1493,7 +1493,7 @@ namespace selvalin
             this.xrTableCell6.StylePriority.UseTextAlignment = false;
             this.xrTableCell6.Text = "";
             this.xrTableCell6.Weight = 1D;
-            this.xrTableCell6.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell6.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell34
             // 
@@ -1504,7 +1504,7 @@ namespace selvalin
             this.xrTableCell34.StylePriority.UseTextAlignment = false;
             this.xrTableCell34.Text = "";
             this.xrTableCell34.Weight = 1D;
-            this.xrTableCell34.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell34.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell49
             // 
@@ -1515,7 +1515,7 @@ namespace selvalin
             this.xrTableCell49.StylePriority.UseTextAlignment = false;
             this.xrTableCell49.Text = "";
             this.xrTableCell49.Weight = 1D;
-            this.xrTableCell49.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell49.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell50
             // 
@@ -1526,7 +1526,7 @@ namespace selvalin
             this.xrTableCell50.StylePriority.UseTextAlignment = false;
             this.xrTableCell50.Text = "";
             this.xrTableCell50.Weight = 1D;
-            this.xrTableCell50.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell50.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell51
             // 
@@ -1633,7 +1633,7 @@ namespace selvalin
             this.cellCostSum1.StylePriority.UseTextAlignment = false;
             this.cellCostSum1.Text = "";
             this.cellCostSum1.Weight = 1.8400000000000003D;
-            this.cellCostSum1.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.cellCostSum1.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable21
             // 

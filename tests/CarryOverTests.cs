@@ -434,7 +434,7 @@ namespace selvalin.Tests
             Assert.Equal(site["num"].ToString(), probe.Tables["basic"].Rows[0]["select"].ToString());
             Assert.NotEqual(old, site["num"].ToString());
 
-            // Yes makes MAIN reopen through probe.xml, as chage_db does.
+            // Yes makes MAIN reopen through probe.xml, as change_db does.
             var next = new DBCONN(false);
             try
             {

@@ -33,9 +33,9 @@ namespace selvalin.Tests
             Data.Collection(db, 3, "2026-02-10", a, 234567);
 
             // Receivable: IIf(IsNull(sum(...)),0,Format(sum(...),0)), with and without a cdate() bound.
-            Assert.Equal("1000000", db.nrihgt_ngive(a, "")[1]);
-            Assert.Equal("1234567", db.nrihgt_ngive(a, "2026-02-01")[1]);
-            Assert.Equal("0", db.nrihgt_ngive(b, "")[1]);
+            Assert.Equal("1000000", db.nright_ngive(a, "")[1]);
+            Assert.Equal("1234567", db.nright_ngive(a, "2026-02-01")[1]);
+            Assert.Equal("0", db.nright_ngive(b, "")[1]);
 
             // Carry-overs: a LEFT JOIN on a sub-select, the date read with GetDateTime.
             DataRow[] moved = db.Db_move_nright(92, "").Select("", "ocode");

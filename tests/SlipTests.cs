@@ -80,7 +80,7 @@ namespace selvalin.Tests
         }
         static double Stock(DBCONN db, long pnum) { return Convert.ToDouble(db.Db_product_now_unit(pnum.ToString())); }
         /// <summary>{payable, receivable} of a partner.</summary>
-        static long[] Balance(DBCONN db, long onum) { return db.nrihgt_ngive(onum.ToString(), "").Select(long.Parse).ToArray(); }
+        static long[] Balance(DBCONN db, long onum) { return db.nright_ngive(onum.ToString(), "").Select(long.Parse).ToArray(); }
         static DataTable List(DBCONN db) { return db.Db_list_main(DateTime.Today.ToString("u").Substring(0, 10), 0); }
 
         static long Bank(DBCONN db, string name, string number)
