@@ -9,7 +9,7 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// The 이월/마감 menu (issue 11): the carry-over windows, stock adjustment, cost recalculation,
+    /// The 이월/마감 menu: the carry-over windows, stock adjustment, cost recalculation,
     /// closing, new sites and the site list. probe.xml beside the program is put back after each test.
     /// </summary>
     public class CarryOverTests : IDisposable

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace selvalin.Tests
 {
-    /// <summary>Master data (issue 9): INPUTBASIC's lists and the entry windows it opens.</summary>
+    /// <summary>Master data: INPUTBASIC's lists and the entry windows it opens.</summary>
     public class MasterDataTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;

@@ -13,7 +13,7 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// Payroll (issue 15): 급여관리 (INPUTEmpSALARY with INPUTEmpSalaryAdd and the 수당/공제 items), 급여지급현황,
+    /// Payroll: 급여관리 (INPUTEmpSALARY with INPUTEmpSalaryAdd and the 수당/공제 items), 급여지급현황,
     /// 급여항목별현황, and the ledger 급여대장 (frmSalary with frmSalary_Personal): its totals and insurance, paying
     /// and the cash book, the reports rptSalaryList and rptSalary_Personal, and mailing the pay slips.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// The reports (issue 12): DIAGRAM as the main window opens it for each report kind, on slips
+    /// The reports: DIAGRAM as the main window opens it for each report kind, on slips
     /// entered through DBCONN; the daily, profit and statistics windows; the trace from a report
     /// row; Print_diagram's Excel export.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// Settings (issue 13): the pages of INPUTCONFIG (환경설정, 자사정보등록, 자동문자설정, the first-start
+    /// Settings: the pages of INPUTCONFIG (환경설정, 자사정보등록, 자동문자설정, the first-start
     /// company page and the salary page) and their buttons, frmBarcodeOption, INFORMATION and the menu
     /// names that start outside programs. probe.xml is put back as it was after each test.
     /// </summary>

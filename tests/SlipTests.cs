@@ -8,7 +8,7 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// The slips (issue 10): sales and purchase (INPUTTRADE), receipt, payment and expense (INPUTOTHER),
+    /// The slips: sales and purchase (INPUTTRADE), receipt, payment and expense (INPUTOTHER),
     /// assembly (INPUTBOM), the daily list's fix, copy and delete, and the statement print data.
     /// </summary>
     public class SlipTests : IDisposable

@@ -721,7 +721,7 @@ namespace selvalin.Tests
         static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
     }
 
-    /// <summary>What Menu_click (MAIN.Menus.cs) handles, and the reports that fall through to DIAGRAM (gaps/jobs.md 1a/1b).</summary>
+    /// <summary>What Menu_click (MAIN.Menus.cs) handles, and the reports that fall through to DIAGRAM.</summary>
     static class Menus
     {
         public static readonly string[] Branches =

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace selvalin.Tests
 {
-    /// <summary>Issue 14: tax invoices, trade statements, quotes and purchase orders.</summary>
+    /// <summary>Tax invoices, trade statements, quotes and purchase orders.</summary>
     public class TaxTests
     {
         // ---- helpers ------------------------------------------------------------------------------

@@ -15,7 +15,7 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// The vendor's servers (issue 8): menu log, points, SMS and fax sending, the mobile copies of slips, against
+    /// The vendor's servers: menu log, points, SMS and fax sending, the mobile copies of slips, against
     /// the stand-ins that stubs/servers/start.sh starts (MariaDB, FTP, REST). Each test works on a web ID of its
     /// own, so what other runs left on the shared stand-ins does not matter.
     /// </summary>
