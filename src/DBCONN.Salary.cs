@@ -112,7 +112,7 @@ namespace selvalin
                     // rows keep their raw text.
                     dt.Rows[i]["u_date"] = Convert.ToDateTime(dt.Rows[i]["u_date"]).ToString("u").Substring(0, 10);
                     // Line breaks become spaces so that each memo reads as one line.
-                    dt.Rows[i]["umemo"] = dt.Rows[i]["umemo"].ToString().ToString().Replace('\n', ' ').Replace('\r', ' ');
+                    dt.Rows[i]["umemo"] = dt.Rows[i]["umemo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
                 }
             }
             catch (Exception ex)

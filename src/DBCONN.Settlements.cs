@@ -258,7 +258,7 @@ namespace selvalin
                             Oledbcomm.Parameters.AddWithValue("@call_price", inout_call[7]);
                             // A null reference is not sent as a database null, so a missing option
                             // is stored as an empty string instead.
-                            Oledbcomm.Parameters.AddWithValue("@call_option", (object)inout_call[8] ?? "");
+                            Oledbcomm.Parameters.AddWithValue("@call_option", inout_call[8] ?? "");
                             Oledbcomm.Parameters.AddWithValue("@num", inout_call[16]);
                             ssql = "update Call set ";
                             ssql += "atype=@atype";

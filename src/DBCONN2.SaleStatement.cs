@@ -292,11 +292,10 @@ namespace selvalin
                         if (temp_date != "" && temp_date != rw["bsdate"].ToString())//달라지면
                         {
                             diagram_sale_statement(temp_date, temp_date_unite, temp_date_supply, temp_date_amount, temp_date_total, temp_date_cost, temp_date_earning, "일계");//일계
-                            long ler = 0;
-                            temp_date_total = ler;
-                            temp_date_amount = ler;
-                            temp_date_supply = ler;
-                            temp_date_unite = ler;
+                            temp_date_total = 0;
+                            temp_date_amount = 0;
+                            temp_date_supply = 0;
+                            temp_date_unite = 0;
                             temp_date_cost = temp_date_earning = 0;
                         }
                         if (temp_month != "" && temp_month != rw["bsdate"].ToString().Substring(0, 7))//달라지면
@@ -308,11 +307,10 @@ namespace selvalin
                             t_total += t_dea_total;
                             t_cost += t_dea_cost;
                             t_earning += t_dea_earning;
-                            long ler = 0;
-                            t_dea_total = ler;
-                            t_dea_amount = ler;
-                            t_dea_supply = ler;
-                            t_dea_unite = ler;
+                            t_dea_total = 0;
+                            t_dea_amount = 0;
+                            t_dea_supply = 0;
+                            t_dea_unite = 0;
                             t_dea_cost = t_dea_earning = 0;
                         }
                         temp_unite = dou_unit;

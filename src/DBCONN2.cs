@@ -230,7 +230,7 @@ namespace selvalin
                             atotal = aamount = asupply = 0;
                             aunit = 0;
                         }
-                        if (remonth != "" && remonth != row["bsdate"].ToString().ToString().Substring(0, 7))
+                        if (remonth != "" && remonth != row["bsdate"].ToString().Substring(0, 7))
                         {
                             diagram_buy_statement(remonth, gunit, gsupply, gamount, gtotal, "월계"); gc += gunit;
                             csupply += gsupply;

@@ -64,10 +64,6 @@ namespace selvalin
                         }
                         o = 1;
                     }
-                    else
-                    {
-                        where_sql = where_sql ?? "";
-                    }
                 }
             }
             catch (Exception EE) { exception(EE.ToString()); }

@@ -231,7 +231,7 @@ namespace selvalin
                     // Display columns hold strings formatted by com_clong. The raw numeric copies
                     // stay in the *1 columns until the end, because filtering and summing need
                     // them.
-                    dr["nright"] = com_clong(dr["nright1"].ToString().ToString(), true);
+                    dr["nright"] = com_clong(dr["nright1"].ToString(), true);
                     dr["ngive"] = com_clong(dr["ngive1"].ToString(), true);
                     dr["final"] = com_clong(dr["final1"].ToString(), true);
                     if (Convert.ToInt64(dr["final1"].ToString()) < 0)

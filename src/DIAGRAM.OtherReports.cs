@@ -295,7 +295,7 @@ namespace selvalin
             foreach (DataRow r in rows.Rows)
             {
                 int atype = Convert.ToInt32(r["atype"]);
-                object price = atype <= 2 ? r["bprice"] : atype <= 4 ? r["sprice"] : atype == 5 ? r["iprice"] : (object)"";
+                object price = atype <= 2 ? r["bprice"] : atype <= 4 ? r["sprice"] : atype == 5 ? r["iprice"] : "";
                 string memo = (atype <= 2 ? r["binfo"] : atype <= 4 ? r["sinfo"] : "").ToString().Replace('\n', ' ').Replace('\r', ' ');
                 string[] names = new string[] { "", "매입", "매출", "수금", "지급", "입출금", "", "조립" };
                 table.Rows.Add(Convert.ToDateTime(r["adate"]).ToString("u").Substring(0, 10), names[atype], r["ocode"], r["onames"],

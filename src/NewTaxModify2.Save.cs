@@ -172,7 +172,7 @@ namespace selvalin {
 
                         taxInsert2["memos"] = dtModify52.DateTime.ToString("yyyy-MM-dd");
                         taxInsert2["pdate"] = dtModify53.DateTime.ToString("yyyy-MM-dd");
-                        taxInsert2["tax_option"] = System.Convert.ToInt32(4);//공급가액 변동으로 과세형태 무조건 영세율 영세율
+                        taxInsert2["tax_option"] = 4;//공급가액 변동으로 과세형태 무조건 영세율 영세율
                         // This must run after the negating insert and before the second one,
                         // because Db_insert writes the class field taxRate as @tax. The negating
                         // row keeps the original rate; the new row is stored with 0. taxRate stays

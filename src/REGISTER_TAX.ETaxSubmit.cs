@@ -708,7 +708,7 @@ namespace selvalin
 
         private void BarButtonEtaxMenual_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            REGISTER_TAX.ShellExecute(0, String.Empty, Application.StartupPath + "\\etax_manual.doc", String.Empty, String.Empty, 1);
+            REGISTER_TAX.ShellExecute(0, String.Empty, Application.StartupPath + "\\etax_manual.doc", String.Empty, String.Empty, SW_Constants.SW_NORMAL);
         }
 
         private void BarButtonetaxCheck_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
