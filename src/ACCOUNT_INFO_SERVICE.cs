@@ -36,7 +36,7 @@ namespace selvalin
              , MySqlHelper.EscapeString(acc_info.COMPANY ?? string.Empty)
              );
 
-            return Mobile_DbHelper.ExcuteNonQuery(strSql);
+            return Mobile_DbHelper.ExecuteNonQuery(strSql);
         }
         public static bool Insert(DataRow dr)
         {
@@ -68,7 +68,7 @@ namespace selvalin
              , MySqlHelper.EscapeString(dr[4].ToString())
              , MySqlHelper.EscapeString(dr[5].ToString()));
 
-            return Mobile_DbHelper.ExcuteNonQuery(strSql);
+            return Mobile_DbHelper.ExecuteNonQuery(strSql);
         }
 
         public static bool Update(this ACCOUNT_INFO acc_info)
@@ -90,7 +90,7 @@ namespace selvalin
              , MySqlHelper.EscapeString(acc_info.COMPANY ?? string.Empty)
              );
 
-            return Mobile_DbHelper.ExcuteNonQuery(strSql);
+            return Mobile_DbHelper.ExecuteNonQuery(strSql);
         }
 
         public static bool Delete(Int64 acc_num)
@@ -117,7 +117,7 @@ namespace selvalin
 
                 qstr = "SELECT * FROM ACCOUNT_INFO " + strWhere;
 
-                dt = Mobile_DbHelper.ExcuteQuery(qstr);
+                dt = Mobile_DbHelper.ExecuteQuery(qstr);
             }
             catch (Exception ex)
             {

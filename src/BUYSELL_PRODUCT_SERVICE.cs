@@ -70,7 +70,7 @@ namespace selvalin
              , MySqlHelper.EscapeString(buysell_product.PMEMO ?? string.Empty)
              );
 
-            return Mobile_DbHelper.ExcuteNonQuery(strSql);
+            return Mobile_DbHelper.ExecuteNonQuery(strSql);
         }
         public static bool Insert(DataRow dr, MySqlConnection m_conn)
         {
@@ -171,7 +171,7 @@ namespace selvalin
                  , WebID_SERVICE.mobile_acc.acc_num
                  );
 
-                return Mobile_DbHelper.ExcuteNonQuery(strSql);
+                return Mobile_DbHelper.ExecuteNonQuery(strSql);
             }
             catch (Exception ex)
             {
@@ -312,7 +312,7 @@ namespace selvalin
                 where num = {0}
             ");
 
-            return Mobile_DbHelper.ExcuteNonQuery(strSql);
+            return Mobile_DbHelper.ExecuteNonQuery(strSql);
         }
 
         public static bool Delete(DateTime day)
@@ -325,7 +325,7 @@ namespace selvalin
                     and bsdate = '{1}'
             ", WebID_SERVICE.mobile_acc.acc_num, day);
 
-                return Mobile_DbHelper.ExcuteNonQuery(qstr);
+                return Mobile_DbHelper.ExecuteNonQuery(qstr);
             }
             catch (Exception ex)
             {
@@ -341,7 +341,7 @@ namespace selvalin
                 WHERE bsdate = '{0}'
             ", date);
 
-            return DBCONN_Helper.mdbconn.ExcuteQuery(qstr);
+            return DBCONN_Helper.mdbconn.ExecuteQuery(qstr);
         }
 
     }

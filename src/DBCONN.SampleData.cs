@@ -234,7 +234,7 @@ namespace selvalin
             { }
         }
 
-        public bool ExcuteNonQuery(string qry)
+        public bool ExecuteNonQuery(string qry)
         {
             int r = 0;
             try
@@ -251,7 +251,7 @@ namespace selvalin
             return r > 0 ? true : false;
         }
 
-        public DataTable ExcuteQuery(string qry)
+        public DataTable ExecuteQuery(string qry)
         {
             try
             {
@@ -276,7 +276,7 @@ namespace selvalin
             return dt;
         }
 
-        public object ExcuteScalar(string qry)
+        public object ExecuteScalar(string qry)
         {
             object sValue = null;
             try

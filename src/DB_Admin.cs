@@ -59,7 +59,7 @@ namespace selvalin
                 , dr["rate_long_A"], dr["rate_long_B"]
                 , dr["rate_accident_A"], dr["rate_accident_B"]
                 , dr["salary_bank_num"], dr["rate_employ2_A"]);
-            return DBCONN_Helper.mdbconn.ExcuteNonQuery(qry);
+            return DBCONN_Helper.mdbconn.ExecuteNonQuery(qry);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace selvalin
                 , dr["rate_long_A"], dr["rate_long_B"]
                 , dr["rate_accident_A"], dr["rate_accident_B"]
                 , dr["rate_employ2_A"], dr["salary_bank_num"]);
-            return DBCONN_Helper.mdbconn.ExcuteNonQuery(qry);
+            return DBCONN_Helper.mdbconn.ExecuteNonQuery(qry);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace selvalin
                 , iif(isnull(salary_bank_num), 0, salary_bank_num) as salary_bank_num
                 , iif(isnull(rate_employ2_A), 0, rate_employ2_A) as rate_employ2_A 
             from Admin";
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 
@@ -154,7 +154,7 @@ namespace selvalin
                     , iif(isnull(salary_bank_num), 0, salary_bank_num) as salary_bank_num
                     , iif(isnull(rate_employ2_A), 0, rate_employ2_A) as rate_employ2_A 
                 from Admin " + strWhere;
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 
@@ -189,7 +189,7 @@ namespace selvalin
                 , iif(isnull((rate_accident_B * 0.01)), 0, (rate_accident_B * 0.01)) as rate_accident_B
                 , iif(isnull((rate_employ2_A * 0.01)), 0, (rate_employ2_A * 0.01)) as rate_employ2_A
             from Admin";
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 
@@ -202,20 +202,20 @@ namespace selvalin
             select 
                 iif(isnull(salary_date), 1, iif(salary_date = 0, 1, salary_date)) as salary_date           
             from Admin";
-            obj_salary_date = DBCONN_Helper.mdbconn.ExcuteScalar(qry);
+            obj_salary_date = DBCONN_Helper.mdbconn.ExecuteScalar(qry);
             salary_date = Convert.ToInt32(obj_salary_date);
             return salary_date;
         }
 
         public static string Value(string qry)
         {
-            object Result = DBCONN_Helper.mdbconn.ExcuteScalar(qry);
+            object Result = DBCONN_Helper.mdbconn.ExecuteScalar(qry);
             return (Result.Equals(0) ) ? string.Empty : Result.ToString();
         }
 
         public static int Value_Int(string qry)
         {
-            object Result = DBCONN_Helper.mdbconn.ExcuteScalar(qry);
+            object Result = DBCONN_Helper.mdbconn.ExecuteScalar(qry);
             return (Result.Equals(0)) ? 0 : Convert.ToInt32(Result);
         }
     }

@@ -75,7 +75,7 @@ namespace selvalin
 
                     , '{12}'
                 )", SqlText(dr["group_code_id"]), SqlText(dr["code_id"]), SqlText(dr["group_code_nm"]), SqlText(dr["code_nm1"]), SqlText(dr["code_nm2"]), SqlText(dr["code_nm3"]), dr["sort"], SqlText(dr["up_group_code_id"]), SqlText(dr["up_code_id"]), SqlText(dr["etc1"]), SqlText(dr["etc2"]), SqlText(dr["etc3"]), SqlText(dr["useyn"]));
-            return DBCONN_Helper.mdbconn.ExcuteNonQuery(qry);
+            return DBCONN_Helper.mdbconn.ExecuteNonQuery(qry);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace selvalin
                     , useyn = '{13}'
                 where num = {0}
                 ", dr["num"], SqlText(dr["group_code_id"]), SqlText(dr["code_id"]), SqlText(dr["group_code_nm"]), SqlText(dr["code_nm1"]), SqlText(dr["code_nm2"]), SqlText(dr["code_nm3"]), dr["sort"], SqlText(dr["up_group_code_id"]), SqlText(dr["up_code_id"]), SqlText(dr["etc1"]), SqlText(dr["etc2"]), SqlText(dr["etc3"]), SqlText(dr["useyn"]));
-            return DBCONN_Helper.mdbconn.ExcuteNonQuery(qry);
+            return DBCONN_Helper.mdbconn.ExecuteNonQuery(qry);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace selvalin
             string qry = string.Format(@"
                 delete from com_code
                 where num = {0}", num);
-            return DBCONN_Helper.mdbconn.ExcuteNonQuery(qry);
+            return DBCONN_Helper.mdbconn.ExecuteNonQuery(qry);
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace selvalin
             DataTable dt = new DataTable();
             string qry = @"select * from com_code " + strWhere;
             
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 
@@ -138,14 +138,14 @@ namespace selvalin
 
             DataTable dt = new DataTable();
             string qry = "select * from com_code where num = " + num;
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 
         //object만들위함
         public static object Value(string qry)
         {
-            return DBCONN_Helper.mdbconn.ExcuteScalar(qry);
+            return DBCONN_Helper.mdbconn.ExecuteScalar(qry);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace selvalin
             DataTable dt = new DataTable();
             string qry = @"select max(code_id) from com_code where group_code_id = '" 
                 + SqlText(DB_Comcode.group_code_id) + @"' and code_id like '%" + SqlText(str) + "%' group by len(code_id)";
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
     }

@@ -64,9 +64,9 @@ namespace selvalin
             , Escape(dr["SND_GB"])
             );
 
-            // The returned value is whatever ExcuteNonQuery reports; whether that is the row count
+            // The returned value is whatever ExecuteNonQuery reports; whether that is the row count
             // or a success flag is not shown here.
-            return Mysql_DbHelper.ExcuteNonQuery(qry);
+            return Mysql_DbHelper.ExecuteNonQuery(qry);
         }
         #endregion
 
@@ -108,7 +108,7 @@ namespace selvalin
             , Escape(dr["SND_GB"])
             );
 
-            return Mysql_DbHelper.ExcuteNonQuery(qry);
+            return Mysql_DbHelper.ExecuteNonQuery(qry);
         }
         #endregion
 
@@ -136,7 +136,7 @@ namespace selvalin
             , num
             );
 
-            return Mysql_DbHelper.ExcuteNonQuery(qry);
+            return Mysql_DbHelper.ExecuteNonQuery(qry);
         }
         #endregion
 
@@ -162,7 +162,7 @@ namespace selvalin
                 , SND_GB
             from INFO_SEND_MAIL";
 
-            dt = Mysql_DbHelper.ExcuteQuery(qry);
+            dt = Mysql_DbHelper.ExecuteQuery(qry);
 
             return dt;
         }
@@ -191,7 +191,7 @@ namespace selvalin
                 , SND_GB
             from INFO_SEND_MAIL " + strWhere;
             
-            dt = Mysql_DbHelper.ExcuteQuery(qry);
+            dt = Mysql_DbHelper.ExecuteQuery(qry);
 
             return dt;
         }
@@ -222,7 +222,7 @@ namespace selvalin
                 from INFO_SEND_MAIL 
                 where NUM = " + num;
 
-            dt = Mysql_DbHelper.ExcuteQuery(qry);
+            dt = Mysql_DbHelper.ExecuteQuery(qry);
 
             return dt;
         }

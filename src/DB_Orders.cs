@@ -67,7 +67,7 @@ namespace selvalin
                 , SqlText(dr["mail_snd_stat"]), SqlText(dr["mail_rcv_yn"])
                 , dr["mail_num_2"]
                 , SqlText(dr["mail_snd_stat_2"]), SqlText(dr["mail_rcv_yn_2"]));
-            return DBCONN_Helper.mdbconn.ExcuteNonQuery(qry);
+            return DBCONN_Helper.mdbconn.ExecuteNonQuery(qry);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace selvalin
                    , mail_snd_stat_2
                    , mail_rcv_yn_2
                 from Orders " + strWhere;
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 
@@ -164,7 +164,7 @@ namespace selvalin
                    , mail_rcv_yn_2
                 from Orders 
                 where keyindex = " + keyindex;
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(qry);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(qry);
             return dt;
         }
 

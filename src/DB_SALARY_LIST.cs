@@ -222,7 +222,7 @@ namespace selvalin
                     , salary_list.OTH_PAY
                 );
 
-            b = DBCONN_Helper.mdbconn.ExcuteNonQuery(sql);
+            b = DBCONN_Helper.mdbconn.ExecuteNonQuery(sql);
 
             return b;
         }
@@ -360,7 +360,7 @@ namespace selvalin
                     , SqlNumber(dr["oth_pay"])
                 );
 
-            b = DBCONN_Helper.mdbconn.ExcuteNonQuery(sql);
+            b = DBCONN_Helper.mdbconn.ExecuteNonQuery(sql);
 
             return b;
         }
@@ -455,7 +455,7 @@ namespace selvalin
                     , salary_list.OTH_PAY
                 );
 
-            b = DBCONN_Helper.mdbconn.ExcuteNonQuery(sql);
+            b = DBCONN_Helper.mdbconn.ExecuteNonQuery(sql);
 
             return b;
         }
@@ -546,7 +546,7 @@ namespace selvalin
                     , SqlNumber(dr["oth_pay"])
                 );
 
-            b = DBCONN_Helper.mdbconn.ExcuteNonQuery(sql);
+            b = DBCONN_Helper.mdbconn.ExecuteNonQuery(sql);
 
             return b;
         }
@@ -559,7 +559,7 @@ namespace selvalin
 
             string sql = @"DELETE FROM Users_Salary_List WHERE num = " + num;
 
-            b = DBCONN_Helper.mdbconn.ExcuteNonQuery(sql);
+            b = DBCONN_Helper.mdbconn.ExecuteNonQuery(sql);
 
             return b;
         }
@@ -594,7 +594,7 @@ namespace selvalin
                     on A.part_num = B.num
                 where '" + salary_date + @"' >= format(A.udate,'yyyymm') and '" + salary_date + @"' <= format(iif(A.odate = '9999-12-31', A.odate, DateAdd(""m"", 1, A.odate)),'yyyymm') ";
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(sql);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(sql);
 
             return dt;
         }
@@ -632,7 +632,7 @@ namespace selvalin
                 where B.num is null 
                 and '" + salary_date + @"' >= format(A.udate,'yyyymm') and '" + salary_date + @"' <= format(iif(A.odate = '9999-12-31', A.odate, DateAdd(""m"", 1, A.odate)),'yyyymm')";
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(sql);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(sql);
 
             return dt;
         }
@@ -653,7 +653,7 @@ namespace selvalin
                     on A.num = B.users_num
                 WHERE A.num is null AND B.users_num <> 0;";
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(sql);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(sql);
 
             return dt;
         }
@@ -703,7 +703,7 @@ namespace selvalin
                 from Users_Salary_List 
                 where format(salary_date,'yyyymm') = '" + salary_date + @"' and (up_date is null OR up_date = '')";
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(sql);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(sql);
 
             return dt;
         }
@@ -978,7 +978,7 @@ namespace selvalin
             sql = @"SELECT * FROM Users_Salary_List 
                          WHERE format(salary_date,'yyyymm') = '" + salary_date.ToString("yyyyMM") + @"' and (up_date is not null and up_date <> '')";
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(sql);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(sql);
 
             return dt;
         }

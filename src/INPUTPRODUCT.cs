@@ -44,7 +44,7 @@ namespace selvalin
                 fill_combo(cmb_cate, cate_nums, Dbconn.Db_select_category(), true);
                 fill_combo(cmb_tema, tema_nums, Dbconn.Db_select_tcategory(), true);
                 // Units entered before are offered again (Db_product_input records each new one).
-                foreach (DataRow dr in Dbconn.ExcuteQuery("select punit_name from Products_punit").Rows)
+                foreach (DataRow dr in Dbconn.ExecuteQuery("select punit_name from Products_punit").Rows)
                 {
                     string unit = dr[0].ToString();
                     if (unit != "" && !cmb_punit.Properties.Items.Contains(unit))

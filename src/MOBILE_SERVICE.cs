@@ -28,7 +28,7 @@ namespace selvalin
                     WHERE parents_id ='{0}' 
                     AND company = '{1}'", MySqlHelper.EscapeString(strWebId ?? string.Empty), MySqlHelper.EscapeString(strCompany ?? string.Empty));
 
-                dt = Mobile_DbHelper.ExcuteQuery(qstr);
+                dt = Mobile_DbHelper.ExecuteQuery(qstr);
                 if (dt.Rows.Count == 0) return retString;
 
                 foreach (DataRow dr in dt.Rows)
@@ -80,7 +80,7 @@ namespace selvalin
                     )
                 ", strSafeId, strSafeId, "30", MySqlHelper.EscapeString(strCompany ?? string.Empty));
 
-                bRet = Mobile_DbHelper.ExcuteNonQuery(qstr);
+                bRet = Mobile_DbHelper.ExecuteNonQuery(qstr);
             }
             catch (Exception ex)
             {

@@ -35,7 +35,7 @@ namespace selvalin
         /// <summary>
         /// 쿼리문 실행
         /// </summary>
-        public static bool ExcuteNonQuery(string qry)
+        public static bool ExecuteNonQuery(string qry)
         {
             int n_ret = 0;
             using (MySqlConnection comm = new MySqlConnection(connectionstring))
@@ -80,7 +80,7 @@ namespace selvalin
 
          
 
-        public static bool ExcuteNonQuery(string qry, MySqlConnection m_conn)
+        public static bool ExecuteNonQuery(string qry, MySqlConnection m_conn)
         {
             int n_ret = 0;
             MySqlCommand rMcomm = new MySqlCommand();
@@ -124,7 +124,7 @@ namespace selvalin
         /// <summary>
         /// 쿼리문 실행 후 DataTable로 데이터셋 추출
         /// </summary>
-        public static DataTable ExcuteQuery(string qry)
+        public static DataTable ExecuteQuery(string qry)
         {
             DataTable dt = new DataTable();
 
@@ -167,7 +167,7 @@ namespace selvalin
             return dt;
 
         }
-        public static DataTable ExcuteQuery(string qry, MySqlConnection m_conn)
+        public static DataTable ExecuteQuery(string qry, MySqlConnection m_conn)
         {
             DataTable dt = new DataTable();
             MySqlCommand rMcomm = new MySqlCommand();

@@ -32,10 +32,10 @@ namespace selvalin
             set { Mysql_DbHelper.mobile_use = value; }
         }
 
-        #region ExcuteNonQuery Method
+        #region ExecuteNonQuery Method
 
         // only qry
-        public static bool ExcuteNonQuery(string qry)
+        public static bool ExecuteNonQuery(string qry)
         {
             int result = 0;
             MySqlConnection m_conn = new MySqlConnection(Mysql_DbHelper.connectionstring);
@@ -67,7 +67,7 @@ namespace selvalin
         }
 
         // qry, conn
-        public static bool ExcuteNonQuery(string qry, MySqlConnection m_conn)
+        public static bool ExecuteNonQuery(string qry, MySqlConnection m_conn)
         {
             int result = 0;
             MySqlCommand m_comm = new MySqlCommand();
@@ -99,10 +99,10 @@ namespace selvalin
 
         #endregion
 
-        #region ExcuteQuery Method
+        #region ExecuteQuery Method
 
         // only Query
-        public static DataTable ExcuteQuery(string qry)
+        public static DataTable ExecuteQuery(string qry)
         {
             DataTable dt = new DataTable();
 
@@ -137,7 +137,7 @@ namespace selvalin
         }
 
         // Query, comm
-        public static bool ExcuteQuery(MySqlCommand m_comm)
+        public static bool ExecuteQuery(MySqlCommand m_comm)
         {
             int result = 0;
             DataTable dt = new DataTable();

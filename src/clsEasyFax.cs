@@ -215,7 +215,7 @@ namespace selvalin
 
         strSql += " Order by ocode,onames";
         // On a failed query, the exception is logged and the empty "Office" table is returned.
-        dt = DBCONN_Helper.mdbconn.ExcuteQuery(strSql);
+        dt = DBCONN_Helper.mdbconn.ExecuteQuery(strSql);
       }
       catch (Exception ex)
       {
@@ -231,7 +231,7 @@ namespace selvalin
     {
       DataTable dt = new DataTable("Office");
       string strSql = strOfficeFrom + "AND num = " + num;
-      dt = DBCONN_Helper.mdbconn.ExcuteQuery(strSql);
+      dt = DBCONN_Helper.mdbconn.ExecuteQuery(strSql);
       return dt;
     }
 
@@ -242,7 +242,7 @@ namespace selvalin
       {
         // An empty Admin table gives a null scalar, and ToString then throws. That path is logged
         // and returns "".
-        strSql = DBCONN_Helper.mdbconn.ExcuteScalar("select fax from Admin").ToString();
+        strSql = DBCONN_Helper.mdbconn.ExecuteScalar("select fax from Admin").ToString();
       }
       catch (Exception ex)
       {
@@ -261,7 +261,7 @@ namespace selvalin
                         , email AS 메일주소
                     from Admin
                 ";
-      dt = DBCONN_Helper.mdbconn.ExcuteQuery(strSql);
+      dt = DBCONN_Helper.mdbconn.ExecuteQuery(strSql);
       return dt;
     }
 

@@ -366,7 +366,7 @@ namespace selvalin
             {
                 
                 int total = intPointType * intCount;
-                dt = Mysql_DbHelper.ExcuteQuery(@"SELECT mb_point FROM g5_member WHERE mb_id='" + MySqlHelper.EscapeString(strwebid ?? "") + "'");
+                dt = Mysql_DbHelper.ExecuteQuery(@"SELECT mb_point FROM g5_member WHERE mb_id='" + MySqlHelper.EscapeString(strwebid ?? "") + "'");
                 if (dt != null && dt.Rows.Count > 0)
                     intPoint = Convert.ToInt32(dt.Rows[0]["mb_point"]);
                 if (intPoint < total)

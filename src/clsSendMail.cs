@@ -208,7 +208,7 @@ namespace selvalin
                 from Office 
                 where num = " + num;
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(txtQuery);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(txtQuery);
 
             return dt;
         }
@@ -223,7 +223,7 @@ namespace selvalin
                     from Admin
                 ";
 
-            dt = DBCONN_Helper.mdbconn.ExcuteQuery(txtQuery);
+            dt = DBCONN_Helper.mdbconn.ExecuteQuery(txtQuery);
 
             return dt;
         }

@@ -220,12 +220,12 @@ namespace selvalin
             // empty and its Tag stays unset.
             if (num != 0)
             {
-                obj = DBCONN_Helper.mdbconn.ExcuteScalar("SELECT baname + ' ' + banumber FROM Bank WHERE num = " + num);
+                obj = DBCONN_Helper.mdbconn.ExecuteScalar("SELECT baname + ' ' + banumber FROM Bank WHERE num = " + num);
                 // A result of "0" is shown as an empty box rather than as literal text.
                 txt_pay_bank.Text = (obj.ToString() == "0" ? "" : obj.ToString());
 
 
-                object obj2 = DBCONN_Helper.mdbconn.ExcuteScalar("SELECT num FROM Bank WHERE num = " + num);
+                object obj2 = DBCONN_Helper.mdbconn.ExecuteScalar("SELECT num FROM Bank WHERE num = " + num);
 
                 string baseno = string.Empty;
                 // The bank record number goes into Tag, and the bank name and account number go
@@ -533,7 +533,7 @@ namespace selvalin
             {
                 // The salary payment item is looked up by name. When the item does not exist, the
                 // lookup yields 0 and that value is written as the item reference.
-                int igidx = Convert.ToInt32(DBCONN_Helper.mdbconn.ExcuteScalar("SELECT iif(isnull(num), 0, num) FROM Item WHERE iuname = '급여지급'"));
+                int igidx = Convert.ToInt32(DBCONN_Helper.mdbconn.ExecuteScalar("SELECT iif(isnull(num), 0, num) FROM Item WHERE iuname = '급여지급'"));
 
                 foreach (DataRow row in dt.Rows)
                 {
@@ -545,7 +545,7 @@ namespace selvalin
                     // One key index is allocated per employee and shared by the Call row and the
                     // Inout row below. It ties the bank movement to the ledger entry.
                     long k_index = DBCONN_Helper.mdbconn.Db_appear_input(date_payment.DateTime.ToShortDateString(), 5);
-                    string account = Convert.ToString(DBCONN_Helper.mdbconn.ExcuteScalar("SELECT iif(isnull(account), '', account) FROM Users WHERE num = " + Convert.ToInt32(row["USERS_NUM"])));
+                    string account = Convert.ToString(DBCONN_Helper.mdbconn.ExecuteScalar("SELECT iif(isnull(account), '', account) FROM Users WHERE num = " + Convert.ToInt32(row["USERS_NUM"])));
 
                     // Text values have their single quotes doubled before they are placed in the
                     // SQL. The numeric values are inserted as they are.
@@ -588,7 +588,7 @@ namespace selvalin
                     // The ledger entry is written only when the bank movement row was inserted. A
                     // failed Call insert leaves that employee unbooked while the loop continues
                     // with the next row.
-                    if (DBCONN_Helper.mdbconn.ExcuteNonQuery(sql))
+                    if (DBCONN_Helper.mdbconn.ExecuteNonQuery(sql))
                     {
                         string sql2 = string.Format(@"
                         INSERT INTO Inout
@@ -622,7 +622,7 @@ namespace selvalin
 						) 
                         ", k_index, 5, igidx, row["USERS_NUM"], row["TOTAL3"], 1, 1, "급(상)여지급", date_payment.DateTime.ToShortDateString(), 3);
 
-                        DBCONN_Helper.mdbconn.ExcuteNonQuery(sql2);
+                        DBCONN_Helper.mdbconn.ExecuteNonQuery(sql2);
                     }
                 }
             }

@@ -297,7 +297,7 @@ namespace selvalin
                     _selectkeyword = "and (ocode + onames + onames + oname + ophone) like '%" + keyword + "%'";
 
                 strsql = "select num,obacode,ocode,onames,ophone,oname,oserial from Office where use_type= '0' " + _selectkeyword + " Order by ocode,onames";
-                dbDT = DBCONN_Helper.mdbconn.ExcuteQuery(strsql);
+                dbDT = DBCONN_Helper.mdbconn.ExecuteQuery(strsql);
                 Bind_ListView(dbDT, "거래처");
             }
             catch (Exception ex)
@@ -358,7 +358,7 @@ namespace selvalin
                     _selectkeyword = " (pcode + pname + pbacode) like '%" + keyword + "%'";
                 }
                 strsql = "select num,pbacode,pcode,pname,pstandard,pdstandard,pretail_price from Products where " + _selectkeyword + " order by pcode,pname,pstandard,pdstandard";
-                dbDT = DBCONN_Helper.mdbconn.ExcuteQuery(strsql);
+                dbDT = DBCONN_Helper.mdbconn.ExecuteQuery(strsql);
                 Bind_ListView(dbDT, "상품");
             }
             catch(Exception ex)

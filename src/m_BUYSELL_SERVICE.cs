@@ -91,7 +91,7 @@ namespace selvalin
             );
             #endregion
 
-            return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+            return Mobile_DbHelper.ExecuteNonQuery(strQuery);
         }
 
         /// <summary>
@@ -203,9 +203,9 @@ namespace selvalin
 
                 // 커넥션이 없으면 base 의 커넥션으로
                 if (m_conn != null)
-                    return Mobile_DbHelper.ExcuteNonQuery(strQuery, m_conn);
+                    return Mobile_DbHelper.ExecuteNonQuery(strQuery, m_conn);
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery);
 
             }
             catch (Exception error)
@@ -348,7 +348,7 @@ namespace selvalin
             "
                     );
 
-            return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+            return Mobile_DbHelper.ExecuteNonQuery(strQuery);
         }
 
         #endregion
@@ -380,9 +380,9 @@ namespace selvalin
 
                 // 커넥션이 없으면 base 의 커넥션으로
                 if (m_conn != null)
-                    return Mobile_DbHelper.ExcuteNonQuery(strQuery, m_conn);
+                    return Mobile_DbHelper.ExecuteNonQuery(strQuery, m_conn);
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery);
             }
             catch (Exception error)
             {
@@ -417,7 +417,7 @@ namespace selvalin
                 #endregion
 
 
-                data = DBCONN_Helper.mdbconn.ExcuteQuery(strQuery);
+                data = DBCONN_Helper.mdbconn.ExecuteQuery(strQuery);
 
             }
             catch (Exception error)

@@ -81,7 +81,7 @@ namespace selvalin
             );
             #endregion
 
-            return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+            return Mobile_DbHelper.ExecuteNonQuery(strQuery);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace selvalin
                 );
                 #endregion
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery, m_conn);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery, m_conn);
             }
             catch (Exception error)
             {
@@ -312,7 +312,7 @@ namespace selvalin
 );
             #endregion
 
-            return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+            return Mobile_DbHelper.ExecuteNonQuery(strQuery);
         }
         #endregion
 
@@ -343,7 +343,7 @@ namespace selvalin
              );
                 #endregion
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery, m_conn);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery, m_conn);
             }
             catch (Exception error)
             {
@@ -363,7 +363,7 @@ namespace selvalin
             {
                 strQuery = "SELECT * FROM Calls " + strWhere;
 
-                data = DBCONN_Helper.mdbconn.ExcuteQuery(strQuery);
+                data = DBCONN_Helper.mdbconn.ExecuteQuery(strQuery);
             }
             catch (Exception error)
             {
@@ -393,7 +393,7 @@ namespace selvalin
                 );
             #endregion
 
-            return DBCONN_Helper.mdbconn.ExcuteQuery(strQuery);
+            return DBCONN_Helper.mdbconn.ExecuteQuery(strQuery);
 
         }
 

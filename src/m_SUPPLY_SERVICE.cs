@@ -54,7 +54,7 @@ namespace selvalin
                  , Escape(supply.addinfo)
                  , supply.ACC_NUM
              );
-            return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+            return Mobile_DbHelper.ExecuteNonQuery(strQuery);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace selvalin
                  );
                 #endregion
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery, m_conn);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery, m_conn);
             }
             catch (Exception error)
             {
@@ -229,7 +229,7 @@ namespace selvalin
              );
             #endregion
 
-            return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+            return Mobile_DbHelper.ExecuteNonQuery(strQuery);
         }
         #endregion
 
@@ -260,7 +260,7 @@ namespace selvalin
              );
                 #endregion
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery, m_conn);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery, m_conn);
             }
             catch (Exception error)
             {
@@ -288,7 +288,7 @@ namespace selvalin
                 );
             #endregion
 
-            return DBCONN_Helper.mdbconn.ExcuteQuery(strQuery);
+            return DBCONN_Helper.mdbconn.ExecuteQuery(strQuery);
 
         }
     }

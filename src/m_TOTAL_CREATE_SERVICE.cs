@@ -92,7 +92,7 @@ namespace selvalin
             );
                 #endregion
 
-                return Mobile_DbHelper.ExcuteNonQuery(strQuery);
+                return Mobile_DbHelper.ExecuteNonQuery(strQuery);
             }
             catch (Exception error)
             {

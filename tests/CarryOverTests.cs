@@ -77,14 +77,14 @@ namespace selvalin.Tests
             string[] p = Enumerable.Repeat("0", 21).ToArray();
             p[0] = code; p[1] = "상품" + code; p[3] = ""; p[4] = ""; p[5] = "개"; p[6] = pstock_price; p[10] = ""; p[12] = "2025-01-01"; p[20] = "";
             Assert.True(db.Db_product_input(p, -1));
-            return db.ExcuteScalar("select max(num) from Products").ToString();
+            return db.ExecuteScalar("select max(num) from Products").ToString();
         }
 
         static string Office(DBCONN db, string code)
         {
             Assert.True(db.Db_office_input(code, "3", "", "", "", "", "", "", "", "", "거래처" + code, "", "0", "0", -1, "", "", "", "0", "", "0",
                 "", "", "", "", "", "", "", "0", "0", "0", "0"));
-            return db.ExcuteScalar("select max(num) from Office").ToString();
+            return db.ExecuteScalar("select max(num) from Office").ToString();
         }
 
         /// <summary>A slip of one line as INPUTTRADE.save_input stores it (tax free): atype 1 purchase
@@ -123,7 +123,7 @@ namespace selvalin.Tests
                 Click(form, "Button_save");
             }
             Assert.Equal(30000, db.cash_now());
-            Assert.Equal(30000, Num(db.ExcuteScalar("select caremain from Cash")));
+            Assert.Equal(30000, Num(db.ExecuteScalar("select caremain from Cash")));
         }
 
         [Fact]
@@ -154,11 +154,11 @@ namespace selvalin.Tests
                 Click(form, "Button_save");
                 row = Grid(form).Rows.Cast<DataRow>().Single();
                 Assert.Equal("200,000", row["price"]);
-                Assert.Equal(1, Num(db.ExcuteScalar("select count(*) from Inout")));
+                Assert.Equal(1, Num(db.ExecuteScalar("select count(*) from Inout")));
 
                 Click(form, "Button_delete");
                 Assert.Empty(Grid(form).Rows);
-                Assert.Equal(0, Num(db.ExcuteScalar("select count(*) from Inout")));
+                Assert.Equal(0, Num(db.ExecuteScalar("select count(*) from Inout")));
             }
         }
 
@@ -196,7 +196,7 @@ namespace selvalin.Tests
             string product = Product(db, "P1", "1000");
             string office = Office(db, "O1");
             Assert.True(db.Db_bank_input("B1", "국민", "123-45", "", true, -1, "", "", ""));
-            string bank = db.ExcuteScalar("select max(num) from Bank").ToString();
+            string bank = db.ExecuteScalar("select max(num) from Bank").ToString();
 
             using (var form = new INPUTMOVEGRID("상품재고이월", null, "관리자", db))
             {
@@ -222,7 +222,7 @@ namespace selvalin.Tests
                 Assert.Equal(20000, Num(row["미지급금"]));
             }
             Assert.Equal(80000, db.tran_office_nright(office, "2025-01-31", 0, "True"));
-            Assert.Equal(20000, Num(db.ExcuteScalar("select sum(total_price) from BuySell where atype=91")));
+            Assert.Equal(20000, Num(db.ExecuteScalar("select sum(total_price) from BuySell where atype=91")));
 
             using (var form = new INPUTMOVEGRID("은행잔고이월", null, "관리자", db))
             {
@@ -329,7 +329,7 @@ namespace selvalin.Tests
                 Assert.NotEqual("", row["keyindex"].ToString());
                 Assert.Equal(5, Num(db.Db_product_now_unit(product)));
                 // The sale of that day is left as it was.
-                Assert.Equal(3, Num(db.ExcuteScalar("select unit from BuySell_products where atype=2")));
+                Assert.Equal(3, Num(db.ExecuteScalar("select unit from BuySell_products where atype=2")));
 
                 Click(form, "Button_delete");
                 row = Grid(form).Rows[0];
@@ -363,12 +363,12 @@ namespace selvalin.Tests
                     Assert.EndsWith(method.name, Get<DevExpress.XtraEditors.LabelControl>(form, "Label_method").Text);
                     Click(form, "Button_run");
                 }
-                DataTable sales = db.ExcuteQuery("select stock_price from BuySell_products where atype=2 order by bsdate");
+                DataTable sales = db.ExecuteQuery("select stock_price from BuySell_products where atype=2 order by bsdate");
                 Assert.Equal(method.costs, sales.Rows.Cast<DataRow>().Select(r => Math.Round(Num(r[0]), 2)).ToArray());
-                Assert.Equal(method.last, Math.Round(Num(db.ExcuteScalar("select last_price from Products where num=" + product)), 2));
+                Assert.Equal(method.last, Math.Round(Num(db.ExecuteScalar("select last_price from Products where num=" + product)), 2));
             }
             // What is left of each purchase, first in first out: the 2/05 one went with both sales.
-            DataTable remain = db.ExcuteQuery("select remain_unit from BuySell_products where atype=1 order by bsdate");
+            DataTable remain = db.ExecuteQuery("select remain_unit from BuySell_products where atype=1 order by bsdate");
             Assert.Equal(new double[] { 0, 0, 10 }, remain.Rows.Cast<DataRow>().Select(r => Num(r[0])).ToArray());
         }
 
@@ -381,7 +381,7 @@ namespace selvalin.Tests
             string product = Product(db, "P1", "100");
             string office = Office(db, "O1");
             Assert.True(db.Db_bank_input("B1", "국민", "123-45", "", true, -1, "", "", ""));
-            string bank = db.ExcuteScalar("select max(num) from Bank").ToString();
+            string bank = db.ExecuteScalar("select max(num) from Bank").ToString();
             db.Db_move_product_update(product, "10", "100", "2025-01-01", "", product);
             db.Db_move_bank_update(bank, "국민", "123-45", "50000", "2025-01-01", "0");
             Slip(db, "2025-02-01", "1", product, office, 10, 200, 2000);
@@ -390,7 +390,7 @@ namespace selvalin.Tests
             Slip(db, "2025-03-05", "2", product, office, 2, 1000, 300);
 
             Func<double[]> balances = () => new double[] { Num(db.Db_product_now_unit(product)), db.tran_office_nright(office, "2099-01-01", 0, "True"),
-                db.cash_now(), db.bank_now(bank), Num(db.ExcuteScalar("select sum(nright_price) from BuySell where atype in (1,91)")) };
+                db.cash_now(), db.bank_now(bank), Num(db.ExecuteScalar("select sum(nright_price) from BuySell where atype in (1,91)")) };
             double[] before = balances();
             Assert.Equal(new double[] { 13, 4300, 1000, 50000, 2000 }, before);
 
@@ -402,11 +402,11 @@ namespace selvalin.Tests
             }
 
             Assert.Equal(before, balances());
-            Assert.Equal(1, Num(db.ExcuteScalar("select count(*) from Appear")));
+            Assert.Equal(1, Num(db.ExecuteScalar("select count(*) from Appear")));
             DataRow carried = db.Db_move_product_new("").Rows[0];
             Assert.Equal(15, Num(carried["이월수량"]));
             // First in first out: 5 of the carried 100 and the 10 bought at 200.
-            Assert.Equal(2500 / 15.0, Num(db.ExcuteScalar("select stock_price from BuySell_products where atype=99")), 2);
+            Assert.Equal(2500 / 15.0, Num(db.ExecuteScalar("select stock_price from BuySell_products where atype=99")), 2);
 
             Assert.True(File.Exists(Archive));
             DataRow site = DBCONN.probe_load().Tables["office"].Rows.Cast<DataRow>().Last();
@@ -441,12 +441,12 @@ namespace selvalin.Tests
                 Assert.True(next.ChecK_db_version());
                 Assert.EndsWith("office.mdb", next.mdbpoint);
                 Assert.Contains("carry_site", next.mdbpoint);
-                Assert.Equal("상품P1", next.ExcuteScalar("select pname from Products where num=" + product).ToString());
+                Assert.Equal("상품P1", next.ExecuteScalar("select pname from Products where num=" + product).ToString());
                 Assert.Equal(6, Num(next.Db_product_now_unit(product)));
                 Assert.Equal(200, Num(next.Db_move_product_new("").Rows[0]["이월단가"]));
                 Assert.Equal(1500, next.tran_office_nright(office, "2026-01-01", 0, "True"));
                 Assert.Equal(7000, next.cash_now());
-                Assert.Equal(0, Num(next.ExcuteScalar("select count(*) from Appear")));
+                Assert.Equal(0, Num(next.ExecuteScalar("select count(*) from Appear")));
             }
             finally { next.Disconnect(); }
         }

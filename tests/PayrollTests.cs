@@ -496,11 +496,11 @@ namespace selvalin.Tests
             Click(ledger, "btn_inouts_Click");
             Assert.Contains("입출금 전표를 저장하였습니다.", TestSupport.Messages.Last());
             long kim = Convert.ToInt64(Row(ledger, "김철수")["USERS_NUM"]), lee = Convert.ToInt64(Row(ledger, "이영희")["USERS_NUM"]);
-            DataTable book = db.ExcuteQuery("select ref_num, total_price, igname from Inout where atype=5 order by ref_num");
+            DataTable book = db.ExecuteQuery("select ref_num, total_price, igname from Inout where atype=5 order by ref_num");
             Assert.Equal(new[] { kim, lee }, book.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ref_num"])));
             Assert.Equal(Convert.ToInt64(Row(ledger, "김철수")["TOTAL3"]), Convert.ToInt64(book.Rows[0]["total_price"]));
             Assert.Equal("급(상)여지급", book.Rows[0]["igname"]);
-            Assert.Equal("급여통장 100-200", db.ExcuteQuery("select out_number from Call where atype=5 and u_num=" + kim).Rows[0]["out_number"]);
+            Assert.Equal("급여통장 100-200", db.ExecuteQuery("select out_number from Call where atype=5 and u_num=" + kim).Rows[0]["out_number"]);
 
             // Cancelled, 김철수 is unpaid again, and posting once more books only 이영희.
             Check(ledger, "김철수");
@@ -508,7 +508,7 @@ namespace selvalin.Tests
             Assert.Equal("미지급", Row(ledger, "김철수")["PAYMENT_YN"]);
             Check(ledger, "김철수", "이영희");
             Click(ledger, "btn_inouts_Click");
-            Assert.Equal(new[] { kim, lee, lee }, db.ExcuteQuery("select ref_num from Inout where atype=5 order by ref_num").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ref_num"])));
+            Assert.Equal(new[] { kim, lee, lee }, db.ExecuteQuery("select ref_num from Inout where atype=5 order by ref_num").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["ref_num"])));
         }
 
         [Fact]

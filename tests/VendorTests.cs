@@ -220,9 +220,9 @@ namespace selvalin.Tests
                 long acc = DateTime.Now.Ticks;
                 WebID_SERVICE.mobile_acc.acc_num = acc;
                 DateTime day = new DateTime(2026, 3, 2), other = day.AddDays(1);
-                Assert.True(db.ExcuteNonQuery("INSERT INTO Office (ocode, onames) VALUES ('T01', '한빛상사')"));
+                Assert.True(db.ExecuteNonQuery("INSERT INTO Office (ocode, onames) VALUES ('T01', '한빛상사')"));
                 foreach (DateTime d in new[] { day, other })
-                    Assert.True(db.ExcuteNonQuery("INSERT INTO BuySell (keyindex, adate, o_num, u_num, atype, amount_option, amount, supply_price, amount_price, sale_price, product_price, etc_price, card_price, total_price, right_price, nright_price, addinfo, one_memo, tax_out) " +
+                    Assert.True(db.ExecuteNonQuery("INSERT INTO BuySell (keyindex, adate, o_num, u_num, atype, amount_option, amount, supply_price, amount_price, sale_price, product_price, etc_price, card_price, total_price, right_price, nright_price, addinfo, one_memo, tax_out) " +
                         "VALUES (" + d.Day + ", #" + d.ToString("yyyy-MM-dd") + "#, 1, 0, 1, 1, 10, 10000, 1000, 0, 11000, 0, 0, 11000, 0, 11000, '', '', 0)"));
 
                 foreach (DateTime d in new[] { day, other })

@@ -210,7 +210,7 @@ namespace selvalin.UC
                 
                 // bank_info joins name and number with '|'. GetCodeNm splits on that separator, so
                 // the two must stay in step.
-                dt = dbconn_setting.ExcuteQuery("select num, baname, banumber, (baname + '|' + banumber) as bank_info from Bank"); // 기본뿌리는 컬럼
+                dt = dbconn_setting.ExecuteQuery("select num, baname, banumber, (baname + '|' + banumber) as bank_info from Bank"); // 기본뿌리는 컬럼
 
                 // On a null result the views and tmpDt keep their earlier values, which are null
                 // on first load.
