@@ -324,9 +324,17 @@ namespace selvalin.Tests
                     Assert.Equal(1, Window.Get<GridView>(main, "gviewMain").RowCount);
                     BarSubItem shop = Window.Get<BarSubItem>(main, "barItemShop");
                     Assert.Equal(new[] { "기본사업장", "제2사업장" }, shop.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption));
+                    // Two windows are open; the question whether to close them is answered 예.
+                    main.Menu_click("일계표");
+                    main.Menu_click("거래처등록");
+                    Assert.Equal(2, main.handl.Count);
+                    TestSupport.AnswerMessageBoxes(DialogResult.Yes);
                     BarButtonItem second = (BarButtonItem)shop.ItemLinks[1].Item;
                     second.Down = true;
                     second.PerformClick();
+
+                    Assert.Empty(main.handl);
+                    Assert.DoesNotContain(TestSupport.Messages, m => m.StartsWith("열려진 창을 모두 닫아야"));
 
                     DBCONN now = Window.Get<DBCONN>(main, "Dbconn");
                     Assert.EndsWith("Data2\\office.mdb", now.mdbpoint);
@@ -336,45 +344,6 @@ namespace selvalin.Tests
                     XmlDocument probe = new XmlDocument();
                     probe.Load(Path.Combine(TestSupport.Dir, "probe.xml"));
                     Assert.Equal("2", probe.SelectSingleNode("/probe/basic/select").InnerText);
-                }
-                finally { Window.Close(main); }
-            }
-            try { Directory.Delete(other, true); } catch { }
-        }
-
-        [Fact]
-        public void ChangingTheSiteClosesEveryOpenWindowFirst()
-        {
-            TestSupport.FreshDb();
-            string other = Path.Combine(TestSupport.Dir, "Data2");
-            Directory.CreateDirectory(other);
-            File.WriteAllBytes(Path.Combine(other, "office.mdb"), new byte[0]);
-            using (new Restore("probe.xml"))
-            {
-                Window.Probe(x =>
-                {
-                    XmlElement office = x.CreateElement("office");
-                    office.SetAttribute("num", "2");
-                    office.SetAttribute("name", "제2사업장");
-                    office.InnerText = TestSupport.Dir + "\\Data2\\office.mdb";
-                    x.DocumentElement.AppendChild(office);
-                });
-                MAIN main = Window.Start(null);
-                try
-                {
-                    main.Menu_click("일계표");
-                    main.Menu_click("거래처등록");
-                    Assert.Equal(2, main.handl.Count);
-                    // The question whether to close the open windows is answered 예.
-                    TestSupport.AnswerMessageBoxes(DialogResult.Yes);
-                    BarButtonItem second = (BarButtonItem)Window.Get<BarSubItem>(main, "barItemShop").ItemLinks[1].Item;
-                    second.Down = true;
-                    second.PerformClick();
-
-                    Assert.Empty(main.handl);
-                    Assert.DoesNotContain(TestSupport.Messages, m => m.StartsWith("열려진 창을 모두 닫아야"));
-                    Assert.EndsWith("Data2\\office.mdb", Window.Get<DBCONN>(main, "Dbconn").mdbpoint);
-                    Assert.EndsWith("-제2사업장", main.Text);
                 }
                 finally { Window.Close(main); }
             }

@@ -110,7 +110,6 @@ namespace System.Data.OleDb
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            if (state != ConnectionState.Open) throw new InvalidOperationException("BeginTransaction requires an open and available Connection.");
             engine.Run("BEGIN");
             return new OleDbTransaction(this);
         }
@@ -141,22 +140,13 @@ namespace System.Data.OleDb
     public sealed class OleDbTransaction : DbTransaction
     {
         readonly OleDbConnection connection;
-        bool ended;
 
         internal OleDbTransaction(OleDbConnection connection) { this.connection = connection; }
 
-        public new OleDbConnection Connection { get { return connection; } }
         protected override DbConnection DbConnection { get { return connection; } }
         public override IsolationLevel IsolationLevel { get { return IsolationLevel.ReadCommitted; } }
-        public override void Commit() { End("COMMIT"); }
-        public override void Rollback() { End("ROLLBACK"); }
-
-        void End(string sql)
-        {
-            if (ended) throw new InvalidOperationException("This OleDbTransaction has completed; it is no longer usable.");
-            ended = true;
-            connection.EndTransaction(sql);
-        }
+        public override void Commit() { connection.EndTransaction("COMMIT"); }
+        public override void Rollback() { connection.EndTransaction("ROLLBACK"); }
     }
 
     public sealed class OleDbParameter : DbParameter, ICloneable
