@@ -62,17 +62,17 @@ namespace selvalin
             // The bearer token is always sent, even when empty; the body is written only for POST.
             request.Headers.Add("Authorization", "Bearer " + CallApiService.strUserToken);
             string json = "";
-            if (requestMethod == RequestMethod.POST)
-            {
-                json = JsonConvert.SerializeObject(objData);
-                using (var sw = new StreamWriter(request.GetRequestStream()))
-                {
-                    sw.Write(json);
-                }
-            }
-
             try
             {
+                if (requestMethod == RequestMethod.POST)
+                {
+                    json = JsonConvert.SerializeObject(objData);
+                    using (var sw = new StreamWriter(request.GetRequestStream()))
+                    {
+                        sw.Write(json);
+                    }
+                }
+
                 HttpWebResponse resp = (HttpWebResponse)request.GetResponse();
                 ProcessResponse(ref resp, out status, out result);
                 resp.Close();

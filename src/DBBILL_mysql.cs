@@ -307,8 +307,7 @@ namespace selvalin
         {
             try
             {
-                this.com.CommandText = "SELECT DATE_FORMAT(now(), '%Y-%m-%d');";
-                return this.com.ExecuteScalar().ToString();
+                return Mysql_DbHelper.ExecuteScalar("SELECT DATE_FORMAT(now(), '%Y-%m-%d');").ToString();
             }
             catch
             {

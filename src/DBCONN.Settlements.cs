@@ -517,7 +517,7 @@ namespace selvalin
         {
             String ssql = "";
 
-            Oledbcomm.CommandText = "delete from Supply where keyindex=" + keyindex;   //등록된 정산 자료 삭제
+            Oledbcomm.CommandText = "delete from Supply where keyindex=" + keyindex_now;   //등록된 정산 자료 삭제
             Oledbcomm.ExecuteNonQuery();
 
             try

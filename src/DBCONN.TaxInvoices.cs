@@ -1101,8 +1101,8 @@ namespace selvalin
             try
             {
                 str = "update Tax set ";
-                // Only d_type 1 rewrites o_num; other types keep the stored value.
-                if (d_type == 1) str = str + "o_num=" + Convert.ToInt64(o_num) + ", ";
+                // o_num is rewritten for the types whose insert stores it (1, 3, 5 and 7).
+                if (d_type == 1 || d_type == 3 || d_type == 5 || d_type == 7) str = str + "o_num=" + Convert.ToInt64(o_num) + ", ";
                 str = str + "total_price=?";
                 str += ", amount_option=" + amount_option;
                 str = str + ", amount=?";

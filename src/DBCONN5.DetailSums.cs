@@ -736,7 +736,7 @@ WHERE EmpAttr.group=@group
             {
                 for (int idx = 0; idx < column_name.Length; idx++)
                 {
-                    if ((where_check != 0) && (where[idx * 2] != ""))
+                    if ((where_check != 0) && (where[idx * 2] != "" || where[idx * 2 + 1] != ""))
                         sql += "and ";
 
                     if ((where[idx * 2] == where[idx * 2 + 1]) && (where[idx * 2] != ""))
@@ -753,10 +753,6 @@ WHERE EmpAttr.group=@group
                             sql += "(" + column_name[idx] + " between cdate('" + make_start(Convert.ToDateTime(where[idx * 2]), "day").ToString("u").Substring(0, 10) + "') and cdate('" + make_end(Convert.ToDateTime(where[idx * 2 + 1]), "day").ToString("u").Substring(0, 10) + "'))";
                         else
                             sql += "(" + column_name[idx] + " between " + where[idx * 2] + " and " + where[idx * 2 + 1] + ") ";
-                        where_check = 1;
-                    }
-                    else
-                    {
                         where_check = 1;
                     }
                 }

@@ -24,8 +24,8 @@ namespace selvalin
             //설정값 읽어와 그리드 크기 반영
             DataSet ds = new DataSet("config");
             // Activated fires every time this window regains focus, so config reading, width
-            // restore, scheduler refill and the all-day alerts below run again on each activation;
-            // only the bill alert is guarded by its one-shot flag.
+            // restore and the list refresh below run again on each activation; the bill alert, the
+            // scheduler and the all-day alerts run at the first one only.
             try
             {
                 ds.ReadXml(System.Windows.Forms.Application.StartupPath.ToString() + "\\config.xml");
@@ -115,15 +115,18 @@ namespace selvalin
                 }
             }
 
-            this.scheduler.ActiveViewType = DevExpress.XtraScheduler.SchedulerViewType.Day;
-            Fill_scheduler();
+            if (Dbconn_scheduler == null)
+            {
+                this.scheduler.ActiveViewType = DevExpress.XtraScheduler.SchedulerViewType.Day;
+                Fill_scheduler();
 
-            // The timer is enabled only after Fill_scheduler, because each tick queries
-            // Dbconn_scheduler, which is created there.
-            this.timerAlert.Enabled = true;
+                // The timer is enabled only after Fill_scheduler, because each tick queries
+                // Dbconn_scheduler, which is created there.
+                this.timerAlert.Enabled = true;
 
-            //종일알림
-            ShowAllDayDiary();
+                //종일알림
+                ShowAllDayDiary();
+            }
 
             update_list(-1);
         }

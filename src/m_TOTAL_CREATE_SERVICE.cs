@@ -18,7 +18,7 @@ namespace selvalin
                 @"
         		        DELETE FROM BUYSELL_TOTAL 
 		                WHERE ACC_NUM = {0} 
-        	                AND  YYYYMM =   DATE_FORMAT(NOW() , '%Y-%m') ;
+        	                AND  YYYYMM IN (SELECT DATE_FORMAT(ADATE, '%Y-%m') FROM BUYSELL WHERE ACC_NUM = {0}) ;
 
                         INSERT INTO BUYSELL_TOTAL
                         ( 

@@ -244,9 +244,10 @@ namespace selvalin
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell65;
 
         /// <summary>
-        /// Index of the salary_personal row whose allowance amounts xrTable16 prints next. It
-        /// starts at 0 and only grows, by one at the end of each xrTable16 BeforePrint, so it
-        /// relies on the detail band printing once per personal row, in the table's order.
+        /// Index of the salary_personal row whose allowance amounts xrTable16 prints next. The
+        /// report header sets it to 0 at the start of each document and it grows by one at the end
+        /// of each xrTable16 BeforePrint, so it relies on the detail band printing once per
+        /// personal row, in the table's order.
         /// </summary>
         private int printCnt = 0;
         /// <summary> 
@@ -405,9 +406,11 @@ namespace selvalin
         private void xrTableCost1_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             DevExpress.XtraReports.UI.XRTable x = (DevExpress.XtraReports.UI.XRTable)sender;
+            // A document made again from the same report starts its value rows over.
+            printCnt = 0;
             // Each active allowance becomes one header column. The first reuses the designer cell
-            // cellCost1 and the rest are appended. The row's width is shared out by weight, so
-            // every added column narrows all the others.
+            // cellCost1 and the rest are appended once; a document made again finds them there. The
+            // row's width is shared out by weight, so every added column narrows all the others.
             DataTable dt = DB_Comcode.Select("where group_code_id = 'TaxFree' and useyn = 'Y' order by sort");
 
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -425,7 +428,7 @@ namespace selvalin
                             // get equal width.
                             r.Cells[0].Weight = 1.8400000000000003d;
                         }
-                        else
+                        else if (r.Cells.Count <= i)
                         {
                             DevExpress.XtraReports.UI.XRTableCell costCell = new DevExpress.XtraReports.UI.XRTableCell();
                             // No Left border, because the cell to its left already draws a Right
@@ -477,11 +480,11 @@ namespace selvalin
                         }
                         else
                         {
-                            // Extra value cells are created only while the first detail row
-                            // prints. The same row control is reused for every later row, so the
-                            // cells added here persist and later rows just set their text through
-                            // r.Cells[i].
-                            if (printCnt == 0)
+                            // Extra value cells are created only while the first detail row of
+                            // the first document prints. The same row control is reused for every
+                            // later row and document, so the cells added here persist and later
+                            // rows just set their text through r.Cells[i].
+                            if (r.Cells.Count <= i)
                             {
                                 DevExpress.XtraReports.UI.XRTableCell costValue = new DevExpress.XtraReports.UI.XRTableCell();
                                 costValue.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right

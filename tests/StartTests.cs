@@ -301,6 +301,34 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void AllDayAlarmOfTodayShowsOnceAndNotAgainWhenTheWindowIsActivatedAgain()
+        {
+            DBCONN db = TestSupport.FreshDb();
+            using (var c = db.Oledbconn.CreateCommand())
+            {
+                c.CommandText = "INSERT INTO Diary_view (Type, StartDate, EndDate, AllDay, Subject, Description, Alarm, Status, Label, ResourceID) VALUES (0, ?, ?, 1, '월말 정산', '', 'True', 0, 0, 0)";
+                c.Parameters.AddWithValue("@s", DateTime.Today);
+                c.Parameters.AddWithValue("@e", DateTime.Today.AddDays(1));
+                c.ExecuteNonQuery();
+            }
+            MAIN main = Window.Start(null);
+            try
+            {
+                Func<int> alerts = () => Application.OpenForms.Cast<Form>().Count(f => f.Text == "월말 정산(종일)");
+                Assert.Equal(1, alerts());
+                // Back from a dialog, the window is activated again.
+                Window.Call(main, "OnActivated", EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal(1, alerts());
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "월말 정산(종일)").ToList()) f.Close();
+                Window.Close(main);
+            }
+        }
+
+        [Fact]
         public void ChangingTheSiteReopensTheOtherOfficeMdb()
         {
             DBCONN db = TestSupport.FreshDb();
