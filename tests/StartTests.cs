@@ -304,13 +304,7 @@ namespace selvalin.Tests
         public void AllDayAlarmOfTodayShowsOnceAndNotAgainWhenTheWindowIsActivatedAgain()
         {
             DBCONN db = TestSupport.FreshDb();
-            using (var c = db.Oledbconn.CreateCommand())
-            {
-                c.CommandText = "INSERT INTO Diary_view (Type, StartDate, EndDate, AllDay, Subject, Description, Alarm, Status, Label, ResourceID) VALUES (0, ?, ?, 1, '월말 정산', '', 'True', 0, 0, 0)";
-                c.Parameters.AddWithValue("@s", DateTime.Today);
-                c.Parameters.AddWithValue("@e", DateTime.Today.AddDays(1));
-                c.ExecuteNonQuery();
-            }
+            new DBCONN_SCHEDULER(db.Oledbconn).InsertAppointment(DateTime.Today, DateTime.Today.AddDays(1), 1, "월말 정산", "", 0, 0, "True");
             MAIN main = Window.Start(null);
             try
             {
@@ -321,11 +315,7 @@ namespace selvalin.Tests
                 Application.DoEvents();
                 Assert.Equal(1, alerts());
             }
-            finally
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "월말 정산(종일)").ToList()) f.Close();
-                Window.Close(main);
-            }
+            finally { Window.Close(main); }
         }
 
         [Fact]
